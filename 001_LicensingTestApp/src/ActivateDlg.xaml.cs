@@ -1,0 +1,30 @@
+using LicensingTestApp.Dialogs;
+using System.Windows.Controls;
+
+namespace LicensingTestApp
+{
+    /// <summary>
+    /// Interaktionslogik für ActivateDlg.xaml
+    /// </summary>
+    public partial class ActivateDlg : UserControlForDialogFrame
+    {
+        ActivateDlgVm _vm;
+
+        public ActivateDlgVm Vm
+        {
+            get
+            {
+                return _vm;
+            }
+            set
+            {
+                // Null falls back to a new view model; the controls and the data context below
+                // still receive the assigned value.
+                _vm = value ?? new ActivateDlgVm();
+                UiDependencies.AssignAnyPropertyToAllUiDependingCtrls(this, value);
+                MyDataContext = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,232 @@
+using LicensingTestApp.Dialogs;
+using LicensingTestApp.Utils2;
+using Dorrerix.Licensing;
+using System;
+using System.Windows;
+using System.Windows.Forms;
+using System.Windows.Markup;
+using Button = System.Windows.Controls.Button;
+using MenuItem = System.Windows.Controls.MenuItem;
+using System.ComponentModel;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media;
+using System.Windows.Threading;
+using MessageBox = System.Windows.MessageBox;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
+using Zyan.Communication;
+using LicenseManager.Shared;
+using Application = System.Windows.Application;
+using RootNameSpace = LicensingTestApp;
+using System.Collections.ObjectModel;
+using LicensingTestApp.ServerClient;
+using System.Windows.Controls.Primitives;
+using LicensingTestApp.Language;
+
+namespace LicensingTestApp
+{
+    public partial class MainWindow : Window, INotifyPropertyChanged
+    {
+        #region Properties
+        #region Ui-Binding
+
+        public Dorrerix.Licensing.ProxyProperties Proxy { get; set; }
+        public LanguageManager L { get; }
+
+        #region Ui bindings for license server
+
+        public bool IsServerLicFileAvailable { get; set; }
+
+        #endregion
+
+        #region Generic-UI-Bindings
+
+        /// <summary>
+        /// Taken from the static version of the licence manager once, when the window is
+        /// constructed.
+        /// </summary>
+        public string VersionInfoLicenseManager { get; set; } = Dorrerix.Licensing.DorrerixLicenseManagerV2.Version;
+
+
+        public string ClientErrorMessage { get; set; }
+
+
+        public ActivateDlgData DlgData { get; set; }
+
+        public string SerialNumber { get; set; }
+
+        public string SoftwareNameForFile { get; set; }
+
+        /// <summary>
+        /// Handles the background color of the message on our UI. Used to notify user of important messages regarding license activity.
+        /// </summary>
+        public SolidColorBrush MessagePanelBackground { get; set; }
+
+        public string SoftwareName { get; set; }
+
+        public bool IsGermanLanguage { get; set; }
+
+        public bool IsEnglishLanguage { get; set; }
+
+        public bool IsSoftwareActivated { get; set; }
+
+
+        public bool OfflinePanelIsVisible { get; set; }
+
+
+        public bool OfflineActivationOfflineMode { get; set; }
+
+
+        public bool OfflineActivationOnlineMode { get; set; }
+
+        public string InfoText { get; set; }
+
+
+        public Dorrerix.Licensing.DorrerixLicenseManagerV2 LicenseManager { get; set; }
+
+        /// <summary>
+        /// Flag showing main window has fully loaded.
+        /// </summary>
+        public bool MainWindowInitDone { get; set; }
+
+        /// <summary>
+        /// Activation is offered only for a valid serial on software that is not yet activated, and
+        /// deactivation is offered only for an activated one, so at most one of the two buttons is
+        /// enabled.
+        /// </summary>
+        public bool IsActivateButtonEnabled => IsSerialValid() && !IsSoftwareActivated;
+
+        public bool IsDeactivateButtonEnabled => IsSerialValid() && IsSoftwareActivated;
+
+        public string MessageText { get; set; }
+
+        #region Ui for license server
+
+        public bool IsServerActive { get; set; }
+
+        public string ServerInfoString { get; set; }
+
+        public System.Collections.ObjectModel.ObservableCollection<string> ActiveNetworkCards { get; set; }
+
+        public int ServerPort { get; set; }
+
+        public string SelectedNetworkAdapter { get; set; }
+
+
+        public System.Collections.ObjectModel.ObservableCollection<string> ServerActivities { get; set; }
+
+
+        public bool RunServerAtStartup { get; set; }
+
+        public bool CheckLicenseOnServer { get; set; }
+
+        public bool IsServerSectionVisible { get; set; }
+
+        #endregion
+
+        #endregion
+
+        #endregion
+
+        #endregion
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        #region Variablen
+
+        string _softwareName;
+
+        private string _cloudServerSessionKey;
+
+        private string _baseBoardSerialNumber;
+
+        private string _serNrMessage;
+
+
+        string _versionLicenseManager;
+
+        string _clientErrorMessage;
+
+
+        private DorrerixLicenseManagerV2 _licenseManager;
+
+
+        private bool _onlineActivationAction;
+
+        private bool _onlineActivationSuccesful;
+
+
+        private ICloudConnector _cloudConnector;
+
+        private DorrerixMessageBoxMvvmReceiver _messageBoxReceiver;
+
+        private bool _offlinePanelIsVisible;
+
+        private bool _offlineActivationOnlineMode;
+
+        private bool _offlineActivationOfflineMode;
+
+        private string _infoText;
+
+        private RemoteLicenseManager _remoteLicenseManager;
+
+        private int _serverInstanceCount;
+
+        private string _selectedItem;
+
+        private ObservableCollection<string> _TestCollection;
+
+        private readonly string _defaultMessageTextProgramStartup;
+
+        private bool _runServerAtStartup;
+
+        private bool _checkLicenseOnServer;
+
+        DispatcherTimer _checkLicenseTimer;
+
+        /// <summary>
+        /// Tray icon created once, since the field is readonly.
+        /// </summary>
+        private readonly NotifyIcon _licenseManagerIcon;
+
+        /// <summary>
+        /// Set when the program may really close, as opposed to a close request that is
+        /// intercepted.
+        /// </summary>
+        private bool _closingProgramPermission;
+
+        ActivateDlgData _dlgData;
+
+        bool _serverConnectionStable;
+
+        bool _intitialServerCheckDone;
+
+        private readonly string _addLicenseNoServerLicenseFile;
+
+
+        private readonly string _addLicenseForceUpdate;
+
+        ProxyProperties _proxy;
+
+        private readonly string _defaultMessageTextSoftwareOperational;
+
+        private bool _mainWindowBeingLoaded;
+
+        private string _defaultMessageTextProgramStartupOperationalLocalhost;
+
+        SolidColorBrush _messagePanelBackground;
+
+        string _checkBoxNamesSoftwareFeatures;
+
+        private ObservableCollection<string> _serverActivities;
+
+
+        bool _isGermanLanguage;
+
+        bool _isEnglishLanguage;
+
+        bool _isSoftwareActivated;
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using LicensingTestApp.Utils2;
+
+namespace LicensingTestApp
+{
+    public class TextboxDialogVm : DorrerixViewModelBase
+    {
+        private string _text;
+
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+using Dorrerix.Grafcet.View.Mvvm;
+using System.Windows.Threading;
+using Dorrerix.Grafcet.View.Other;
+using Dorrerix.Utils.Persistence.OptionFile;
+namespace Dorrerix.Grafcet.View.Controls
+{
+    public class MessageToIoPanel
+    {
+        /// <summary>
+        /// Asks the IO panel to refresh its tags.
+        /// </summary>
+        public bool UpdateIoTags { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dorrerix.Grafcet.View.Dialogs {
+  using System.Windows;
+  using System.Windows.Controls;
+  using Device.Connectors;
+  using Dorrerix.Dialogs.DialogFrame;
+  using Model;
+  using ViewModels;
+
+  /// <summary>
+  /// Dialog view on the shared UserControlForDialogFrame base.
+  /// </summary>
+  public class DemoView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+  }
+}

@@ -1,0 +1,19 @@
+namespace Dorrerix.Grafcet.View.Dialogs {
+  using System.Windows;
+  using System.Windows.Controls;
+  using Business;
+  using Device.Connectors;
+  using Dorrerix.Dialogs.DialogFrame;
+  using Model;
+  using Properties;
+  using Utils;
+  using ActiproSoftware.Windows;
+  using ActiproSoftware.Windows.Controls;
+
+  public class FeedbackView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+    /// <summary>
+    /// isBusy starts false as a bool field default.
+    /// </summary>
+    bool isBusy;
+  }
+}

@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using Dorrerix.Dialogs.DialogFrame;
+using Dorrerix.Grafcet.View.Plugin;
+using Dorrerix.Utils;
+
+namespace Dorrerix.Grafcet.View.Dialogs
+{
+  /// <summary>
+  /// Pin setup control shown in a dialog frame; it exposes the configuration as a dependency
+  /// property for binding.
+  /// </summary>
+  public class PinSettingsView : UserControlForDialogFrame
+  {
+    public static readonly DependencyProperty PinConfigProperty =
+      DependencyProperty.Register("PinConfig", typeof(PinConfiguration), typeof(PinSettingsView));
+
+    public PinConfiguration PinConfig { get; set; }
+    public LanguageManager L { get; }
+  }
+}

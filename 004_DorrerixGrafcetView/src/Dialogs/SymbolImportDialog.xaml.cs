@@ -1,0 +1,14 @@
+using Dorrerix.Dialogs.DialogFrame;
+using Dorrerix.Grafcet.View.Other;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Dorrerix.Grafcet.View.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for SymbolImportDialog.xaml
+    /// </summary>
+    public partial class SymbolImportDialog : UserControlForDialogFrame
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Dorrerix.SpsVisu.Ui.Dialogs
+{
+  public partial class HelpView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame
+  {
+  }
+}

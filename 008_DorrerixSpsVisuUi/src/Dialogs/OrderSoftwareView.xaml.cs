@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Dorrerix.SpsVisu.Ui.Dialogs
+{
+  public partial class OrderSoftwareView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame
+  {
+  }
+}

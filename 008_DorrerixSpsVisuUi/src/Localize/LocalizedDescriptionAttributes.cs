@@ -1,0 +1,17 @@
+using System;
+using System.ComponentModel;
+
+namespace Dorrerix.SpsVisu.Ui.Localize
+{
+    /// <summary>
+    /// AllowMultiple is false, so a member can carry at most one localized description.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Event, AllowMultiple = false)]
+    public class LocalizedDescriptionAttributes : DescriptionAttribute
+    {
+        private string _key;
+        private string _culture;
+        private bool _isInitialized;
+
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Dorrerix.SpsVisu.Ui.Views.CSharpScript
+{
+    /// <summary>
+    /// Interaction logic for CSharpScriptEditorView.xaml
+    /// </summary>
+    public partial class CSharpScriptEditorView : UserControl
+    {
+        private bool _EditorMouseHasBeenEntered = false;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Dorrerix.SpsVisu.Ui.Views
+{
+    /// <summary>
+    /// Interaction logic for CrossReferenceView.xaml
+    /// </summary>
+    public partial class CrossReferenceView : UserControl
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Dorrerix.Dialogs.DialogFrame;
+
+namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for SetPasswordView.xaml
+    /// </summary>
+    public partial class SetPasswordView : UserControlForDialogFrame
+    {
+        private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+using Dorrerix.Mvvm;
+using Dorrerix.SpsVisu.Core.Model;
+using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
+using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim12001500;
+using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
+using Dorrerix.SpsVisu.Ui.Utils;
+using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
+using Microsoft.Win32;
+
+
+namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
+{
+    /// <summary>
+    /// The first entry and the verified entry are stored separately so a caller can compare them;
+    /// no check is done here.
+    /// </summary>
+    public class SetPasswordVm : DorrerixViewModelBase
+    {
+        private string _passwordFirstEnter;
+        private string _verifiedPassword;
+
+        public Dictionary<string, string> LanguageDictionary
+        {
+            get;
+            set;
+        }
+                
+        public string PasswordFirstEnter
+        {
+            get { return _passwordFirstEnter; }
+            set { _passwordFirstEnter = value; }
+        }
+
+        public string VerifiedPassword
+        {
+            get { return _verifiedPassword; }
+            set { _verifiedPassword = value; }
+        }
+    }
+}

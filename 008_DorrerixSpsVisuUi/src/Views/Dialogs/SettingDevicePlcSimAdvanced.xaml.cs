@@ -1,0 +1,12 @@
+using Dorrerix.Dialogs.DialogFrame;
+
+namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for SettingDevicePlcSimAdvanced.xaml
+    /// </summary>
+    public partial class SettingDevicePlcSimAdvanced : UserControlForDialogFrame
+    {
+        private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
+    }
+}

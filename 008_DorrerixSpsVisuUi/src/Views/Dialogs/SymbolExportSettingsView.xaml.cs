@@ -1,0 +1,12 @@
+using Dorrerix.Dialogs.DialogFrame;
+
+namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
+{
+    /// <summary>
+    /// Interaction logic for SymbolExportSettingsView.xaml
+    /// </summary>
+    public partial class SymbolExportSettingsView : UserControlForDialogFrame
+    {
+        private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Dorrerix.SpsVisu.Ui.Views.ObjectsTree
+{
+    /// <summary>
+    /// Interaction logic for ObjectTreeView.xaml
+    /// </summary>
+    public partial class ObjectTreeView : UserControl
+    {
+        private bool _ObjectsTreeViewMouseHasBeenEntered = false;
+    }
+}

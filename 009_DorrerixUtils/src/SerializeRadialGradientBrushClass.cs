@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Windows;
+using Application = System.Windows.Application;
+using Dorrerix.Mvvm.ViewModels;
+using System.Windows.Media;
+using System.Security.Cryptography;
+using System.Windows.Controls;
+using System.Windows.Media.TextFormatting;
+using Color = System.Windows.Media.Color;
+using System.Runtime.CompilerServices;
+using System.Collections.Concurrent;
+
+namespace Dorrerix.Utils;
+
+[Serializable]
+public partial class SerializeRadialGradientBrushClass : ISerializable
+{
+    public Point Center = new();
+    public Point GradientOrigin = new();
+
+    /// <summary>
+    /// Offset i pairs with colour i; lists of unequal length cannot be rebuilt into stops one to
+    /// one.
+    /// </summary>
+    public List<double> MyGradientStopOffsetList = [];
+    public List<SerializeColorClass> MyGradientStopColorList = [];
+
+    /// <summary>
+    /// Radii default to 0.5 on each axis, matching WPF's own RadialGradientBrush defaults.
+    /// </summary>
+    public double RadiusX = 0.5;
+    public double RadiusY = 0.5;
+}
