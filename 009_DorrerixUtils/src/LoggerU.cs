@@ -24,7 +24,8 @@ namespace Dorrerix.Utils
             System,
             Exception,
             Critical,
-            StartupAndShutdown
+            StartupAndShutdown,
+            Verbose
         }
         public delegate void NewMessageHandler(LogType logtype, string msg);
      

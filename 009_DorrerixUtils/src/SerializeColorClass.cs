@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Windows;
 using Application = System.Windows.Application;
-using Dorrerix.Mvvm.ViewModels;
 using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Windows.Controls;
@@ -23,4 +22,21 @@ public partial class SerializeColorClass : ISerializable
     /// holds no colour at all.
     /// </summary>
     public List<byte> aRgbBytes = [];
+
+    public SerializeColorClass()
+    {
+    }
+
+    /// <summary>
+    /// Deserialisation constructor: reads the fields written by GetObjectData.
+    /// </summary>
+    protected SerializeColorClass(SerializationInfo info, StreamingContext context)
+    {
+        aRgbBytes = (List<byte>)info.GetValue(nameof(aRgbBytes), typeof(List<byte>));
+    }
+
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        info.AddValue(nameof(aRgbBytes), aRgbBytes);
+    }
 }

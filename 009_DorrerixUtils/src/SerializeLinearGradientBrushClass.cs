@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Windows;
 using Application = System.Windows.Application;
-using Dorrerix.Mvvm.ViewModels;
 using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Windows.Controls;
@@ -29,4 +28,27 @@ public partial class SerializeLinearGradientBrushClass : ISerializable
     /// </summary>
     public List<double> MyGradientStopOffsetList = [];
     public List<SerializeColorClass> MyGradientStopColorList = [];
+
+    public SerializeLinearGradientBrushClass()
+    {
+    }
+
+    /// <summary>
+    /// Deserialisation constructor: reads the fields written by GetObjectData.
+    /// </summary>
+    protected SerializeLinearGradientBrushClass(SerializationInfo info, StreamingContext context)
+    {
+        StartPoint = (Point)info.GetValue(nameof(StartPoint), typeof(Point));
+        EndPoint = (Point)info.GetValue(nameof(EndPoint), typeof(Point));
+        MyGradientStopOffsetList = (List<double>)info.GetValue(nameof(MyGradientStopOffsetList), typeof(List<double>));
+        MyGradientStopColorList = (List<SerializeColorClass>)info.GetValue(nameof(MyGradientStopColorList), typeof(List<SerializeColorClass>));
+    }
+
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        info.AddValue(nameof(StartPoint), StartPoint);
+        info.AddValue(nameof(EndPoint), EndPoint);
+        info.AddValue(nameof(MyGradientStopOffsetList), MyGradientStopOffsetList);
+        info.AddValue(nameof(MyGradientStopColorList), MyGradientStopColorList);
+    }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Windows;
 using Application = System.Windows.Application;
-using Dorrerix.Mvvm.ViewModels;
 using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Windows.Controls;
@@ -32,4 +31,31 @@ public partial class SerializeRadialGradientBrushClass : ISerializable
     /// </summary>
     public double RadiusX = 0.5;
     public double RadiusY = 0.5;
+
+    public SerializeRadialGradientBrushClass()
+    {
+    }
+
+    /// <summary>
+    /// Deserialisation constructor: reads the fields written by GetObjectData.
+    /// </summary>
+    protected SerializeRadialGradientBrushClass(SerializationInfo info, StreamingContext context)
+    {
+        Center = (Point)info.GetValue(nameof(Center), typeof(Point));
+        GradientOrigin = (Point)info.GetValue(nameof(GradientOrigin), typeof(Point));
+        MyGradientStopOffsetList = (List<double>)info.GetValue(nameof(MyGradientStopOffsetList), typeof(List<double>));
+        MyGradientStopColorList = (List<SerializeColorClass>)info.GetValue(nameof(MyGradientStopColorList), typeof(List<SerializeColorClass>));
+        RadiusX = (double)info.GetValue(nameof(RadiusX), typeof(double));
+        RadiusY = (double)info.GetValue(nameof(RadiusY), typeof(double));
+    }
+
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        info.AddValue(nameof(Center), Center);
+        info.AddValue(nameof(GradientOrigin), GradientOrigin);
+        info.AddValue(nameof(MyGradientStopOffsetList), MyGradientStopOffsetList);
+        info.AddValue(nameof(MyGradientStopColorList), MyGradientStopColorList);
+        info.AddValue(nameof(RadiusX), RadiusX);
+        info.AddValue(nameof(RadiusY), RadiusY);
+    }
 }

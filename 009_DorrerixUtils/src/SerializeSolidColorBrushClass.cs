@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows;
 using Application = System.Windows.Application;
-using Dorrerix.Mvvm.ViewModels;
 using System.Windows.Media;
 using System.Security.Cryptography;
 using System.Windows.Controls;
@@ -21,4 +20,21 @@ public partial class SerializeSolidColorBrushClass : ISerializable
     /// null before use.
     /// </summary>
     public SerializeColorClass SerializeColor = new();
+
+    public SerializeSolidColorBrushClass()
+    {
+    }
+
+    /// <summary>
+    /// Deserialisation constructor: reads the fields written by GetObjectData.
+    /// </summary>
+    protected SerializeSolidColorBrushClass(SerializationInfo info, StreamingContext context)
+    {
+        SerializeColor = (SerializeColorClass)info.GetValue(nameof(SerializeColor), typeof(SerializeColorClass));
+    }
+
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        info.AddValue(nameof(SerializeColor), SerializeColor);
+    }
 }

@@ -62,5 +62,10 @@ namespace Dorrerix.Dialogs.Controls
 
         //命令所应用到的目标元素
         public IInputElement CommandTarget { get; private set; }
+
+        public ImageButton2()
+        {
+            InitializeComponent();
+        }
     }
 }

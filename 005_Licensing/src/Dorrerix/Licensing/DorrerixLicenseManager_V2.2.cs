@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using Dorrerix.Licensing;
 using System.Xml.Serialization;
-using System.Management;
 using LicenseManager.Shared;
 
 namespace Dorrerix.Licensing
@@ -158,7 +157,7 @@ namespace Dorrerix.Licensing
         public string AdditionalInformations { get; set; }
     }
 
-    public class DorrerixLicenseManagerV2 : INotifyPropertyChanged
+    public partial class DorrerixLicenseManagerV2 : INotifyPropertyChanged
     {
         public MyWebClient MyWebClient { get; set; }
 
@@ -310,7 +309,7 @@ namespace Dorrerix.Licensing
     /// License state of one serial number. XmlSerializer only writes public read/write members, so
     /// the XmlIgnore and getter-only members below are left out of the XML.
     /// </summary>
-    public class SerNrInfo : INotifyPropertyChanged
+    public partial class SerNrInfo : INotifyPropertyChanged
     {
         /// <summary>
         /// XmlSerializer needs a settable list here to rebuild sublicenses when it reads the XML

@@ -1,4 +1,3 @@
-using System.Management;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 

@@ -1,8 +1,6 @@
 using Dorrerix.Licensing;
 using Dorrerix.Licensing.Server2017;
 using Zyan.Communication;
-using Zyan.Communication.Protocols.Tcp;
-using Zyan.Communication.Toolbox;
 using LicenseManager.Shared;
 
 namespace Dorrerix.Licensing.Server2017

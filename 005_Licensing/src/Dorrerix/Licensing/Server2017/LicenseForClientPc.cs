@@ -3,8 +3,6 @@ using Dorrerix.Licensing.Server2017;
 using System;
 using System.Windows.Threading;
 using Zyan.Communication;
-using Zyan.Communication.Protocols.Tcp;
-using Zyan.Communication.Toolbox;
 using LicenseManager.Shared;
 
 namespace Dorrerix.Licensing.Server2017

@@ -1,6 +1,6 @@
 using System.Windows.Controls;
 
-namespace LicensingTestApp.Dialogs
+namespace Dorrerix.Dialogs.DialogFrame
 {
     /// <summary>
     /// Sent through the messenger to close the DialogFrame whose content view model is this object,

@@ -6,8 +6,9 @@ using GalaSoft.MvvmLight.Command;
 using System.Xml.Serialization;
 using System.Windows.Controls;
 using Microsoft.Win32;
+using Dorrerix.Mvvm;
 
-namespace LicensingTestApp.Dialogs
+namespace Dorrerix.Dialogs.DialogFrame
 {
     /// <summary>
     /// Describes one message box or file dialog request: buttons, content and file filters. The
@@ -150,6 +151,28 @@ namespace LicensingTestApp.Dialogs
         {
             get { return _fileDialogFilterName; }
             set { _fileDialogFilterName = value; }
+        }
+
+        /// <summary>
+        /// Sends this request over the shared messenger; DorrerixDialogMvvmReceiver shows it and then
+        /// calls Callback.
+        /// </summary>
+        public void ShowViaMessenger()
+        {
+            MvvmMessage.Messanger.Send(this);
+        }
+
+        /// <summary>
+        /// Shows an error message with an OK button (over the messenger).
+        /// </summary>
+        public static void ShowMessageError(string message)
+        {
+            new DorrerixDialogMvvm
+            {
+                Message = message,
+                BoxType = MessageBoxType.Error,
+                Buttons = DorrerixMessageBoxButtons.Ok
+            }.ShowViaMessenger();
         }
 }
 }

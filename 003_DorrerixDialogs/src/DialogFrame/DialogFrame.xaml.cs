@@ -6,10 +6,10 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using System.Windows.Media.Animation;
-using LicensingTestApp.Utils2;
+using Dorrerix.Mvvm;
 using System.Windows.Threading;
 
-namespace LicensingTestApp.Dialogs
+namespace Dorrerix.Dialogs.DialogFrame
 {
     public partial class DialogFrame : Window
     {
@@ -112,7 +112,7 @@ namespace LicensingTestApp.Dialogs
         /// Cached view model of the dialog content. It is filled on Loaded, or lazily by
         /// ButtonOkClick.
         /// </summary>
-        LicensingTestApp.Utils2.DorrerixViewModelBase _vm = null;
+        Dorrerix.Mvvm.DorrerixViewModelBase _vm = null;
         private ICommand _okCommand;
         private string _okButtonText;
         private string _cancelButtonText;
@@ -202,7 +202,7 @@ namespace LicensingTestApp.Dialogs
         /// The view model is looked up as the resource key "vm" and then "Vm". If neither exists an
         /// error box is shown and null is returned. A resource of another type throws on the cast.
         /// </summary>
-        private LicensingTestApp.Utils2.DorrerixViewModelBase GetViewModelOfDialogContent()
+        private Dorrerix.Mvvm.DorrerixViewModelBase GetViewModelOfDialogContent()
         {
             if (_vm != null) return _vm;
             if (DialogContent == null) return null;

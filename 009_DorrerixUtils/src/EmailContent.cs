@@ -1,6 +1,6 @@
 using System.Net.Mail;
 
-namespace LicensingTestApp.Utils2
+namespace Dorrerix.Utils
 {
     /// <summary>
     /// Plain data holder for one mail message. Nothing here checks the addresses or requires any

@@ -1,14 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Resources;
-using System.Runtime.Remoting.Messaging;
 using System.Xml.Serialization;
-using LicensingTestApp.Utils2;
-using LicensingTestApp.Helper;
 using GalaSoft.MvvmLight;
-using LicensingTestApp.Dialogs;
 
-namespace LicensingTestApp.Language
+namespace Dorrerix.Utils
 {
     public class LanguageManager : ViewModelBase
     {
@@ -31,5 +27,23 @@ namespace LicensingTestApp.Language
             }
         }
         #endregion // Columns
+
+        /// <summary>
+        /// The one language manager shared by all views.
+        /// </summary>
+        public static LanguageManager Instance { get; } = new LanguageManager();
+
+        /// <summary>
+        /// Name of the language shown now ("Deutsch" or "English").
+        /// </summary>
+        public string ActiveLanguage { get; set; } = "Deutsch";
+
+        /// <summary>
+        /// Tells the bindings to Str to read the texts again after a language change.
+        /// </summary>
+        public void UpdateLanguage()
+        {
+            RaisePropertyChanged(nameof(Str));
+        }
     }
 }

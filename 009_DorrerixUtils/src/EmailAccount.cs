@@ -1,7 +1,4 @@
-using Dorrerix.CommonGlobal;
-using static Dorrerix.CommonGlobal.MyConstants;
-
-namespace LicensingTestApp.Utils2
+namespace Dorrerix.Utils
 {
     /// <summary>
     /// Container für Email-Account-Daten
