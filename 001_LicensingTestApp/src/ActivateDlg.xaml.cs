@@ -1,4 +1,5 @@
 using LicensingTestApp.Dialogs;
+using Dorrerix.Dialogs.DialogFrame;
 using System.Windows.Controls;
 
 namespace LicensingTestApp
@@ -9,6 +10,11 @@ namespace LicensingTestApp
     public partial class ActivateDlg : UserControlForDialogFrame
     {
         ActivateDlgVm _vm;
+
+        public ActivateDlg()
+        {
+            InitializeComponent();
+        }
 
         public ActivateDlgVm Vm
         {

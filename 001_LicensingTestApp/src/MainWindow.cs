@@ -1,4 +1,5 @@
 using LicensingTestApp.Dialogs;
+using Dorrerix.Dialogs.DialogFrame;
 using LicensingTestApp.Utils2;
 using Dorrerix.Licensing;
 using System;
@@ -22,6 +23,7 @@ using System.Collections.ObjectModel;
 using LicensingTestApp.ServerClient;
 using System.Windows.Controls.Primitives;
 using LicensingTestApp.Language;
+using Dorrerix.Utils;
 
 namespace LicensingTestApp
 {
@@ -131,6 +133,96 @@ namespace LicensingTestApp
         #endregion
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Joins the licence manager of Dorrerix.Licensing with its cloud connector, the language
+        /// manager, the message-box receiver, the licence server client and the tray icon, and
+        /// shows the licence state the licence manager reports.
+        /// </summary>
+        public MainWindow()
+        {
+            InitializeComponent();
+            SoftwareName = _softwareName = nameof(LicensingTestApp);
+            SoftwareNameForFile = SoftwareName;
+            L = LanguageManager.Instance;
+            IsGermanLanguage = _isGermanLanguage = L.ActiveLanguage == "Deutsch";
+            IsEnglishLanguage = _isEnglishLanguage = !IsGermanLanguage;
+            Proxy = _proxy = new ProxyProperties();
+            DlgData = _dlgData = new ActivateDlgData();
+
+            var cloud = new MySqlPhpCloudLicense(SoftwareName);
+            _cloudConnector = cloud;
+            LicenseManager = _licenseManager = new DorrerixLicenseManagerV2(cloud, SoftwareName);
+            cloud.LicenseManager = _licenseManager;
+            _licenseManager.SetWebClient(new MyWebClient(Proxy));
+            _licenseManager.OnDorrerixLicenseNotifyEvent += LicenseManagerNotify;
+
+            _messageBoxReceiver = new DorrerixMessageBoxMvvmReceiver();
+            _messageBoxReceiver.Register(new Dorrerix.Mvvm.MvvmRegister());
+            _remoteLicenseManager = new RemoteLicenseManager();
+
+            _licenseManagerIcon = new NotifyIcon { Icon = Properties.Resources.lock16, Text = SoftwareName, Visible = true };
+            Closed += (sender, e) => _licenseManagerIcon.Dispose();
+
+            // The licence state comes from the licence manager: its cloud licence file, confirmed by
+            // the cloud licence server.
+            IsSoftwareActivated = _isSoftwareActivated = _licenseManager.GetCloudAccessData(out _, out _, out _);
+            MessageText = _serNrMessage = IsSoftwareActivated ? "Software activated" : "Software not activated: " + _licenseManager.SerNrInfo.LicenseError;
+            MessagePanelBackground = _messagePanelBackground = IsSoftwareActivated ? Brushes.LightGreen : Brushes.LightSalmon;
+            MainWindowInitDone = true;
+            DataContext = this;
+        }
+
+        /// <summary>
+        /// A serial number counts as valid only as confirmed by the licence server (see SerialNumberRules).
+        /// </summary>
+        private bool IsSerialValid()
+        {
+            return SerialNumberRules.IsSerialValid(SerialNumber, _licenseManager?.SerNrInfo);
+        }
+
+        /// <summary>
+        /// Opens the activation dialog for the serial number; once it is confirmed, the cloud licence
+        /// server is asked to activate this machine.
+        /// </summary>
+        private void ActivateButtonClick(object sender, RoutedEventArgs e)
+        {
+            var info = _licenseManager.SerNrInfo;
+            var vm = new ActivateDlgVm
+            {
+                SerialNumber = SerialNumber,
+                ActivateData = DlgData,
+                CustomerName = DlgData.CustomerName,
+                CustomerEmail = DlgData.CustomerEmail,
+                CustomerCompany = DlgData.CustomerCompany,
+                CustomerMachineDescription = DlgData.CustomerMachineDescription,
+                AdditionalPasswordRequired = info.SerNrAdditionalPasswortEnable,
+                IsSerialCloudLicense = info.IsCloudServerSerNr,
+                IsSerialLocalLicenseServer = info.IsLocalServerSerNr,
+                SubLicenses = new ObservableCollection<SubLicense>(info.SubLicenses ?? new System.Collections.Generic.List<SubLicense>())
+            };
+            var frame = new DialogFrame(new ActivateDlg { Vm = vm }) { Caption = "Activate", Owner = this };
+            if (frame.ShowDialog() != true)
+                return;
+            DlgData.SerNr = vm.SerialNumber;
+            DlgData.CustomerName = vm.CustomerName;
+            DlgData.CustomerEmail = vm.CustomerEmail;
+            DlgData.CustomerCompany = vm.CustomerCompany;
+            DlgData.CustomerMachineDescription = vm.CustomerMachineDescription;
+            _onlineActivationAction = true;
+            var result = _cloudConnector.CloudInsertActivation(info.Id, vm.CustomerEmail, info.SystemFingerPrint, vm.CustomerName, vm.CustomerMachineDescription, IsEnglishLanguage);
+            _onlineActivationSuccesful = result.Success;
+            IsSoftwareActivated = _isSoftwareActivated = IsSoftwareActivated || result.Success;
+            MessageText = _serNrMessage = result.Success ? "Software activated" : "Activation refused: " + result.AdditionalInformation;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsSoftwareActivated)));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MessageText)));
+        }
+
+        private void LicenseManagerNotify(object source, DorrerixLicenseNotifyEventArgs e)
+        {
+            InfoText = _infoText = e.Type + " " + e.AdditionalInformations;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(InfoText)));
+        }
 
         #region Variablen
 

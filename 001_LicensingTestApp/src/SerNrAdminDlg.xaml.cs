@@ -1,4 +1,5 @@
 using LicensingTestApp.Dialogs;
+using Dorrerix.Dialogs.DialogFrame;
 using Dorrerix.Licensing;
 
 namespace LicensingTestApp

@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.CommandWpf;
 using LicensingTestApp.Dialogs;
 using LicensingTestApp.Utils2;
+using Dorrerix.Mvvm;
 using Dorrerix.Licensing;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using LicensingTestApp.Utils2;
+using Dorrerix.Mvvm;
 using Dorrerix.Licensing;
 
 namespace LicensingTestApp

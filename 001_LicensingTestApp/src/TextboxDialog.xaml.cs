@@ -1,4 +1,5 @@
 using LicensingTestApp.Dialogs;
+using Dorrerix.Dialogs.DialogFrame;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -161,6 +161,16 @@ namespace LicensingTestApp.Helper
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
         #endregion // Events
+
+        public ModernWindowTitleBar()
+        {
+            InitializeComponent();
+        }
     }
 }

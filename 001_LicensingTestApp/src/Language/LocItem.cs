@@ -3,6 +3,7 @@ using System;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using LicensingTestApp.Utils2;
+using Dorrerix.Mvvm;
 
 namespace LicensingTestApp.Language
 {

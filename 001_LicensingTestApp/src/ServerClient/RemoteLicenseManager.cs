@@ -1,15 +1,13 @@
 using System.Collections.Generic;
 using System.Net.Mail;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
 using System.Runtime.Serialization.Formatters;
 using LicenseManager.Shared;
 using Zyan.Communication;
-using Zyan.Communication.Protocols.Tcp;
 using LicensingTestApp.Helper;
 using System.Net.Sockets;
 using LicensingTestApp.Dialogs;
 using LicensingTestApp.Utils2;
+using Dorrerix.Mvvm;
 
 namespace LicensingTestApp.ServerClient
 {

@@ -443,7 +443,26 @@ namespace LicensingTestApp.Utils2
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
         #endregion
+
+        public XamlIcon()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Takes the path of the icon from the resource named like its icon type; without such a
+        /// resource the icon draws nothing.
+        /// </summary>
+        private void ComputeIconPath()
+        {
+            PathData = TryFindResource(IconType.ToString()) as string;
+        }
 
     }
     #endregion

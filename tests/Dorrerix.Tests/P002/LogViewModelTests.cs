@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Dorrerix.Controls;
+using Dorrerix.Utils;
 using Xunit;
 
 namespace Dorrerix.Tests
@@ -52,6 +53,23 @@ namespace Dorrerix.Tests
             vm.AllLogStrings.Add(new LogItem { Message = "12:02 : <System> System.Windows.Data Error: 4 : Cannot find source" });
             vm.UpdateFilteredList(false);
             Assert.Equal(2, vm.LogCollection.Count);
+        }
+
+        [Fact]
+        public void ANewLanguageOrTheClearCommandEmptiesTheLog()
+        {
+            var vm = NewLog("a", "b");
+            vm.LanguageManager = new LanguageManager { ActiveLanguage = "Deutsch" };
+            vm.LanguageManager = new LanguageManager { ActiveLanguage = "Deutsch" };
+            Assert.Equal(2, vm.AllLogStrings.Count);
+
+            vm.LanguageManager = new LanguageManager { ActiveLanguage = "English" };
+            Assert.Empty(vm.AllLogStrings);
+            Assert.Empty(vm.LogCollection);
+
+            vm.AllLogStrings.Add(new LogItem { Message = "c" });
+            vm.ClearTableCommand.Execute(null);
+            Assert.Empty(vm.AllLogStrings);
         }
     }
 }

@@ -49,6 +49,20 @@ namespace Dorrerix.Tests
         }
 
         [Fact]
+        public void AddChannelWithANameNoReceiverConfirmsGivesAnError()
+        {
+            var vm = NewTrend();
+            vm.ToolbarButtonCommand.Execute("add_channel");
+            Assert.Null(vm.ErrorMessage);
+
+            vm.NewChannelName = "Motor1";
+            vm.ToolbarButtonCommand.Execute("add_channel");
+
+            Assert.Equal("'Motor1' ist ungültig (kein Symbol oder Schrittname).", vm.ErrorMessage);
+            Assert.Equal("", vm.GetChannelNames());
+        }
+
+        [Fact]
         public void LockedRecordingIgnoresStartAndStop()
         {
             var vm = NewTrend();
