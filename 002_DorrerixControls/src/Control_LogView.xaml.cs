@@ -9,6 +9,12 @@ namespace Dorrerix.Controls
     /// </summary>
     public partial class LogView : UserControl
     {
+        public LogView()
+        {
+            this.InitializeComponent();
+            this.ViewModel = new LogViewModel();
+        }
+
         #region Connectors to outside world
 
         /// <summary>

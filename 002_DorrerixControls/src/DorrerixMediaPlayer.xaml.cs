@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -11,8 +12,27 @@ namespace Dorrerix.Controls
     /// </summary>
     public partial class
 
-        DorrerixMediaPlayer : UserControl
+        DorrerixMediaPlayer : UserControl, INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public DorrerixMediaPlayer()
+        {
+            this.InitializeComponent();
+        }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The button pauses the playing media or plays it on.
+        /// </summary>
+        private void RelayMethod()
+        {
+            this.myMediaElement.LoadedBehavior = this.myMediaElement.LoadedBehavior == MediaState.Play ? MediaState.Pause : MediaState.Play;
+        }
         /// <summary>
         /// The MediaElement binds its Source to this value through the element name.
         /// </summary>

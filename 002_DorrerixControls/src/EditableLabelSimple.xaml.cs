@@ -13,6 +13,16 @@ namespace Dorrerix.Controls
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        public EditableLabelSimple()
+        {
+            this.InitializeComponent();
+        }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
         /// <summary>
         /// The registration passes no metadata, so IsReadOnly starts as false and the label is
         /// editable until a caller sets it.

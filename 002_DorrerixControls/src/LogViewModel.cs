@@ -42,11 +42,11 @@ namespace Dorrerix.Controls
         /// </summary>
         public LogViewModel()
         {
-            // The timer fires every 100 ms on the dispatcher thread; it is only created here and
-            // never started.
+            // The timer fires every 100 ms on the dispatcher thread.
             this.updateTimer = new DispatcherTimer();
             this.updateTimer.Interval = TimeSpan.FromMilliseconds(100);
             this.updateTimer.Tick += this.ColtrolLogCollectionUpdateTimerELapsed;
+            this.updateTimer.Start();
         }
 
 

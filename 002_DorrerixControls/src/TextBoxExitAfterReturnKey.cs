@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace Dorrerix.Controls
 {
@@ -19,6 +20,18 @@ namespace Dorrerix.Controls
         {
             get => (FrameworkElement)this.GetValue(FocusedElementAfterReturnProperty);
             set => this.SetValue(FocusedElementAfterReturnProperty, value);
+        }
+
+        /// <summary>
+        /// Return moves the focus to FocusedElementAfterReturn, when one is set.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Key == Key.Return && this.FocusedElementAfterReturn != null)
+            {
+                this.FocusedElementAfterReturn.Focus();
+            }
         }
     }
 }

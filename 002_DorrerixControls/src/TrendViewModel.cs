@@ -18,9 +18,6 @@ using SciChart.Charting.Model.ChartSeries;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Visuals;
 using SciChart.Charting.Visuals.Axes;
-using SciChart.Charting.Visuals.PointMarkers;
-using SciChart.Charting.Visuals.RenderableSeries;
-using SciChart.Charting.Visuals.TooltipModifiers;
 using SciChart.Data.Model;
 
 namespace Dorrerix.Controls

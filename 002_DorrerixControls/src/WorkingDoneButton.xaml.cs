@@ -19,6 +19,38 @@ namespace Dorrerix.Controls
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        public WorkingDoneButton()
+        {
+            this.InitializeComponent();
+        }
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// IsBusy (also when set by a binding): true hides the OK sign, the change back to false
+        /// after a busy time shows it.
+        /// </summary>
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property != IsBusyProperty)
+                return;
+
+            if (this.IsBusy)
+            {
+                this.wasBusy = true;
+                this.ShowOkIcon = false;
+            }
+            else if (this.wasBusy)
+            {
+                this.wasBusy = false;
+                this.ShowOkIcon = true;
+            }
+        }
+
         /// <summary>
         /// No default metadata is given, so the minimum width starts at 0.
         /// </summary>

@@ -17,6 +17,47 @@ namespace Dorrerix.Controls
     {
         private string pathData;
 
+        public XamlIcon()
+        {
+            this.InitializeComponent();
+        }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Mouse down toggles IsChecked when ToggleIsCheckedOnMouseDown is set.
+        /// </summary>
+        protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonDown(e);
+            this.isMouseDown = true;
+            if (this.ToggleIsCheckedOnMouseDown)
+            {
+                this.IsChecked = !this.IsChecked;
+            }
+        }
+
+        /// <summary>
+        /// Mouse up after a mouse down on this icon executes Command with CommandParameter.
+        /// </summary>
+        protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
+        {
+            base.OnMouseLeftButtonUp(e);
+            if (!this.isMouseDown)
+            {
+                return;
+            }
+
+            this.isMouseDown = false;
+            if (this.Command != null && this.Command.CanExecute(this.CommandParameter))
+            {
+                this.Command.Execute(this.CommandParameter);
+            }
+        }
+
         /// <summary>
         /// The name of a style; the resolved Style is kept in iconStyleStyle.
         /// </summary>

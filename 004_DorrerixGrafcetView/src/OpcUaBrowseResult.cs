@@ -1,3 +1,5 @@
+using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.OPCUA;
+
 public class GrafcetEngineVariable
 {
     public string Name { get; set; }

@@ -1,5 +1,13 @@
+using Dorrerix.Dialogs.DialogFrame;
+using Dorrerix.Licensing.Server2017;
+using Dorrerix.Mvvm;
 using Dorrerix.SpsVisu.Core.Model;
+using Dorrerix.SpsVisu.Ui;
+using Dorrerix.SpsVisu.Ui.Views;
+using System;
+using System.ComponentModel;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace Dorrerix.SpsVisu.Main
 {
@@ -14,5 +22,64 @@ namespace Dorrerix.SpsVisu.Main
         /// </summary>
         PlcLabGrafcetStudioSync _context;
         bool _loaded;
+        /// <summary>
+        /// Client of the local licence server named in server.lic; kept for the program's life.
+        /// </summary>
+        LicenseForClientPc _licenseClient;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            _context = new PlcLabGrafcetStudioSync();
+            Loaded += MainWindowLoaded;
+            Closing += MainWindowClosing;
+        }
+
+        /// <summary>
+        /// Creates the main view model, runs the licence check as LicenseHelper lays it out, registers the
+        /// message receivers of the dialogs and shows the main view with the editor.
+        /// </summary>
+        private void MainWindowLoaded(object sender, RoutedEventArgs e)
+        {
+            if (_loaded)
+                return;
+            _loaded = true;
+
+            SpsVisuAppGlobalData.HostPath = AppDomain.CurrentDomain.BaseDirectory;
+            SpsVisuAppGlobalData.NameAndPathOfExe = Environment.ProcessPath;
+            var vm = new MainViewModelSpsVisu();
+            MainViewModelSpsVisu.Instance = vm;
+            SpsVisuAppGlobalData.MainViewModel = vm;
+
+            LicenseHelper.Init(vm);
+            LicenseHelper.ProcessCommandlineArgs(Environment.GetCommandLineArgs(), out _);
+            if (LicenseHelper.ExistCloudLicenseFile())
+                LicenseHelper.UseCloudLicenseFile();
+            else if (LicenseHelper.ServerLicFileAvailable() && LicenseHelper.GetServerLicContent(out var serverIp, out var serverPort))
+                {
+                _licenseClient = new LicenseForClientPc();
+                _licenseClient.ConnectToServer(serverIp, serverPort);
+            }
+
+            var mvvmRegister = new MvvmRegister();
+            new DorrerixMessageBoxMvvmReceiver().Register(mvvmRegister);
+            new DorrerixDialogMvvmReceiver().Register(mvvmRegister);
+            new Win32OpenFileDialog().Register(mvvmRegister);
+            new Win32SaveFileDialog().Register(mvvmRegister);
+
+            // MainView shows the editor in its content control, since the runtime flag is off.
+            var mainView = new MainView { DataContext = vm };
+            MainViewModelSpsVisu.MainView = mainView;
+            vm.MainViewPtr = mainView;
+            vm.MainViewEditorPtr = ((ContentControl)mainView.Content).Content as MainViewEditor;
+            MyContentControl.Content = mainView;
+            ImageStartupLogo.Visibility = Visibility.Collapsed;
+            _ready = true;
+        }
+
+        private async void MainWindowClosing(object sender, CancelEventArgs e)
+        {
+            await LicenseHelper.RemoveInstanceIfCloudLicense();
+        }
     }
 }

@@ -5,22 +5,10 @@ using System.IO;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
-using Dorrerix.Core.Licensing;
 using Dorrerix.Dialogs;
-using Dorrerix.ProgressDialog;
-using Dorrerix.Scripting.PlcLab.Exceptions;
-using Dorrerix.SpsCom.Core;
-using Dorrerix.SpsCom.PlcMemory.Base;
-using Dorrerix.SpsCom.PlcMemory.Base.Interfaces;
-using Dorrerix.SpsCom.PlcMemory.Core.InternMemory;
-using Dorrerix.SpsCom.PlcMemory.Core.InternMemory.Interfaces;
-using Dorrerix.SpsVisu.Core.Collision;
-using Dorrerix.SpsVisu.Ui.OpcTags;
 using Dorrerix.SpsVisu.Ui.Properties;
-using Dorrerix.SpsVisu.Ui.ViewModels;
-using Dorrerix.SpsVisu.Ui.ViewModels.ProjectCode;
-using Dorrerix.SpsVisu.Ui.ViewModels.ProjectData;
 using Dorrerix.SpsVisu.Ui.Views;
+using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 
 namespace Dorrerix.SpsVisu.Ui
 {
@@ -699,6 +687,76 @@ namespace Dorrerix.SpsVisu.Ui
         public static event EventHandler PlcSimExitEvent;
 
         public static event EventHandler PlcSim300ConnectionErrorEvent;
+
+        #region Funktionen
+
+        /// <summary>
+        /// Culture used to show numbers in the UI.
+        /// </summary>
+        public static System.Globalization.CultureInfo GetCultureInfo()
+        {
+            return System.Globalization.CultureInfo.CurrentCulture;
+        }
+
+        /// <summary>
+        /// Joints: distance, revolute, wheel, prismatic, solid and weld joint.
+        /// </summary>
+        public static bool IsSpsVisuJointObject(SpsVisuObjectTypes spsVisuObjectType)
+        {
+            switch (spsVisuObjectType)
+            {
+                case SpsVisuObjectTypes.DistanceJoint:
+                case SpsVisuObjectTypes.RevoluteJoint:
+                case SpsVisuObjectTypes.WheelJoint:
+                case SpsVisuObjectTypes.PrismaticJoint:
+                case SpsVisuObjectTypes.SolidJoint:
+                case SpsVisuObjectTypes.WeldJoint:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Built objects are the kinds whose user data derives from SpsVisuObjectUserDataBuiltObj:
+        /// neither joints nor groups, cylinders, creators or calculators.
+        /// </summary>
+        public static bool IsSpsVisuBuiltObject(SpsVisuObjectTypes spsVisuObjectType)
+        {
+            switch (spsVisuObjectType)
+            {
+                case SpsVisuObjectTypes.None:
+                case SpsVisuObjectTypes.GroupObject:
+                case SpsVisuObjectTypes.CylinderObj:
+                case SpsVisuObjectTypes.CreatorObj:
+                case SpsVisuObjectTypes.CalculateObj:
+                    return false;
+                default:
+                    return !IsSpsVisuJointObject(spsVisuObjectType);
+            }
+        }
+
+        /// <summary>
+        /// An object belongs to a theme group when its user data carries a theme group id.
+        /// </summary>
+        public static bool IsAThemeGroupObject(SpsVisuObject spsVisuObject)
+        {
+            var userData = spsVisuObject?.SpsVisuObjData?.SpsVisuObjUserDataBase;
+            return userData != null && userData.ThemeGroupId != 0;
+        }
+
+        /// <summary>
+        /// Size of the text in the font of the given TextBlock.
+        /// </summary>
+        public static Size MeasureString(string text, System.Windows.Controls.TextBlock textBlock)
+        {
+            var formattedText = new FormattedText(text ?? string.Empty, GetCultureInfo(), FlowDirection.LeftToRight,
+                new Typeface(textBlock.FontFamily, textBlock.FontStyle, textBlock.FontWeight, textBlock.FontStretch),
+                textBlock.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(textBlock).PixelsPerDip);
+            return new Size(formattedText.Width, formattedText.Height);
+        }
+
+        #endregion
     }
 
     #region Überschriebene SpsVisu-Exception-Klasse

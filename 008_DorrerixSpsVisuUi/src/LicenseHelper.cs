@@ -61,7 +61,7 @@ namespace Dorrerix.SpsVisu.Ui
             }
             catch (Exception ex)
             {
-                Logger.LogMessage(Logger.LogType.Exception, "Exception Init License Manager:" + ex.Message);
+                LoggerU.LogMessage(LoggerU.LogType.Exception, "Exception Init License Manager:" + ex.Message);
             }
         }
         #endregion
@@ -104,7 +104,7 @@ namespace Dorrerix.SpsVisu.Ui
 
                 if (!String.IsNullOrEmpty(serNr) && isCloudLic)
                 {
-                    Logger.LogMessage(Logger.LogType.Info, "CreateCloudLicense");
+                    LoggerU.LogMessage(LoggerU.LogType.Info, "CreateCloudLicense");
                     CreateCloudLicenseFile(serNr);
 
                     // The result is read back from the file rather than taken from the create
@@ -114,7 +114,7 @@ namespace Dorrerix.SpsVisu.Ui
             }
             catch (Exception ex)
             {
-                Logger.LogMessage(Logger.LogType.Error, "ProcessCommandlineArgs:" + ex.Message);
+                LoggerU.LogMessage(LoggerU.LogType.Error, "ProcessCommandlineArgs:" + ex.Message);
             }
         }
 
@@ -129,7 +129,7 @@ namespace Dorrerix.SpsVisu.Ui
             }
             catch (Exception ex)
             {
-                Logger.LogMessage(Logger.LogType.Error, "CreateCloudLicenseFile:" + ex.Message);
+                LoggerU.LogMessage(LoggerU.LogType.Error, "CreateCloudLicenseFile:" + ex.Message);
             }
         }
 
@@ -165,7 +165,7 @@ namespace Dorrerix.SpsVisu.Ui
             }
             catch (Exception ex)
             {
-                Logger.LogMessage(Logger.LogType.Error, "UseCloudLicenseFile:" + ex.Message);
+                LoggerU.LogMessage(LoggerU.LogType.Error, "UseCloudLicenseFile:" + ex.Message);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Dorrerix.SpsVisu.Ui
             if (IsCloudLicense)
             {
                 _mainVm.SetStatusbarText("Remove client");
-                Logger.LogMessage(Logger.LogType.Info, "Cloud License: Remove client");
+                LoggerU.LogMessage(LoggerU.LogType.Info, "Cloud License: Remove client");
                 _licenseManager.Cloud.CloudDeleteInstance(0);
                 _removed = true;
                 IsCloudLicense = false;

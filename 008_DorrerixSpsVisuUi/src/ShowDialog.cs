@@ -1,11 +1,9 @@
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using Dorrerix.SpsVisu.Ui.Views.Dialogs;
-using Dorrerix.SpsVisu.Ui.Views.SpsViewMain;
 using System.Windows;
 using Dorrerix.Dialogs;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Core;
-using Dorrerix.SpsVisu.Core.Language;
 using Dorrerix.SpsVisu.Ui.Localize;
 
 namespace Dorrerix.SpsVisu.Ui

@@ -80,6 +80,7 @@ namespace Dorrerix.Utils
                     try
                     {
                         Mc7BlockByteKennung kennung = (Mc7BlockByteKennung)blockType;
+                        if (!Enum.IsDefined(kennung)) throw new InvalidCastException();
                         blockName = kennung.ToString() + blockNr.ToString();
                     }
                     catch (Exception)

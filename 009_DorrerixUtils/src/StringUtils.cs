@@ -165,9 +165,9 @@ namespace Dorrerix.Utils
 
         public static int CountOfSubString(string str, string substring)
         {
-            // This check is case-sensitive, while the count below ignores case. Matches are not
+            // Case is ignored, as in the count below. Matches are not
             // overlapping: "aaaa" with "aa" gives 2. An empty substring gives 0.
-            if (!str.Contains(substring)) return 0;
+            if (!str.Contains(substring, StringComparison.OrdinalIgnoreCase)) return 0;
             var substringLen = substring.Length;
             if (substringLen == 0) return 0;
 
@@ -364,9 +364,9 @@ namespace Dorrerix.Utils
 
             // The byte part is the first digit run. The bit part is everything after the first
             // dot, which must be a number or Convert throws. For example, "DB5.3" gives byte 5,
-            // bit 3. A dot at index 0 or 1 is ignored, leaving the bit at 0.
+            // bit 3. Without a dot the bit stays 0.
             int ind = address.IndexOf(".", StringComparison.Ordinal);
-            if (ind > 1)
+            if (ind >= 0)
             {
                 var sbit = address.Substring(ind + 1);
                 bitAddress = Convert.ToInt16(sbit);

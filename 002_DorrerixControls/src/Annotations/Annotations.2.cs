@@ -29,4 +29,20 @@ namespace Dorrerix.Controls.Annotations
         WithMembers = Itself | Members
     }
 
+    public sealed partial class BaseTypeRequiredAttribute
+    {
+        public BaseTypeRequiredAttribute([NotNull] Type baseType)
+        {
+            this.BaseType = baseType;
+        }
+    }
+
+    /// <summary>
+    /// Marks a value that is never null.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Delegate | AttributeTargets.Field)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
+
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Controls;
@@ -10,6 +11,7 @@ using Dorrerix.Device.Plugin.S7ag;
 using Opc.UaFx.Client;
 using Opc.UaFx;
 using Dorrerix.Grafcet.View.Model;
+using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.OPCUA;
 using System.Runtime.CompilerServices;
 using static Dorrerix.Grafcet.View.Business.rt.ByteRange;
 
@@ -193,6 +195,21 @@ namespace Dorrerix.Grafcet.View.Business
 
         public int SymbolTableScaleFactor { get; set; }
 
+        /// <summary>
+        /// Loads the four header/footer logos ("{logo1}" to "{logo4}") from logo1.png to logo4.png
+        /// in GT.AppSettingsFolder; a logo whose file is missing stays empty.
+        /// </summary>
+        public void LoadLogoImages()
+        {
+            PrintLogoArray = new System.Windows.Media.Imaging.BitmapImage[4];
+            for (var i = 0; i < PrintLogoArray.Length; i++)
+            {
+                var file = System.IO.Path.Combine(GT.AppSettingsFolder ?? "", $"logo{i + 1}.png");
+                if (System.IO.File.Exists(file))
+                    PrintLogoArray[i] = new System.Windows.Media.Imaging.BitmapImage(new Uri(System.IO.Path.GetFullPath(file)));
+            }
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
     }
 
@@ -305,6 +322,60 @@ namespace Dorrerix.Grafcet.View.Business
         protected override event PropertyChangedEventHandler PropertyChanged;
 
         private int _countNotUsedItems;
+
+        /// <summary>
+        /// Bounding box of the items: smallest left and top, largest right and bottom (all 0 when
+        /// the chart is empty).
+        /// </summary>
+        public void GetMinMaxPositions(out double minX, out double minY, out double maxX, out double maxY)
+        {
+            minX = minY = maxX = maxY = 0;
+            if (Count == 0)
+                return;
+            minX = this.Min(i => i.Left);
+            minY = this.Min(i => i.Top);
+            maxX = this.Max(i => i.Right);
+            maxY = this.Max(i => i.Bottom);
+        }
+
+        /// <summary>
+        /// Moves all items to the left so that the left-most one stands at x = 0.
+        /// </summary>
+        public void MoveItemsToLeft0()
+        {
+            GetMinMaxPositions(out var minX, out _, out _, out _);
+            foreach (var item in this)
+            {
+                var m = item.Margin;
+                item.Margin = new System.Windows.Thickness(m.Left - minX, m.Top, m.Right, m.Bottom);
+            }
+        }
+
+        /// <summary>
+        /// The shape items (arrows, rectangles) of the chart, in their order.
+        /// </summary>
+        public GrafcetItemPropertiesCollection GetShapeItems()
+        {
+            var shapes = new GrafcetItemPropertiesCollection();
+            foreach (var item in this.Where(i => i.IsShape))
+                shapes.Add(item);
+            return shapes;
+        }
+
+        public void DeleteShapeItems()
+        {
+            foreach (var item in this.Where(i => i.IsShape).ToList())
+                Remove(item);
+        }
+
+        /// <summary>
+        /// Puts the given items in front of all others (drawn first, so below them), in their order.
+        /// </summary>
+        public void InsertShapeItemsAt0(GrafcetItemPropertiesCollection shapeItems)
+        {
+            for (var i = 0; i < shapeItems.Count; i++)
+                Insert(i, shapeItems[i]);
+        }
     }
     #region  grid waschbilden classes
 

@@ -8,17 +8,15 @@ using System.Windows.Media;
 using Dorrerix.GrafcetStudioProtocol;
 using System.ComponentModel;
 using Dorrerix.Dialogs;
-using Dorrerix.Dialogs.Base;
 using Dorrerix.Grafcet.View.Business;
 using Dorrerix.Grafcet.View.Controls;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.ViewHelpers;
 using Dorrerix.Utils;
 using Color = System.Windows.Media.Color;
 using Point = System.Windows.Point;
 using Cursors = System.Windows.Input.Cursors;
-using StringResources = Dorrerix.Grafcet.View.Resources.StringResources;
+using StringResources = Dorrerix.Grafcet.View.Model.StringResources;
 using System;
 
 namespace Dorrerix.Grafcet.View.Canvas;
@@ -260,9 +258,25 @@ public partial class GrafcetCanvas : UserControl, INotifyPropertyChanged
     #endregion
 
     #region public methods
+    public GrafcetCanvas()
+    {
+        InitializeComponent();
+    }
     #endregion
 
     #region private methods
+    // Dependency property callbacks: the change is passed on to the PropertyChanged listeners of
+    // the canvas (no chart rendering code in this build).
+    static void GrafcetItemsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((GrafcetCanvas)d).RaisePropertyChanged(e.Property.Name);
+
+    static void GrafcetPanelVmChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((GrafcetCanvas)d).RaisePropertyChanged(e.Property.Name);
+
+    static void IsOverviewChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((GrafcetCanvas)d).RaisePropertyChanged(e.Property.Name);
+
+    static void MainViewScrollViewerChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((GrafcetCanvas)d).RaisePropertyChanged(e.Property.Name);
+
+    static void IsReadOnlyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) => ((GrafcetCanvas)d).RaisePropertyChanged(e.Property.Name);
+
 
     /// <summary>
     /// Without a caller name the event reports "property"; with no subscribers nothing is raised.

@@ -8,7 +8,6 @@ namespace Dorrerix.Grafcet.View.Canvas {
   using ActiproSoftware.Windows;
   using ActiproSoftware.Windows.Controls;
   using ActiproSoftware.Windows.Controls.Docking;
-  using ActiproSoftware.Windows.Controls.Docking.Serialization;
   using Business;
   using Business.rt;
   using Controls;
@@ -16,9 +15,7 @@ namespace Dorrerix.Grafcet.View.Canvas {
   using Dialogs;
   using Model;
   using Mvvm;
-  using Properties;
   using Utils;
-  using ViewModels;
   using Views;
   using Clipboard = System.Windows.Clipboard;
   using Color = System.Windows.Media.Color;

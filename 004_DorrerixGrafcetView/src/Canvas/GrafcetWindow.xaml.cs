@@ -1,7 +1,6 @@
 using System.Windows;
 using Dorrerix.Grafcet.View.Business;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.UIHelpers;
 using Point = System.Windows.Point;
 
 namespace Dorrerix.Grafcet.View.Canvas
@@ -21,6 +20,11 @@ namespace Dorrerix.Grafcet.View.Canvas
         {
             get { return (GrafcetPanelVm) GetValue(MainVmProperty); }
             set { SetValue(MainVmProperty, value); }
+        }
+
+        // No chart tab rendering code in this build: a new view model needs nothing more here.
+        static void ListValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
         }
 
         /// <summary>

@@ -11,6 +11,11 @@ namespace Dorrerix.Grafcet.View.Controls
     /// </summary>
     public partial class Action : GrafcetItem
     {
+        public Action()
+        {
+            InitializeComponent();
+        }
+
         #region Members and Variables
         /// <summary>
         /// Registered without metadata, so Mode starts at the enum's zero value and TextBoxEnabled

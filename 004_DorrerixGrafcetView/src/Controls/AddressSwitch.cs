@@ -14,6 +14,10 @@ namespace Dorrerix.Grafcet.View.Controls
     /// </summary>
     public partial class AddressSwitch : UserControl, INotifyPropertyChanged
     {
+        public AddressSwitch()
+        {
+            InitializeComponent();
+        }
 
         #region Add Dependency Properties
         /// <summary>

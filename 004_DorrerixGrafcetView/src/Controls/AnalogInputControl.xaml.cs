@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Dorrerix.Device.Interfaces;
 using System.ComponentModel;
-using Dorrerix.Device.Tag;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Other;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Other;
 using System.Windows.Threading;
 using System.ComponentModel;
@@ -42,6 +41,17 @@ namespace Dorrerix.Grafcet.View.Controls
         {
             get;
             set;
+        }
+
+        /// <summary>
+        /// Stores the rendered size of the chart box in its item properties (saved with the chart).
+        /// </summary>
+        private void SetRecorderItemRenderSize(double width, double height)
+        {
+            if (P == null)
+                return;
+            P.Width = width;
+            P.Height = height;
         }
 
         public ChartBox() : base()

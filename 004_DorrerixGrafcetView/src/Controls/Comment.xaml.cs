@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Controls;
 
 namespace Dorrerix.Grafcet.View.Controls

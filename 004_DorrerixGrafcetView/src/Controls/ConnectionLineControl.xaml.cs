@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Controls.Dialogs;
 
 namespace Dorrerix.Grafcet.View.Controls
 {

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using Dorrerix.Controls;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 using System.ComponentModel;
 
 namespace Dorrerix.Grafcet.View.Controls

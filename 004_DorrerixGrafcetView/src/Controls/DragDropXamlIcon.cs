@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
 using System.Windows.Media.Effects;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Controls;
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Model;
 
 namespace Dorrerix.Grafcet.View.Controls

@@ -6,15 +6,6 @@ namespace Dorrerix.Grafcet.View.Controls {
   public class GrafcetAppLogo : System.Windows.Controls.UserControl {
   }
 
-  /// <summary>
-  /// Info is 0, the default when no level is set, followed by Warning 1 and Error 2.
-  /// </summary>
-  public enum FadeInOutMessageLevel {
-    Info,
-    Warning,
-    Error,
-  }
-
   public class Jump : GrafcetItem {
     internal Jump JumpGrafcetControl;
   }

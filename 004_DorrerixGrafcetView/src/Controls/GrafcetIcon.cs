@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Model;
 
 namespace Dorrerix.Grafcet.View.Controls

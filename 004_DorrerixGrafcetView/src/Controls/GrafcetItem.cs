@@ -57,6 +57,11 @@ namespace Dorrerix.Grafcet.View.Controls
         /// </summary>
         public new virtual event PropertyChangedEventHandler PropertyChanged;
 
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
 
 
         public GrafcetCanvas GrafcetCanvas

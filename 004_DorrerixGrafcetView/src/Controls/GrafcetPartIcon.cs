@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Net.Mime;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Model;
-using Dorrerix.Utils.Exceptions;
-using Dorrerix.Utils.Persistence.OptionFile;
 
 namespace Dorrerix.Grafcet.View.Controls
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Dorrerix.Utils;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;

@@ -3,20 +3,13 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using Dorrerix.Device.Interfaces;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Utils;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 
-using System.Windows.Forms.VisualStyles;
-using Dorrerix.Utils.Exceptions;
-using Dorrerix.Device.Tag;
 
-using Dorrerix.Controls.ValueEditor;
-using Dorrerix.Licensing.Licenses;
 
 namespace Dorrerix.Grafcet.View.Controls
 {

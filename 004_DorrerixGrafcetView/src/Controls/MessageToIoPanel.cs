@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Dorrerix.Grafcet.View.Mvvm;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Utils.Persistence.OptionFile;
 namespace Dorrerix.Grafcet.View.Controls
 {
     public class MessageToIoPanel

@@ -5,7 +5,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Threading;
 using Dorrerix.Grafcet.View.Other;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Utils.Persistence.OptionFile;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Controls;

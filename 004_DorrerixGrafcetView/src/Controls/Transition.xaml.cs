@@ -1,10 +1,7 @@
 using System.Windows;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Controls.Helpers;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Print;
-using Dorrerix.Grafcet.View.ViewHelpers;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Dorrerix.Grafcet.View.Business;
@@ -25,6 +22,12 @@ public partial class Transition : GrafcetItem
     /// the dependency property does.
     /// </summary>
     public bool TextBoxEnabled { get; set; }
+
+    // Carries a bound or SetValue change of the dependency property into TextBoxEnabled.
+    static void TextBoxEnabledChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        ((Transition)d).TextBoxEnabled = (bool)e.NewValue;
+    }
 
 
     System.Windows.Input.ICommand _orientationCommand;

@@ -19,35 +19,40 @@ namespace Dorrerix.Grafcet.View.Device {
     string DriverInformations { get; }
     string TargetDevice { get; }
     string TargetDescription { get; }
-    bool IsEngineInstalled(out string missingComponents);
+    // No connector of this build holds device code: each method below defaults to "device not
+    // available" (false, no data) for every connector that does not implement it.
+    bool IsEngineInstalled(out string missingComponents) { missingComponents = DriverName + ": device not available"; return false; }
 
     /// <summary>
     /// Each length parameter pairs by position with an out array in the same order: di, do, ai, ao,
     /// dataBool, dataAnalog, stepVars.
     /// </summary>
     bool ReadSymbols(int diLenght, int doLenght, int aiLenght, int aoLenght, int dataBoolLenght, int dataAnalogLenght, int stepVarsLenght,
-      out byte[] diBytes, out byte[] doBytes, out byte[] aiBytes, out byte[] aoBytes, out byte[] dataBoolBytes, out byte[] dataAnalogBytes, out byte[] stepVarBytes);
+      out byte[] diBytes, out byte[] doBytes, out byte[] aiBytes, out byte[] aoBytes, out byte[] dataBoolBytes, out byte[] dataAnalogBytes, out byte[] stepVarBytes) {
+      diBytes = doBytes = aiBytes = aoBytes = dataBoolBytes = dataAnalogBytes = stepVarBytes = null;
+      return false;
+    }
 
-    bool Connect();
-    bool DisConnect();
-    bool DeviceSettingsDialog(string currentSettings, out string newSettings, ref string newName);
-    bool ReadSettingsBlock(out byte[] settingsBlock);
+    bool Connect() => false;
+    bool DisConnect() => false;
+    bool DeviceSettingsDialog(string currentSettings, out string newSettings, ref string newName) { newSettings = currentSettings; return false; }
+    bool ReadSettingsBlock(out byte[] settingsBlock) { settingsBlock = null; return false; }
 
     Task<bool> WriteGrafcetIntoDevice(GrafcetStepStruct[] newDataSteps, GrafcetTransitionStruct[] newDataTransitions, GrafcetActionStruct[] newDataActions,
-      ushort[] interpreterCommands, ushort[] initSteps, DateTime grafcetTimestamp, DateTime interpreterDataTimestamp);
+      ushort[] interpreterCommands, ushort[] initSteps, DateTime grafcetTimestamp, DateTime interpreterDataTimestamp) => Task.FromResult(false);
 
-    bool UpdateEngineStatusStruct();
-    bool ReadMonitoringInfo(out byte[] monitoringData);
-    bool SetInitFlag();
-    bool SetGrafcetRunState(bool run);
-    bool ClearGrafcet();
-    bool EnableDisableMonitoring(bool enable);
+    bool UpdateEngineStatusStruct() => false;
+    bool ReadMonitoringInfo(out byte[] monitoringData) { monitoringData = null; return false; }
+    bool SetInitFlag() => false;
+    bool SetGrafcetRunState(bool run) => false;
+    bool ClearGrafcet() => false;
+    bool EnableDisableMonitoring(bool enable) => false;
     /// <summary>
     /// Arguments are value, bit size, byte address and bit address. For example, bit 3 of byte 10
     /// is ByteAddr 10 with BitAddr 3.
     /// </summary>
-    bool WriteSymbolValue(uint ValueofNewData, int BitSizeOfValue, int ByteAddr, int BitAddr);
-    Task<bool> InstallGrafcetEngineAsync(object grafcetEngine);
+    bool WriteSymbolValue(uint ValueofNewData, int BitSizeOfValue, int ByteAddr, int BitAddr) => false;
+    Task<bool> InstallGrafcetEngineAsync(object grafcetEngine) => Task.FromResult(false);
     bool InstallGrafcetEngineBusy { get; set; }
     double InstallGrafcetEngineProgress { get; set; }
   }

@@ -2,7 +2,6 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   using System.Windows;
   using System.Windows.Controls;
   using Dorrerix.Dialogs.DialogFrame;
-  using Grafcet.View.ViewModels;
 
   public class ActivateTrialOrFullVersion : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
     ActivateTrialOrFullVersionVm viewModel;

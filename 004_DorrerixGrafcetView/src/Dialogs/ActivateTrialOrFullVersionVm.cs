@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Input;
-using Dorrerix.Grafcet.View.Startup;
 using Dorrerix.Licensing;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
-using Dorrerix.Utils.Win32;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {

@@ -2,10 +2,8 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using Dorrerix.Dialogs.DialogFrame;
-using Dorrerix.Grafcet.View.CSharp;
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Grafcet.View.Model;
-using Dorrerix.Grafcet.View.S7;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
 

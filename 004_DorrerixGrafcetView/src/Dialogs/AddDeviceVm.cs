@@ -1,4 +1,3 @@
-using Dorrerix.Grafcet.View.Plugin;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
 

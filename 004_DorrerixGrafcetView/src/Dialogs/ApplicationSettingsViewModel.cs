@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Settings;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
 

@@ -2,8 +2,6 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   using System.Windows;
   using System.Windows.Controls;
   using Model;
-  using ViewModels;
-  using Properties;
   using Utils;
   using Dorrerix.Dialogs.DialogFrame;
 

@@ -4,7 +4,6 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   using Device.Connectors;
   using Dorrerix.Dialogs.DialogFrame;
   using Model;
-  using ViewModels;
 
   /// <summary>
   /// Dialog view on the shared UserControlForDialogFrame base.

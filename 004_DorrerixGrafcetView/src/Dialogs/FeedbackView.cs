@@ -5,7 +5,6 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   using Device.Connectors;
   using Dorrerix.Dialogs.DialogFrame;
   using Model;
-  using Properties;
   using Utils;
   using ActiproSoftware.Windows;
   using ActiproSoftware.Windows.Controls;

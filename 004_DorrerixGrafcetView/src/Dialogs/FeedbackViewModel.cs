@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Input;
-using Dorrerix.Grafcet.View.Startup;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
 

@@ -9,7 +9,6 @@ using IOPath = System.IO.Path;
 using Dorrerix.Controls;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Utils;
-using Dorrerix.Utils.Constans;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {
@@ -18,6 +17,11 @@ namespace Dorrerix.Grafcet.View.Dialogs
   /// </summary>
   public partial class HelpWindow : Window, INotifyPropertyChanged
   {
+    public HelpWindow()
+    {
+      InitializeComponent();
+    }
+
     /// <summary>
     /// Readonly only fixes the list reference; its contents can still change.
     /// </summary>

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Dorrerix.Dialogs.DialogFrame;
-using Dorrerix.Grafcet.View.Plugin;
 using Dorrerix.Utils;
 
 namespace Dorrerix.Grafcet.View.Dialogs

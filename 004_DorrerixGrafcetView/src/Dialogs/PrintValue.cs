@@ -6,7 +6,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
     /// </summary>
     public class PrintValue
     {
-        public double ViewPixel { get; set; }
+        public double ViewPixel { get => Mm * PixelEachMm; set => Mm = value / PixelEachMm; }
         public double Mm { get; set; }
         public double hInch { get; set; }
         /// <summary>

@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Dorrerix.Dialogs.DialogFrame;
 using System.Linq.Expressions;
 using System.Windows;
@@ -19,8 +18,23 @@ namespace Dorrerix.Grafcet.View.Dialogs
         /// </summary>
         private bool _loaded;
 
-        internal Border PrintBorder;
-        internal ContentControl ContentControl;
-        internal Rectangle PreViewGreenRectangle;
+        public PrintView()
+        {
+            InitializeComponent();
+            Loaded += PrintViewLoaded;
+        }
+
+        /// <summary>
+        /// On the first load the view model builds the pages, the printer list and the preview.
+        /// </summary>
+        private void PrintViewLoaded(object sender, RoutedEventArgs e)
+        {
+            if (_loaded)
+                return;
+            _loaded = true;
+            var vm = (PrintViewViewModel)Resources["vm"];
+            vm.ViewPtr = this;
+            vm.InitAfterLoaded(this);
+        }
     }
 }

@@ -339,7 +339,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
             var printPages = StringUtils.RemoveSpaces(PrintPagesSettings);
 
             // convert "n"
-            if (!printPages.Contains("-") && StringUtils.OnlyDigitsInString(printPages))
+            if (printPages != "" && !printPages.Contains("-") && StringUtils.OnlyDigitsInString(printPages))
             {
 	            PrintPages = new[] { Convert.ToInt32(printPages) };
             }
@@ -402,14 +402,14 @@ namespace Dorrerix.Grafcet.View.Dialogs
                 }
             }
 
-            // This rebuilds a comma list for display. Any page above NumberOfPages rejects the
-            // whole selection, so "1,9" with 5 pages is invalid.
+            // This rebuilds a comma list for display. Any page below 1 or above NumberOfPages
+            // rejects the whole selection, so "1,9" with 5 pages is invalid.
             PrintPagesAsString = "";
             if (PrintPages != null)
             {
                 foreach (var t in PrintPages)
                 {
-                    if (t > NumberOfPages)
+                    if (t < 1 || t > NumberOfPages)
                     {
                         PrintPages = null;
                         PrintPagesAsString = "";
@@ -596,7 +596,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 		                    var wh = $"Print on {SelectedPrinter}: PrintW={printWidth:F2},PrintH={printHeight:F2}," +
                                      $"OriginW={originx:F2}, OriginH={originy:F2}, Scale={scale3:F2}, " +
 		                             $"fixedPageW={element.ActualWidth:F2}, fixedPageH={element.ActualHeight:F2}";
-		                    Logger.LogMessage(Logger.LogType.Verbose, wh);
+		                    LoggerU.LogMessage(LoggerU.LogType.Verbose, wh);
 	                    }
 		                // this is neccessary, else the print page element would be removed
 		                // from the print dialog - and no more be rendered.

@@ -4,7 +4,6 @@ namespace Dorrerix.Grafcet.View.Dialogs
     using System.ComponentModel;
     using System.Windows;
 
-    using Dorrerix.Grafcet.View.Log.Helper;
     using Dorrerix.Grafcet.View.Model;
     using Dorrerix.Mvvm;
 
@@ -52,7 +51,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 
         #region Public Properties
 
-        public Utils.LanguageManager L { get; }
+        public Dorrerix.Utils.LanguageManager L { get; }
 
         public Canvas.GrafcetCanvas GrafcetCanvas { get; set; }
 

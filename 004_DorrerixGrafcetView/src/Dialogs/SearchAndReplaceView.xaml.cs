@@ -1,6 +1,3 @@
-using ActiproSoftware.Collections;
-using ActiproSoftware.Text;
-using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Dorrerix.Dialogs.DialogFrame;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,21 +1,11 @@
 namespace Dorrerix.Grafcet.View.Dialogs
 {
-    using ActiproSoftware.Text;
-    using ActiproSoftware.Text.Searching;
-    using ActiproSoftware.Text.Utility;
     using System.Windows;
     using System.Windows.Threading;
 
     using Dorrerix.Grafcet.View.Business;
     using Dorrerix.Grafcet.View.Canvas;
-    using Dorrerix.Grafcet.View.Canvas.Controls;
-    using Dorrerix.Grafcet.View.Canvas.Controls.Abstract;
-    using Dorrerix.Grafcet.View.Canvas.Controls.Editors;
-    using Dorrerix.Grafcet.View.Canvas.Controls.Panels;
-    using Dorrerix.Grafcet.View.Canvas.Controls.Startup;
-    using Dorrerix.Grafcet.View.Log.Helper;
     using Dorrerix.Grafcet.View.Model;
-    using Dorrerix.Grafcet.View.ViewModel;
     using Dorrerix.Mvvm;
     using Dorrerix.Utils;
 

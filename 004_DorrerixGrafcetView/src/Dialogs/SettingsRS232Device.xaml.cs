@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Views;
-using Dorrerix.Opc.Model;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {

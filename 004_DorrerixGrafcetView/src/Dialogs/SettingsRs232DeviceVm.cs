@@ -10,7 +10,6 @@ namespace Dorrerix.Grafcet.View.Dialogs
     using Dorrerix.Grafcet.View.Device.Connectors;
     using Dorrerix.Grafcet.View.Internet;
     using Dorrerix.Grafcet.View.Mvvm;
-    using Dorrerix.Grafcet.View.ViewModel;
     using Dorrerix.Mvvm;
     using Dorrerix.Utils;
 

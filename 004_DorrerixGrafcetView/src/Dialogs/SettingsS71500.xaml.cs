@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Views;
-using Dorrerix.Opc.Model;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {

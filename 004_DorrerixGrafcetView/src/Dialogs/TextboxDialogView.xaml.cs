@@ -2,7 +2,6 @@ using Dorrerix.Dialogs;
 using Dorrerix.Dialogs.DialogFrame;
 using System.Windows;
 using System.Windows.Controls;
-using Dorrerix.Grafcet.View.Command;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {

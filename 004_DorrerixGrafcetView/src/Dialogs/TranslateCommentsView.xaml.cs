@@ -1,9 +1,7 @@
 using System.Windows;
 using Dorrerix.Dialogs.DialogFrame;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Other;
-using Dorrerix.Grafcet.View.Settings;
 
 namespace Dorrerix.Grafcet.View.Dialogs
 {

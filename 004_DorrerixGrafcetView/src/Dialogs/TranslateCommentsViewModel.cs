@@ -6,9 +6,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 
     using Dorrerix.Grafcet.View.Business;
     using Dorrerix.Grafcet.View.Internet;
-    using Dorrerix.Grafcet.View.Manager;
     using Dorrerix.Grafcet.View.Mvvm;
-    using Dorrerix.Grafcet.View.ViewModel;
     using Dorrerix.Mvvm;
     using Dorrerix.Utils;
 

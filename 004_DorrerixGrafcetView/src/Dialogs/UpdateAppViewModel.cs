@@ -6,9 +6,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
     using System.Xml.Serialization;
 
     using Dorrerix.Grafcet.View.Internet;
-    using Dorrerix.Grafcet.View.Manager;
     using Dorrerix.Grafcet.View.Mvvm;
-    using Dorrerix.Grafcet.View.ViewModel;
     using Dorrerix.Mvvm;
     using Dorrerix.Utils;
 

@@ -3,12 +3,8 @@ namespace Dorrerix.Grafcet.View.Dialogs
     using System.Windows;
     using System.Windows.Threading;
 
-    using Dorrerix.Grafcet.View.Helper;
     using Dorrerix.Grafcet.View.Internet;
-    using Dorrerix.Grafcet.View.Log.Helper;
-    using Dorrerix.Grafcet.View.Manager;
     using Dorrerix.Grafcet.View.Model;
-    using Dorrerix.Grafcet.View.ViewModel;
     using Dorrerix.Mvvm;
     using Dorrerix.Utils;
 

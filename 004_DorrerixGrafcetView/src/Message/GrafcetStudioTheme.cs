@@ -1,9 +1,7 @@
 using GalaSoft.MvvmLight.Messaging;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Model;
 using System.Windows;
-using Dorrerix.Grafcet.View.Settings;
 
 namespace Dorrerix.Grafcet.View.Message
 {

@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices.WindowsRuntime;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Grafcet.View.Model;
 

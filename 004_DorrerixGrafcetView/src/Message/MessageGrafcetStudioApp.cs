@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Shapes;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Completion;
-using Dorrerix.Grafcet.View.CSharp;
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Utils;
 using IOPath = System.IO.Path;

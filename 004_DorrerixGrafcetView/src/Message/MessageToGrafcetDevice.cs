@@ -1,5 +1,4 @@
 using System;
-using Dorrerix.Grafcet.View.CSharp;
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Grafcet.View.Dialogs;
 using Dorrerix.Grafcet.View.Model;

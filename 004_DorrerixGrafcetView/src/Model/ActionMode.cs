@@ -1,6 +1,5 @@
 using System.Windows;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Other;
 
 namespace Dorrerix.Grafcet.View.Model

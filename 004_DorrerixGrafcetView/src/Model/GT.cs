@@ -1,5 +1,5 @@
 using Dorrerix.Grafcet.View.Dialogs;
-using Dorrerix.Grafcet.View.Resources;
+using Dorrerix.Utils;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -142,6 +142,18 @@ namespace Dorrerix.Grafcet.View.Model
                     return appdata;
                 }
             }
+        }
+
+        /// <summary>
+        /// Text of the given key in the current language; the key itself when no text is loaded
+        /// for it.
+        /// </summary>
+        public static string LStr(string key)
+        {
+            var texts = LanguageManager.Instance.Str;
+            if (texts != null && key != null && texts.TryGetValue(key, out var text))
+                return text;
+            return key;
         }
 
         public static bool IsTrialSerNr { get; set; }

@@ -69,6 +69,25 @@ namespace Dorrerix.Grafcet.View.Model
         Charts = 10002,
         ShapeArrow = 10003,
         ShapeRectangle = 10004,
+        // Names used by the item classification (GrafcetItemProperties)
+        ShapeArrowRight,
+        ShapeArrowLeft,
+        Chart,
+        Action,
+        ContinuousAction,
+        Step,
+        Group,
+        ActionWithCondition,
+        LineArrowRightH,
+        LineArrowLeftH,
+        LineRightH,
+        LineV,
+        ParallelJointTop,
+        ParallelLineTop,
+        ParallelJumpTop,
+        ParallelLoopTop,
+        ParallelJointBottom,
+        ParallelLineBottom,
     }
 
     /// <summary>

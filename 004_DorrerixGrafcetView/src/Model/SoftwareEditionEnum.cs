@@ -9,6 +9,9 @@ namespace Dorrerix.Grafcet.View.Model
         Starter = 1,
         Standard = 2,
         Pro = 3,
+        Basic,
+        Extended,
+        Reference,
     }
 
 }

@@ -1,6 +1,5 @@
 using System.Windows;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Other;
 
 namespace Dorrerix.Grafcet.View.Model
@@ -16,6 +15,7 @@ namespace Dorrerix.Grafcet.View.Model
         Makro = 3,
         Enclosing = 4,
         InitialEnclosing = 5,
-        ActivationLink = 6
+        ActivationLink = 6,
+        NewCreation
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using Dorrerix.Grafcet.View.Business;
 
-using Dorrerix.Grafcet.View.Extensions;
 using System.Xml.Serialization;
 using Dorrerix.GrafcetStudioProtocol;
 using Dorrerix.Grafcet.View.Mvvm;

@@ -21,6 +21,8 @@ namespace Dorrerix.Grafcet.View.Model
     {
         Input,
         Output,
-        Data
+        Data,
+        InputBool,
+        OutputBool
     }
 }

@@ -1,14 +1,9 @@
-using ActiproSoftware.Collections;
 using GalaSoft.MvvmLight.Messaging;
 using Dorrerix.Dialogs;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Dialogs;
-using Dorrerix.Grafcet.View.Engines;
 using Dorrerix.Grafcet.View.Message;
 using Dorrerix.Grafcet.View.Model;
-using Dorrerix.Grafcet.View.Parser;
-using Dorrerix.Grafcet.View.Settings;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -40,7 +35,7 @@ namespace Dorrerix.Grafcet.View.Other
         /// Alternation tries "I" before "IB"; when no digit follows "I" the engine backtracks to
         /// the longer prefixes, so "IB4" still matches as a whole.
         /// </summary>
-        public static string PatternDirectAddress = @"(I|Q|IB|IW|ID|IL|QB|QW|QD|QL)(\d)+(\..*\d)?";
+        public static string PatternDirectAddress = @"\b(I|Q|IB|IW|ID|IL|QB|QW|QD|QL)(\d)+(\.\d+)?";
         /// <summary>
         /// Lazy group, so two StepName tags on one line give two separate matches rather than one
         /// spanning both.

@@ -2,10 +2,7 @@ using System;
 using System.Windows;
 using Dorrerix.Grafcet.View.Canvas;
 using Dorrerix.Licensing;
-using Dorrerix.Intern;
-using Evaluant.Calculator;
 using System.Timers;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Views;
 using System.Windows.Threading;
 

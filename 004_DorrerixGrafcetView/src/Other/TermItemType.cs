@@ -1,12 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ActiproSoftware.Shared;
-using ActiproSoftware.Windows.Chromes;
-using ActiproSoftware.Windows.Media.Animation;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Visibility = System.Windows.Visibility;
 
 namespace Dorrerix.Grafcet.View.Other

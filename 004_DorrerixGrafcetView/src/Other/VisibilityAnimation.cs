@@ -50,5 +50,25 @@ namespace Dorrerix.Grafcet.View.Other
                 new UIPropertyMetadata(default(Duration)));
 
         #endregion
+
+        /// <summary>
+        /// While IsActive is set, the element fades in (over FadeInDuration) each time it becomes visible.
+        /// </summary>
+        private static void OnIsActiveChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (d is not UIElement element)
+                return;
+            element.IsVisibleChanged -= ElementIsVisibleChanged;
+            if ((bool)e.NewValue)
+                element.IsVisibleChanged += ElementIsVisibleChanged;
+        }
+
+        private static void ElementIsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if (sender is not UIElement element || !(bool)e.NewValue)
+                return;
+            var duration = (Duration)element.GetValue(FadeInDurationProperty);
+            element.BeginAnimation(UIElement.OpacityProperty, new DoubleAnimation(0.0, 1.0, duration));
+        }
     }
 }

@@ -1,8 +1,6 @@
 using Dorrerix.Dialogs;
 using Dorrerix.Dialogs.DialogFrame;
 using Dorrerix.Grafcet.View.Messages;
-using Dorrerix.Grafcet.View.Utils;
-using Dorrerix.Grafcet.View.Views.Utils;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
 

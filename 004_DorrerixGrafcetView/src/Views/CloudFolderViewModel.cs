@@ -1,8 +1,6 @@
 using Dorrerix.Dialogs;
-using Dorrerix.Grafcet.View.__Generated;
 using Dorrerix.Mvvm;
 using Dorrerix.Utils;
-using Dorrerix.Utils.ExtensionMethods;
 
 using System.ComponentModel;
 using System.Windows;
@@ -92,14 +90,18 @@ namespace Dorrerix.Grafcet.View.Views
                 OnPropertyChanged(nameof(this.SelectedCloudFiles));
 
                 // An empty selection clears FirstSelectedCloudFile. Otherwise it takes the first
-                // item in the grid's selection order.
+                // item in the grid's selection order; the flags follow the count as for the shares.
                 if (value.Count == 0)
                 {
                     FirstSelectedCloudFile = null;
+                    Is1CloudFileSelected = false;
+                    Is1OrMoreCloudFilesSelected = false;
                 }
                 else
                 {
                     FirstSelectedCloudFile = value[0];
+                    Is1CloudFileSelected = value.Count == 1;
+                    Is1OrMoreCloudFilesSelected = true;
                 }
             }
         }
@@ -212,7 +214,7 @@ namespace Dorrerix.Grafcet.View.Views
             set { this.settings = value; OnPropertyChanged(nameof(this.Settings)); }
         }
 
-        public LanguageManager L => LanguageManager.Instance(nameof(CloudFolderViewModel));
+        public LanguageManager L => LanguageManager.Instance;
 
         /// <summary>
         /// dialog error or null

@@ -59,11 +59,6 @@ namespace Dorrerix.Grafcet.View.Views
         private int numberOfErrors;
 
         /// <summary>
-        /// This event hides the one from ObservableCollection. Count changes still notify through
-        /// the base event.
-        /// </summary>
-        public new event PropertyChangedEventHandler PropertyChanged;
-        /// <summary>
         /// The counters are set from outside and are not recalculated when items change.
         /// </summary>
         public int NumberOfWarnings { get => numberOfWarnings; set => numberOfWarnings = value; }

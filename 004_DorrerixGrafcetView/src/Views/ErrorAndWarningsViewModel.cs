@@ -1,7 +1,5 @@
-using Dorrerix.Grafcet.View.__Generated;
 using Dorrerix.Grafcet.View.Business;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
 
 using System;
 using System.Collections.Generic;
@@ -15,7 +13,7 @@ namespace Dorrerix.Grafcet.View.Views
         private ICommand buttonCommand;
         private string filter;
         private ErrorWarningItem selectedItem;
-        private List<ErrorWarningItem> ignoredItems;
+        private List<ErrorWarningItem> ignoredItems = new List<ErrorWarningItem>();
         private ErrorAndWarningsView view;
         private ErrorWarningItemCollection itemsCollection;
         private ErrorWarningItemCollection itemsCollectionView;

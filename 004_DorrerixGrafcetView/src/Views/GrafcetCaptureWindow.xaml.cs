@@ -1,5 +1,4 @@
 using Dorrerix.Grafcet.View.Business;
-using Dorrerix.Grafcet.View.Utils;
 
 using System;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
 
 using System.Windows;
 using System.Windows.Controls;

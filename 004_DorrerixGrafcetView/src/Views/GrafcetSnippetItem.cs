@@ -1,9 +1,7 @@
 using Dorrerix.Grafcet.View.Business;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Canvas.Elements;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
 using Dorrerix.Grafcet.View.Views;
 
 using Microsoft.Win32;

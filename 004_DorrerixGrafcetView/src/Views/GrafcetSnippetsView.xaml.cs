@@ -1,13 +1,10 @@
 using System.Windows;
 using Dorrerix.Grafcet.View.Views;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Model;
 using ActiproSoftware.Windows.Controls.DataGrid;
-using ActiproSoftware.Windows.Controls.DataGrid.Model;
 using System.Windows.Controls;
 using System.Windows.Shapes;
-using ActiproSoftware.Windows.Controls.DataGrid.Events;
 using Dorrerix.Grafcet.View.Message;
 using GalaSoft.MvvmLight.Messaging;
 

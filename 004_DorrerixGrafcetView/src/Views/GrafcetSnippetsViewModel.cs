@@ -1,9 +1,6 @@
-using Dorrerix.Grafcet.View.Canvas.Elements;
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
 using Dorrerix.Utils;
-using Dorrerix.Utils.ExtensionMethods;
 
 using Microsoft.Win32;
 

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Shapes;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Controls;
 using Dorrerix.Grafcet.View.Model;
 using System.Windows.Media;

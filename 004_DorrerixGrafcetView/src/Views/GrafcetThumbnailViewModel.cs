@@ -1,9 +1,7 @@
 using Dorrerix.Grafcet.View.Business;
-using Dorrerix.Grafcet.View.__Generated;
 using Dorrerix.Grafcet.View.Messages;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Utils;
-using Dorrerix.Utils.ExtensionMethods;
 
 using System.Windows.Input;
 

@@ -1,7 +1,5 @@
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
-using Dorrerix.Grafcet.View.Views.Utils;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,6 @@
 using Dorrerix.Dialogs.DialogFrame;
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Utils;
-using Dorrerix.Utils.ExtensionMethods;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -17,7 +17,7 @@ namespace Dorrerix.Grafcet.View.Views
         public GrafcetDimensions Device { get => device; set => device = value; }
         public GrafcetDimensions Grafcet { get => grafcet; set => grafcet = value; }
 
-        public LanguageManager L => LanguageManager.Instance(nameof(LimitsViewModel));
+        public LanguageManager L => LanguageManager.Instance;
 
     }
 

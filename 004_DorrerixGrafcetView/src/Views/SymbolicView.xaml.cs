@@ -1,5 +1,4 @@
 using System.Windows;
-using Dorrerix.Grafcet.View.Command;
 using Dorrerix.Grafcet.View.Model;
 using System.Windows.Controls;
 using Point = System.Windows.Point;
@@ -8,7 +7,6 @@ using Dorrerix.Grafcet.View.Message;
 using Dorrerix.Grafcet.View.Canvas;
 using System.Security.Cryptography.X509Certificates;
 using ActiproSoftware.Windows.Controls.DataGrid;
-using ActiproSoftware.Windows.Controls.DataGrid.Events;
 using Dorrerix.Grafcet.View.Mvvm;
 using Dorrerix.Grafcet.View.Other;
 

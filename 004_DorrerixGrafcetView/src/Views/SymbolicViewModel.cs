@@ -2,8 +2,6 @@ using ActiproSoftware.Windows.Controls.DataGrid;
 
 using Dorrerix.Grafcet.View.Model;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utils;
-using Dorrerix.Utils.ExtensionMethods;
 
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -60,5 +60,15 @@ namespace Dorrerix.SpsVisu.Ui.Converter
         }
         #endregion  // False Display Value
 
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return (value is bool && (bool)value) ? TrueValue : FalseValue;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value is Visibility && (Visibility)value == TrueValue;
+        }
+
     }
 }

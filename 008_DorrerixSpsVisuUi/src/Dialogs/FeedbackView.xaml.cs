@@ -6,6 +6,10 @@ namespace Dorrerix.SpsVisu.Ui.Dialogs
 {
   public partial class FeedbackView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame
   {
+    public FeedbackView()
+    {
+      InitializeComponent();
+    }
     /// <summary>
     /// Defaults to false until set; a bool field needs no explicit initializer for that.
     /// </summary>

@@ -7,7 +7,6 @@ using System.Windows;
 using Dorrerix.Utils;
 using Dorrerix.SpsVisu.Ui.Views;
 using Dorrerix.Mvvm;
-using Dorrerix.SpsVisu.Resources.Strings;
 
 namespace Dorrerix.SpsVisu.Ui.Dialogs
 {

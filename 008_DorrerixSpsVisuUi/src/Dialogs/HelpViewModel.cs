@@ -2,10 +2,8 @@ using Dorrerix.Dialogs;
 using System.Windows;
 using Dorrerix.SpsVisu.Core;
 using Dorrerix.Utils;
-using Dorrerix.Resources.Strings;
 using Dorrerix.Mvvm;
 using Dorrerix.SpsVisu.Ui.Views;
-using Dorrerix.SpsVisu.Resources.Strings;
 
 namespace Dorrerix.SpsVisu.Ui.Dialogs
 {

@@ -4,7 +4,6 @@ using Dorrerix.Utils;
 using System;
 using System.Linq;
 using System.Windows;
-using Dorrerix.SpsVisu.Resources.Strings;
 using Dorrerix.Mvvm;
 using GalaSoft.MvvmLight;
 using Dorrerix.SpsVisu.Licensing;

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Dorrerix.SpsVisu.Core;
 using Dorrerix.Utils;
 using GalaSoft.MvvmLight.CommandWpf;
-using Dorrerix.SpsVisu.Resources.Strings;
 using Dorrerix.Mvvm;
 
 

@@ -9,5 +9,9 @@ namespace Dorrerix.SpsVisu.Ui.Dialogs
   /// </summary>
   public partial class TestUserControl : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame
   {
+    public TestUserControl()
+    {
+      InitializeComponent();
+    }
   }
 }

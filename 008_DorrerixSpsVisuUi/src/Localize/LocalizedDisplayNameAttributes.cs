@@ -13,5 +13,30 @@ namespace Dorrerix.SpsVisu.Ui.Localize
         private string _culture;
         private bool _isInitialized;
 
+        public LocalizedDisplayNameAttributes(string key) : base(key)
+        {
+            _key = key;
+        }
+
+        /// <summary>
+        /// Looked up in the language texts on first read and again after the language changed; a key
+        /// without a text is shown as it is.
+        /// </summary>
+        public override string DisplayName
+        {
+            get
+            {
+                var texts = LanguageTextsClass.LanguageDictionary;
+                if (texts != null && (!_isInitialized || _culture != LanguageTextsClass.SelectedLanguageXmlType))
+                {
+                    string text;
+                    DisplayNameValue = texts.TryGetValue(_key, out text) ? text : _key;
+                    _culture = LanguageTextsClass.SelectedLanguageXmlType;
+                    _isInitialized = true;
+                }
+                return base.DisplayName;
+            }
+        }
+
     }
 }

@@ -1,8 +1,6 @@
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
-using static Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectSpecificClasses.ConveyorBeltSpecific;
-using static Dorrerix.SpsVisu.Ui.GeneralApplicationValues;
 
 namespace Dorrerix.SpsVisu.Ui.Physics
 {

@@ -1,7 +1,6 @@
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Joints;
-using static Dorrerix.SpsVisu.Ui.GeneralApplicationValues;
 
 namespace Dorrerix.SpsVisu.Ui.Physics
 {

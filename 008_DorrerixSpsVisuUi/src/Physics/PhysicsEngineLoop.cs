@@ -32,5 +32,13 @@ namespace Dorrerix.SpsVisu.Ui.Physics
         }
 
         #endregion Public Properties
+
+        /// <summary>
+        /// The loop holds no resources of its own; disposing it stops it.
+        /// </summary>
+        public void Dispose()
+        {
+            IsStarted = false;
+        }
     }
 }

@@ -6,5 +6,13 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices
     public class CustomValueType<TCustom, TValue>
     {
         protected readonly TValue Value;
+
+        /// <summary>
+        /// Stores the wrapped value; derived types pass it on from their own constructor.
+        /// </summary>
+        protected CustomValueType(TValue value)
+        {
+            Value = value;
+        }
     }
 }

@@ -42,70 +42,82 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices
         public bool AbortEstablishingConnection { get { return _abortEstablishingConnection; } set { _abortEstablishingConnection = value; } }
 
         /// <summary>
+        /// This build holds no driver code for any device: the members below are defaults that
+        /// report the device as not available, with every out value set to its empty value.
+        /// </summary>
+        protected const string DeviceNotAvailableStr = "Device not available: no device code in this build";
+
+        /// <summary>
         /// C# requires every out parameter to be assigned on every path, so callers get defined
         /// values even when false is returned.
         /// </summary>
-        public abstract bool TryParse(string operandStr, out string formattedOperandStr, out bool isSymbol, out PlcOperandBase plcOperandBase, out string errorStr);
-        public abstract int GetMaxByteAddressOfOperand(PlcOperandBase plcOperand);
-        public abstract int GetMaxByteAddressOfOperand(PlcOperandTypes operandType, int sizeBits);
+        public virtual bool TryParse(string operandStr, out string formattedOperandStr, out bool isSymbol, out PlcOperandBase plcOperandBase, out string errorStr)
+        { formattedOperandStr = ""; isSymbol = false; plcOperandBase = null; errorStr = DeviceNotAvailableStr; return false; }
+        public virtual int GetMaxByteAddressOfOperand(PlcOperandBase plcOperand) { return 0; }
+        public virtual int GetMaxByteAddressOfOperand(PlcOperandTypes operandType, int sizeBits) { return 0; }
 
-        public abstract bool GetSymbolFromPlcOperand(PlcOperandBase plcOperand, out string symbolOfPlcOperand,
-            out PlcOperandBase plcOperandFromSymbolTable);
+        public virtual bool GetSymbolFromPlcOperand(PlcOperandBase plcOperand, out string symbolOfPlcOperand,
+            out PlcOperandBase plcOperandFromSymbolTable)
+        { symbolOfPlcOperand = ""; plcOperandFromSymbolTable = null; return false; }
 
-        public abstract bool PlcOperandTypeIsAvailable(PlcOperandTypes givenType);
+        public virtual bool PlcOperandTypeIsAvailable(PlcOperandTypes givenType) { return false; }
 
-        public abstract bool GetPlcOperandWithTypeAndBitSize(PlcOperandTypes givenType, int givenSizeOfBits, out PlcOperandBase foundPlcOperandBase);
-        public abstract bool GetFirstPlcOperandTypeWithBitSize(int givenSizeOfBits, out PlcOperandTypes foundOperandType);
+        public virtual bool GetPlcOperandWithTypeAndBitSize(PlcOperandTypes givenType, int givenSizeOfBits, out PlcOperandBase foundPlcOperandBase)
+        { foundPlcOperandBase = null; return false; }
+        public virtual bool GetFirstPlcOperandTypeWithBitSize(int givenSizeOfBits, out PlcOperandTypes foundOperandType)
+        { foundOperandType = PlcOperandTypes.UnKnown; return false; }
 
-        public abstract bool GetNextOperandOfTypeNotInSymbolTable(out string formattedOpStr, out PlcOperandBase nextOperand, out string errorStr, PlcOperandTypes givenType,
-            int givenSizeBits, int givenStartByteAddress, int givenStartBitAddress, int givenDataBlockNumber, bool syntaxLanguageIsEnglish);
+        public virtual bool GetNextOperandOfTypeNotInSymbolTable(out string formattedOpStr, out PlcOperandBase nextOperand, out string errorStr, PlcOperandTypes givenType,
+            int givenSizeBits, int givenStartByteAddress, int givenStartBitAddress, int givenDataBlockNumber, bool syntaxLanguageIsEnglish)
+        { formattedOpStr = ""; nextOperand = null; errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract void GetDummyPlcOperandOfDevice(out PlcOperandBase dummyPlcOperand);
+        public virtual void GetDummyPlcOperandOfDevice(out PlcOperandBase dummyPlcOperand) { dummyPlcOperand = null; }
 
-        public abstract bool GetFormattedOperandString(out string formattedOpStr, PlcOperandBase givenOperand);
+        public virtual bool GetFormattedOperandString(out string formattedOpStr, PlcOperandBase givenOperand) { formattedOpStr = ""; return false; }
 
-        public abstract bool GetFormattedOperandStrWithoutSymbol(out string formattedOperandStrWithoutSymbol,
-            PropertyOperandBase propertyOperandBase);
+        public virtual bool GetFormattedOperandStrWithoutSymbol(out string formattedOperandStrWithoutSymbol,
+            PropertyOperandBase propertyOperandBase)
+        { formattedOperandStrWithoutSymbol = ""; return false; }
 
-        public abstract bool IsGivenOperandValidInDevice(PlcOperandBase plcOperand);
+        public virtual bool IsGivenOperandValidInDevice(PlcOperandBase plcOperand) { return false; }
 
-        public abstract bool InsertSymbol(SymbolItem newSymbolItem, out string errorStr);
+        public virtual bool InsertSymbol(SymbolItem newSymbolItem, out string errorStr) { errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract bool RemoveSymbol(SymbolItem removeSymbolItem, out string errorStr);
+        public virtual bool RemoveSymbol(SymbolItem removeSymbolItem, out string errorStr) { errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract bool RemoveAllSymbols(out string errorStr);
+        public virtual bool RemoveAllSymbols(out string errorStr) { errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract bool GetPlcOperandFromSymbol(string symbol, out PlcOperandBase plcOperandOfSymbol);
+        public virtual bool GetPlcOperandFromSymbol(string symbol, out PlcOperandBase plcOperandOfSymbol) { plcOperandOfSymbol = null; return false; }
 
-        public abstract bool IsSymbolAlreadyInUse(string symbol);
-        public abstract bool CopyOperandData(PlcOperandBase sourceOperand, out PlcOperandBase destOperand);
+        public virtual bool IsSymbolAlreadyInUse(string symbol) { return false; }
+        public virtual bool CopyOperandData(PlcOperandBase sourceOperand, out PlcOperandBase destOperand) { destOperand = null; return false; }
 
-        public abstract bool SetNewTypeFromOperandInSymbolTable(string symbol, Type newTypeOfOperand);
+        public virtual bool SetNewTypeFromOperandInSymbolTable(string symbol, Type newTypeOfOperand) { return false; }
 
-        public abstract bool SetNewCommentOfSymbol(SymbolItem symbolItem, string newComment);
+        public virtual bool SetNewCommentOfSymbol(SymbolItem symbolItem, string newComment) { return false; }
 
         /// <summary>
         /// Requests are only queued here. The Execute methods below move them into or out of the
         /// run-cycle lists.
         /// </summary>
-        public abstract bool InsertPropertyOperandToAddList(PropertyOperandBase givenPropertyOperand, SpsVisuObject parentSpsVisuObject);
-        public abstract bool InsertReadPropertyOperandToRemoveList(PropertyOperandBase givenPropertyOperand, SpsVisuObject parentSpsVisuObject);
+        public virtual bool InsertPropertyOperandToAddList(PropertyOperandBase givenPropertyOperand, SpsVisuObject parentSpsVisuObject) { return false; }
+        public virtual bool InsertReadPropertyOperandToRemoveList(PropertyOperandBase givenPropertyOperand, SpsVisuObject parentSpsVisuObject) { return false; }
 
-        public abstract void ExecuteAddingToRunCycleReadList();
+        public virtual void ExecuteAddingToRunCycleReadList() { }
 
-        public abstract void ExecuteAddingToRunCycleWriteList();
+        public virtual void ExecuteAddingToRunCycleWriteList() { }
 
-        public abstract void ExecuteRemovingFromRunCycleReadList();
+        public virtual void ExecuteRemovingFromRunCycleReadList() { }
 
-        public abstract bool ExecuteRunCycleRead(out string errorStr);
+        public virtual bool ExecuteRunCycleRead(out string errorStr) { errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract bool ExecuteRunCycleWrite(out string errorStr);
+        public virtual bool ExecuteRunCycleWrite(out string errorStr) { errorStr = DeviceNotAvailableStr; return false; }
 
-        public abstract string EstablishCommunicationWithDevice();
+        public virtual string EstablishCommunicationWithDevice() { return DeviceNotAvailableStr; }
 
-        public abstract string StopCommunicationWithDevice();
+        public virtual string StopCommunicationWithDevice() { return DeviceNotAvailableStr; }
 
-        public abstract string ShowShortInfoAboutDevice();
+        public virtual string ShowShortInfoAboutDevice() { return DeviceNotAvailableStr; }
 
 
     }

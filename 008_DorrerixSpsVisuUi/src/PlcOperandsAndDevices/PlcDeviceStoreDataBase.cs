@@ -27,5 +27,38 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices
             set { _absolutAddressedPlcOperands = value; }
         }
 
+        /// <summary>
+        /// A new store data object starts empty; the device fills it.
+        /// </summary>
+        public PlcDeviceStoreDataBase()
+        {
+        }
+
+        #region ISerializable member
+        /// <summary>
+        /// Class constructor used for custom serialization. Reads back the keys that
+        /// GetObjectData writes.
+        /// </summary>
+        protected PlcDeviceStoreDataBase(SerializationInfo info, StreamingContext context)
+        {
+            if (info == null)
+                throw new ArgumentNullException("info");
+
+            _deviceSymbol = (string)info.GetValue(nameof(DeviceSymbol), typeof(string));
+            _plcDeviceType = (PlcDeviceTypes)info.GetValue(nameof(PlcDeviceType), typeof(PlcDeviceTypes));
+            _absolutAddressedPlcOperands = (List<PlcOperandBase>)info.GetValue(nameof(AbsolutAddressedPlcOperands), typeof(List<PlcOperandBase>));
+        }
+
+        /// <summary>
+        /// Writes the members of this base class; a derived class adds its own after calling it.
+        /// </summary>
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(DeviceSymbol), DeviceSymbol);
+            info.AddValue(nameof(PlcDeviceType), PlcDeviceType);
+            info.AddValue(nameof(AbsolutAddressedPlcOperands), AbsolutAddressedPlcOperands);
+        }
+        #endregion
+
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dorrerix.SpsVisu.Ui.DataExchangeBySockets;
 
 namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices
 {

@@ -1,6 +1,7 @@
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using Dorrerix.SpsVisu.Ui.Views;
+using Dorrerix.Utils;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
@@ -71,6 +72,74 @@ namespace Dorrerix.SpsVisu.Ui.PropertyOperand
         /// does not restore it.
         /// </summary>
         public bool CSharpScriptFirstTimeWriting { get; set; } = true;
+
+        /// <summary>
+        /// A new operand starts unconnected; the property grid and the device fill it.
+        /// </summary>
+        public PropertyOperandBase()
+        {
+        }
+
+        #region ISerializable member
+        /// <summary>
+        /// Class constructor used for custom serialization. Restores the settings that
+        /// GetObjectData writes; the device, the canvas and the run-time values are set again when
+        /// the operand is connected.
+        /// </summary>
+        protected PropertyOperandBase(SerializationInfo info, StreamingContext context)
+        {
+            if (info == null)
+                throw new ArgumentNullException("info");
+
+            OperandIsAConstant = info.GetBoolean(nameof(OperandIsAConstant));
+            FormattedOperandStr = info.GetString(nameof(FormattedOperandStr));
+            PlcOperandBase = (PlcOperandBase)info.GetValue(nameof(PlcOperandBase), typeof(PlcOperandBase));
+            FormattedDeviceNameStr = info.GetString(nameof(FormattedDeviceNameStr));
+            AreaIsGiven = info.GetBoolean(nameof(AreaIsGiven));
+            AreaIsNotForScaling = info.GetBoolean(nameof(AreaIsNotForScaling));
+            MinAreaValue = info.GetDouble(nameof(MinAreaValue));
+            MaxAreaValue = info.GetDouble(nameof(MaxAreaValue));
+            AreaCalculationFactor = info.GetDouble(nameof(AreaCalculationFactor));
+            AreaCalculationAddOffset = info.GetDouble(nameof(AreaCalculationAddOffset));
+            AddTheAddOffset = info.GetBoolean(nameof(AddTheAddOffset));
+            MinSourceAreaValueWhenWriteAccess = info.GetDouble(nameof(MinSourceAreaValueWhenWriteAccess));
+            MaxSourceAreaValueWhenWriteAccess = info.GetDouble(nameof(MaxSourceAreaValueWhenWriteAccess));
+            OperandAccessMode = (OperandAccessModes)info.GetValue(nameof(OperandAccessMode), typeof(OperandAccessModes));
+            // The property type is stored by its assembly-qualified name.
+            string typeOfPropertyName = info.GetString(nameof(TypeOfProperty));
+            TypeOfProperty = typeOfPropertyName == null ? null : Type.GetType(typeOfPropertyName);
+            SpsVisuObjectPropertyName = info.GetString(nameof(SpsVisuObjectPropertyName));
+            PosEdgeRequired = info.GetBoolean(nameof(PosEdgeRequired));
+            NegEdgeRequired = info.GetBoolean(nameof(NegEdgeRequired));
+            NegatedOperand = info.GetBoolean(nameof(NegatedOperand));
+        }
+
+        /// <summary>
+        /// Writes the operand settings under the names that the constructor reads.
+        /// </summary>
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(OperandIsAConstant), OperandIsAConstant);
+            info.AddValue(nameof(FormattedOperandStr), FormattedOperandStr);
+            info.AddValue(nameof(PlcOperandBase), PlcOperandBase);
+            info.AddValue(nameof(FormattedDeviceNameStr), FormattedDeviceNameStr);
+            info.AddValue(nameof(AreaIsGiven), AreaIsGiven);
+            info.AddValue(nameof(AreaIsNotForScaling), AreaIsNotForScaling);
+            info.AddValue(nameof(MinAreaValue), MinAreaValue);
+            info.AddValue(nameof(MaxAreaValue), MaxAreaValue);
+            info.AddValue(nameof(AreaCalculationFactor), AreaCalculationFactor);
+            info.AddValue(nameof(AreaCalculationAddOffset), AreaCalculationAddOffset);
+            info.AddValue(nameof(AddTheAddOffset), AddTheAddOffset);
+            info.AddValue(nameof(MinSourceAreaValueWhenWriteAccess), MinSourceAreaValueWhenWriteAccess);
+            info.AddValue(nameof(MaxSourceAreaValueWhenWriteAccess), MaxSourceAreaValueWhenWriteAccess);
+            info.AddValue(nameof(OperandAccessMode), OperandAccessMode);
+            info.AddValue(nameof(TypeOfProperty), TypeOfProperty?.AssemblyQualifiedName);
+            info.AddValue(nameof(SpsVisuObjectPropertyName), SpsVisuObjectPropertyName);
+            info.AddValue(nameof(PosEdgeRequired), PosEdgeRequired);
+            info.AddValue(nameof(NegEdgeRequired), NegEdgeRequired);
+            info.AddValue(nameof(NegatedOperand), NegatedOperand);
+        }
+        #endregion
 
 
      }

@@ -108,6 +108,56 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
 
         #endregion
 
+        public CanvasViewStoreData()
+        {
+        }
+
+        /// <summary>
+        /// Reads the values written by GetObjectData; the background brush is stored as its text.
+        /// </summary>
+        protected CanvasViewStoreData(SerializationInfo info, StreamingContext context)
+        {
+            string background = info.GetString(nameof(DrawingCanvasBackgroundColor));
+            DrawingCanvasBackgroundColor = background != null ? (Brush)new BrushConverter().ConvertFromString(background) : null;
+            AlignToGridLines = info.GetBoolean(nameof(AlignToGridLines));
+            ShowGridLines = info.GetBoolean(nameof(ShowGridLines));
+            ShowDrawMoveLines = info.GetBoolean(nameof(ShowDrawMoveLines));
+            DoNotCopySymbolToLabel = info.GetBoolean(nameof(DoNotCopySymbolToLabel));
+            GridLinesDistance = info.GetDouble(nameof(GridLinesDistance));
+            Scale = info.GetDouble(nameof(Scale));
+            SizeTemplateOfObjectType = (Dictionary<SpsVisuObjectTypes, Point>)info.GetValue(nameof(SizeTemplateOfObjectType), typeof(Dictionary<SpsVisuObjectTypes, Point>));
+            PasswordProject = info.GetString(nameof(PasswordProject));
+            CreatedWithVersion = info.GetString(nameof(CreatedWithVersion));
+            SavedWithVersion = info.GetString(nameof(SavedWithVersion));
+            MinimumVersionToLoad = info.GetString(nameof(MinimumVersionToLoad));
+            VersionAverage = info.GetInt32(nameof(VersionAverage));
+            TickCounter = info.GetInt32(nameof(TickCounter));
+            CheckSubscription = info.GetBoolean(nameof(CheckSubscription));
+            CSharpScript = info.GetString(nameof(CSharpScript));
+            CSharpScriptIsEnabled = info.GetBoolean(nameof(CSharpScriptIsEnabled));
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(DrawingCanvasBackgroundColor), DrawingCanvasBackgroundColor?.ToString());
+            info.AddValue(nameof(AlignToGridLines), AlignToGridLines);
+            info.AddValue(nameof(ShowGridLines), ShowGridLines);
+            info.AddValue(nameof(ShowDrawMoveLines), ShowDrawMoveLines);
+            info.AddValue(nameof(DoNotCopySymbolToLabel), DoNotCopySymbolToLabel);
+            info.AddValue(nameof(GridLinesDistance), GridLinesDistance);
+            info.AddValue(nameof(Scale), Scale);
+            info.AddValue(nameof(SizeTemplateOfObjectType), SizeTemplateOfObjectType);
+            info.AddValue(nameof(PasswordProject), PasswordProject);
+            info.AddValue(nameof(CreatedWithVersion), CreatedWithVersion);
+            info.AddValue(nameof(SavedWithVersion), SavedWithVersion);
+            info.AddValue(nameof(MinimumVersionToLoad), MinimumVersionToLoad);
+            info.AddValue(nameof(VersionAverage), VersionAverage);
+            info.AddValue(nameof(TickCounter), TickCounter);
+            info.AddValue(nameof(CheckSubscription), CheckSubscription);
+            info.AddValue(nameof(CSharpScript), CSharpScript);
+            info.AddValue(nameof(CSharpScriptIsEnabled), CSharpScriptIsEnabled);
+        }
+
     }
 
     /// <summary>

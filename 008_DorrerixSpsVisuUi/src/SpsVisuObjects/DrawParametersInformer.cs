@@ -70,7 +70,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
             Rect rectUpLeft;
             Rect rectLowRight;
             _spsVisuObject.SpsVisuObjData.SelectSymbols.GetSymbolRectangles(out fillDrawingRect, out rectUpLeft, out rectLowRight);
-            if (drawParametersInformerType == DrawParametersInformerType.RotationInformer)
+            if (drawParametersInformerType == DrawParametersInformerType.RotateInformer)
             {
                 Path rotationPath = new Path();
                 rotationPath.Data = Geometry.Parse("M0,10 L10,10 M1,10 L10,0");
@@ -104,7 +104,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
             // pointer.
             Canvas.SetLeft(_innerGrid, point.X + SystemParameters.CursorWidth);
             Canvas.SetTop(_innerGrid, point.Y);
-            if (_drawParametersInformerType == DrawParametersInformerType.RotationInformer)
+            if (_drawParametersInformerType == DrawParametersInformerType.RotateInformer)
             {
                 // Rotation uses a fixed size of four by one and a half font sizes, enough for a
                 // short angle and the angle symbol.
@@ -124,7 +124,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
 
         public void DrawDrawParametersInformer()
         {
-            if (_drawParametersInformerType == DrawParametersInformerType.RotationInformer)
+            if (_drawParametersInformerType == DrawParametersInformerType.RotateInformer)
             {
                 // The angle is floored, so 359.9 shows as 359°.
                 _drawParameterTextBlock.Text = Math.Floor(_spsVisuObject.SvoFuncClass.GetRotateAngleDegrees()).ToString(SpsVisuAppGlobalData.GetCultureInfo()) + @"°";

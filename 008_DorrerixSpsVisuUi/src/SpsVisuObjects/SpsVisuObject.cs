@@ -113,6 +113,31 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
 
         #endregion //Events
 
+        /// <summary>
+        /// Creates the object with its data and function classes pointing back to it.
+        /// </summary>
+        public SpsVisuObject()
+        {
+            SpsVisuObjData = new SpsVisuObjectData(this);
+            SvoFuncClass = new SpsVisuObjectFunc { ParentSpsVisuObject = this, ParentUiElement = this, ParentIsUiElement = true };
+        }
+
+        /// <summary>
+        /// Raised for the owner by the setters of SpsVisuObjectData.
+        /// </summary>
+        public void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The control itself is not stored; only its data.
+        /// </summary>
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(SpsVisuObjData), SpsVisuObjData);
+        }
+
 
     }
 

@@ -18,6 +18,14 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
     [Serializable]
     public class SpsVisuObjectData : INotifyPropertyChanged
     {
+        /// <summary>
+        /// Data of the given owning object.
+        /// </summary>
+        public SpsVisuObjectData(SpsVisuObject parent)
+        {
+            _parent = parent;
+        }
+
         #region Private Felder
 
         /// <summary>

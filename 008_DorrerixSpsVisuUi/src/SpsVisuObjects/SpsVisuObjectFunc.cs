@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Dynamics;
-using FarseerPhysics.Collision;
 using Dorrerix.SpsVisu.Ui.Views;
 using FarseerPhysics.Common;
 using System.Windows.Threading;
@@ -238,6 +237,15 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
                     _ignoreGradientSettingWhileDrawMove = value;
                 }
             }
+        }
+
+        /// <summary>
+        /// Drehwinkel des Elternobjekts in Grad (aus seiner RotateTransform, sonst 0)
+        /// </summary>
+        public double GetRotateAngleDegrees()
+        {
+            var rotateTransform = _parentUiElement?.RenderTransform as System.Windows.Media.RotateTransform;
+            return rotateTransform != null ? rotateTransform.Angle : 0;
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Dorrerix.SpsVisu.Ui.Icons;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using Dorrerix.Licensing;
 using Dorrerix.Dialogs.DialogFrame;
@@ -12,6 +11,11 @@ namespace Dorrerix.SpsVisu.Ui.Views
     /// </summary>
     public partial class ActivateTrialOrFullVersion : UserControlForDialogFrame
     {
+        public ActivateTrialOrFullVersion()
+        {
+            InitializeComponent();
+        }
+
         private ActivateTrialOrFullVersionVm _viewModel;
 
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;

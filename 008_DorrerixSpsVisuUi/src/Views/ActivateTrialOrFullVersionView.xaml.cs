@@ -7,8 +7,6 @@ using Dorrerix.Dialogs;
 using Dorrerix.Licensing;
 using Dorrerix.Mvvm;
 using Dorrerix.SpsVisu.Ui.Properties;
-using Dorrerix.SpsVisu.Ui.ViewModels;
-using Dorrerix.SpsVisu.Ui.ViewModels.ProjectCode;
 
 namespace Dorrerix.SpsVisu.Ui.Views
 {

@@ -5,6 +5,11 @@ namespace Dorrerix.SpsVisu.Ui.Views
 {
     public partial class BookView : System.Windows.Controls.UserControl
     {
+        public BookView()
+        {
+            InitializeComponent();
+        }
+
         public static readonly DependencyProperty MainVmProperty;
 
         public MainViewModelSpsVisu MainVm { get; set; }

@@ -2,26 +2,17 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
-using Dorrerix.SpsVisu.Ui.Appearance;
-using Dorrerix.SpsVisu.Ui.Blueprint;
-using Dorrerix.SpsVisu.Ui.Views.MainWindow;
 using Dorrerix.SpsVisu.Ui.Views.ObjectsTree;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses;
-using Dorrerix.SpsVisu.Ui.Commands;
 using ActiproSoftware.Windows.Controls.DataGrid;
-using ActiproSoftware.Text;
 using DorrerixPlcSimAdvEasyWrapper;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using IO = System.IO;
 using GalaSoft.MvvmLight;
-using Dorrerix.SpsVisu.Ui.Property;
 using Dorrerix.SpsVisu.Ui.Undo;
-using Dorrerix.Utils.DorrerixErrorHandling;
 using Dorrerix.SpsVisu.Ui.Views.Dialogs;
-using Dorrerix.SpsVisu.Ui.Selecting;
 using Ipc = System.IO.Pipes;
 using System.Windows.Interop;
-using Dorrerix.SpsVisu.Ui.Views.Dialogs.AddNewDeviceData;
 using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
 using Dorrerix.SpsVisu.Ui.Clipboard;
 using Dorrerix.SpsVisu.Ui.Views.ObjectsSelectionBoard;
@@ -33,6 +24,11 @@ namespace Dorrerix.SpsVisu.Ui.Views
     /// </summary>
     public partial class CanvasView : UserControl
     {
+        public CanvasView()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Static, so it holds a single reference for the whole process: the instance that assigned
         /// it last, which it keeps alive.

@@ -7,5 +7,10 @@ namespace Dorrerix.SpsVisu.Ui.Views
     /// </summary>
     public partial class CrossReferenceView : UserControl
     {
+        public CrossReferenceView()
+        {
+            InitializeComponent();
+        }
+
     }
 }

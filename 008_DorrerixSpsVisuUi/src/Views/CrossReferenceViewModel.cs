@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Controls.Grids.Fields;
 using ActiproSoftware.Windows.Controls.Grids.PropertyData;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
@@ -10,7 +9,6 @@ using System.Windows.Data;
 using System.Windows.Input;
 
 using Dorrerix.Mvvm;
-using Dorrerix.Mvvm.Commands;
 
 namespace Dorrerix.SpsVisu.Ui.Views
 {

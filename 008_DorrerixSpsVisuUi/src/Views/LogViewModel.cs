@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 using Dorrerix.SpsVisu.Core.Model;
 using Dorrerix.Mvvm;
-using Dorrerix.Mvvm.Commands;
 
 namespace Dorrerix.SpsVisu.Ui.Views
 {

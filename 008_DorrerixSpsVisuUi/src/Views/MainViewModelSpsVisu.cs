@@ -1,6 +1,4 @@
-using ActiproSoftware.Services.Licensing;
 using ActiproSoftware.Windows.Controls.Docking;
-using ActiproSoftware.Windows.Controls.Grids.Documentation;
 using ActiproSoftware.Windows.Controls.Grids.PropertyData;
 using Microsoft.Win32;
 using Dorrerix.Controls;
@@ -9,19 +7,17 @@ using Dorrerix.Licensing;
 using Dorrerix.SpsVisu.Core;
 using Dorrerix.SpsVisu.Core.Model;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
-using Dorrerix.SpsVisu.Ui.SoftwareUpdate.ViewData;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses;
-using Dorrerix.SpsVisu.Ui.Tools.ColorTools;
-using Dorrerix.SpsVisu.Ui.Tools.SimSrcDataStorage;
-using Dorrerix.SpsVisu.Ui.Tools.SoundProducers;
 using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
-using Dorrerix.SpsVisu.Ui.Views.Controls;
 using Dorrerix.SpsVisu.Ui.Views.Dialogs;
-using Dorrerix.SpsVisu.Ui.Views.SoftwareUpdate.Dialogs;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
-using Opc.Ua;
 using System;
+using System.IO;
+using System.Reflection;
+using Dorrerix.Utils;
+using Dorrerix.SpsVisu.Ui.Dialogs;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -29,7 +25,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 
-using Dorrerix.Mvvm.Commands;
 
 namespace Dorrerix.SpsVisu.Ui.Views
 {
@@ -693,5 +688,88 @@ namespace Dorrerix.SpsVisu.Ui.Views
         ICommand myDoRightMouseClickCommand;
         #endregion Dateimenü
 
+
+        /// <summary>
+        /// Creates the commands that open the dialogs of this program and loads the application settings
+        /// from SpsVisuAppGlobalData.ApplicationSettingsFile when that file exists.
+        /// </summary>
+        public MainViewModelSpsVisu()
+        {
+            myActionAboutCommand = new RelayCommand(() => ShowDialogInFrame(new InfoAboutView(), new InfoAboutViewViewModel
+            {
+                ProgrammName = Assembly.GetEntryAssembly()?.GetName().Name,
+                ProgrammVersion = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(),
+                SerialNumber = SerialNumber,
+                IsTrialLicense = serialNumberInfo != null && serialNumberInfo.IsTrialSerNr,
+                IsCloudLicense = LicenseHelper.IsCloudLicense
+            }));
+            myActionFeedbackCommand = new RelayCommand(() => ShowDialogInFrame(new FeedbackView(), new FeedbackViewModel { MainVm = this }));
+            myActionHelpCommand = new RelayCommand(() => ShowDialogInFrame(new HelpView(), new HelpViewModel()));
+            myActionActivateCommand = new RelayCommand(() => ShowDialogInFrame(new ActivateTrialOrFullVersion(), new ActivateTrialOrFullVersionVm()));
+            myActionUpdateDialogCommand = new RelayCommand(() => ShowDialogInFrame(new UpdateAppView(), new UpdateAppViewModel { VersionInfo = PlcLabVersionInfo }));
+            myActionSetPasswordCommand = new RelayCommand(() => ShowDialogInFrame(new SetPasswordView(), new SetPasswordVm { LanguageDictionary = LanguageDictionary }));
+            myActionCheckPasswordCommand = new RelayCommand(() => ShowDialogInFrame(new CheckPasswordView(), new CheckPasswordVm { LanguageDictionary = LanguageDictionary }));
+            myActionRunWithSettingsCommand = new RelayCommand(() => ShowDialogInFrame(new RunWithSettingsView(), new RunWithSettingsVm { LanguageDictionary = LanguageDictionary, UsedSimDeviceType = UsedSimDeviceType }));
+            myActionCloseAppCommand = new RelayCommand(() => Application.Current?.MainWindow?.Close());
+
+            string errorMsg;
+            var settingsFile = SpsVisuAppGlobalData.ApplicationSettingsFile;
+            myPlcLabAppSettings = !string.IsNullOrEmpty(settingsFile) && File.Exists(settingsFile)
+                ? Serialize.ReadXmlFileFromObject(settingsFile, new PlcLabAppSettings(), out errorMsg)
+                : null;
+            if (myPlcLabAppSettings == null)
+                myPlcLabAppSettings = new PlcLabAppSettings { RecentFilesCollection = new RecentFilesCollection(), RecentFolderCollection = new RecentFilesCollection() };
+        }
+
+        /// <summary>
+        /// Shows a dialog view with its view model in 003's dialog frame (the frame finds the view model as resource "vm").
+        /// </summary>
+        private static bool? ShowDialogInFrame(UserControlForDialogFrame view, object viewModel)
+        {
+            view.MyDataContext = viewModel;
+            var frame = new Dorrerix.Dialogs.DialogFrame.DialogFrame(view);
+            if (Application.Current?.MainWindow != null && Application.Current.MainWindow.IsVisible)
+                frame.Owner = Application.Current.MainWindow;
+            return frame.ShowDialog();
+        }
+
+        /// <summary>
+        /// Handler of the licence manager's notifications (cloud licence): logs them, shows them in the status bar and
+        /// keeps IsProblemInternetCloudLicense up to date.
+        /// </summary>
+        public void LicenseManager_OnDorrerixLicenseNotifyEvent(object source, DorrerixLicenseNotifyEventArgs e)
+        {
+            LoggerU.LogMessage(LoggerU.LogType.Info, "License: " + e.Type + " " + e.AdditionalInformations);
+            switch (e.Type)
+            {
+                case DorrerixLicenseNotifyType.CloudLicenseNoInternetAtStart:
+                case DorrerixLicenseNotifyType.CloudLicenseInternetConnectionLostInfo:
+                case DorrerixLicenseNotifyType.CloudLicenseInternetConnectionLostWarning:
+                case DorrerixLicenseNotifyType.CloudLicenseInternetConnectionLostErrorCloseApp:
+                    IsProblemInternetCloudLicense = true;
+                    break;
+                case DorrerixLicenseNotifyType.CloudLicenseInternetConnectionIsBack:
+                    IsProblemInternetCloudLicense = false;
+                    break;
+            }
+            OnPropertyChanged(nameof(IsProblemInternetCloudLicense));
+            SetStatusbarText(e.Type + " " + e.AdditionalInformations);
+        }
+
+        /// <summary>
+        /// Takes the serial number the licence manager works with (cloud licence).
+        /// </summary>
+        public void UseSerial(string serNr)
+        {
+            licenseKey = serNr;
+            serialNumberInfo = new SerNrInfo { SerNr = serNr };
+            OnPropertyChanged(nameof(SerialNumber));
+        }
+
+        public void SetStatusbarText(string text)
+        {
+            StatusBarText = text;
+            OnPropertyChanged(nameof(StatusBarText));
+        }
     }
 }

@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views
     /// </summary>
     public partial class MainViewRuntime : UserControl
     {
+        public MainViewRuntime()
+        {
+            InitializeComponent();
+        }
+
         private MainViewModelSpsVisu _viewModel;
     }
 }

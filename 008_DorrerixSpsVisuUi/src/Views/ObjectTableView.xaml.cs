@@ -7,5 +7,10 @@ namespace Dorrerix.SpsVisu.Ui.Views
     /// </summary>
     public partial class ObjectTableView : UserControl
     {
+        public ObjectTableView()
+        {
+            InitializeComponent();
+        }
+
     }
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
@@ -12,6 +15,25 @@ namespace Dorrerix.SpsVisu.Ui.Views
         private double length;
 
         public double Length { get; set; }
+
+        /// <summary>
+        /// TreeViewItem -> left margin: Length times the depth of the item in its tree (0 at the top level).
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            var item = value as TreeViewItem;
+            if (item == null)
+                return new Thickness(0);
+            int depth = 0;
+            for (var parent = ItemsControl.ItemsControlFromItemContainer(item) as TreeViewItem; parent != null; parent = ItemsControl.ItemsControlFromItemContainer(parent) as TreeViewItem)
+                depth++;
+            return new Thickness(Length * depth, 0, 0, 0);
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
     }
 
     /// <summary>

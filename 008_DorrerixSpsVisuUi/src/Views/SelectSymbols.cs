@@ -259,5 +259,18 @@ namespace Dorrerix.SpsVisu.Ui.Views
             get { return _fixedEvenlyResizingModOfObjectIsOn; }
             set { _fixedEvenlyResizingModOfObjectIsOn = value; }
         }
+
+        /// <summary>
+        /// The mover, scaler and rotator handles: squares of SymbolSize on the centroid, the
+        /// bottom-right and the top-right corner of the parent.
+        /// </summary>
+        public void GetSymbolRectangles(out Rect mover, out Rect scaler, out Rect rotator)
+        {
+            Size size = new Size(_symbolSize, _symbolSize);
+            Vector half = new Vector(_symbolSize / 2, _symbolSize / 2);
+            mover = new Rect(_parentCentroid - half, size);
+            scaler = new Rect(_parentRect.BottomRight - half, size);
+            rotator = new Rect(_parentRect.TopRight - half, size);
+        }
     }
 }

@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Controls.Grids.Documentation;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using System.ComponentModel;
 

@@ -57,6 +57,14 @@ namespace Dorrerix.SpsVisu.Ui.Views
             set { _upperViewModel = value; }
         }
 
+        /// <summary>
+        /// Zoom of the canvas in percent, as held by its view model (100 without one).
+        /// </summary>
+        public double GetScaleValue()
+        {
+            return _upperViewModel != null ? _upperViewModel.Scale : 100;
+        }
+
         public bool FirstLoadedWasDone
         {
             get { return _firstLoadedWasDone; }

@@ -1,5 +1,5 @@
 using System.Text.RegularExpressions;
-using Evaluant.Calculator;
+using NCalc;
 using Dorrerix.Grafcet.View.Model;
 namespace Dorrerix.Grafcet.View.Business.rt
 {

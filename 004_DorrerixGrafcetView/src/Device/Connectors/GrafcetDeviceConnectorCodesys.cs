@@ -1,13 +1,10 @@
 using System;
 using System.Threading;
 using System.Xml.Serialization;
-using Dorrerix.Device.Plugin.Default.GrafcetEngine.ViewModels;
 using Dorrerix.Grafcet.View.Business.rt;
 using Dorrerix.Grafcet.View.Controls;
 using Dorrerix.Grafcet.View.Dialogs;
 using Dorrerix.Grafcet.View.Mvvm;
-using Dorrerix.Grafcet.View.Utility;
-using Opc.Ua;
 using Opc.UaFx;
 using Opc.UaFx.Client;
 

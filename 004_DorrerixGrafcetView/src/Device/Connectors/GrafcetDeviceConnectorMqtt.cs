@@ -6,7 +6,6 @@ using Dorrerix.Grafcet.View.Controls;
 using Dorrerix.Grafcet.View.Dialogs;
 using Dorrerix.Grafcet.View.Mvvm;
 using uPLibrary.Networking.M2Mqtt;
-using uPLibrary.Networking.M2Mqtt.Messages;
 
 
 namespace Dorrerix.Grafcet.View.Device.Connectors

@@ -1,4 +1,3 @@
-using Dorrerix.Device.Plugin.Default.GrafcetEngine.ViewModels;
 using Dorrerix.Grafcet.View.Business.rt;
 using Dorrerix.Grafcet.View.Controls;
 using Dorrerix.Grafcet.View.Dialogs;

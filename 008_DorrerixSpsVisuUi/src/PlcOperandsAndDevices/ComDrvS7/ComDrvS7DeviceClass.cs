@@ -119,6 +119,12 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.ComDrvS7
         public bool NetLinkProAutoBaudIsSelected { get => netLinkProAutoBaudIsSelected; set => netLinkProAutoBaudIsSelected = value; }
         public ushort ReadPollRateInMs { get => readPollRateInMs; set => readPollRateInMs = value; }
 
+        /// <summary>
+        /// New connection settings; the caller sets the values.
+        /// </summary>
+        public ComDrvS7DeviceConnectionDatas()
+        {
+        }
 
 
 
@@ -216,7 +222,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.ComDrvS7
         /// <summary>
         /// symboltable
         /// </summary>
-        public Dictionary<string, ComDrvS7Operand> SymbolTable { get; set; }
+        public Dictionary<string, ComDrvS7OperandType> SymbolTable { get; set; }
         /// <summary>
         /// ComDrvS7DeviceConnectionDatas of Device
         /// </summary>
@@ -278,7 +284,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.ComDrvS7
         /// <summary>
         /// Type of this Device Class
         /// </summary>
-        public override PlcDeviceTypes PlcDeviceType { get ; set; }
+        public override PlcDeviceTypes PlcDeviceType { get ; set; } = PlcDeviceTypes.ComDrvS7;
    
 
         /// <summary>

@@ -33,6 +33,12 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.FluidSimOPCDA
         /// </summary>
         public string ItemIdRoot { get; set; }
 
+        /// <summary>
+        /// New connection settings; the caller sets the values.
+        /// </summary>
+        public FluidSimConnectionDatas()
+        {
+        }
 
 
         #region ISerializable member
@@ -157,7 +163,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.FluidSimOPCDA
         /// <summary>
         /// symboltable
         /// </summary>
-        public Dictionary<string, FluidSimOperand> SymbolTable { get; set; }
+        public Dictionary<string, FluidSimOperandType> SymbolTable { get; set; }
         /// <summary>
         /// FluidSimConnectionDatas of Device
         /// </summary>
@@ -227,7 +233,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.FluidSimOPCDA
         /// <summary>
         /// Type of this Device Class
         /// </summary>
-        public override PlcDeviceTypes PlcDeviceType { get; set; }
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.FluidSimOpcDa;
 
 
 

@@ -14,7 +14,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.InternMemory
         /// <summary>
         /// symboltable
         /// </summary>
-        public Dictionary<string, InternOperand> SymbolTable { get; set; }
+        public Dictionary<string, InternOperandType> SymbolTable { get; set; }
 
 
     }
@@ -23,7 +23,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.InternMemory
     /// </summary>
     public class InternMemoryDeviceClass : PlcDeviceBase
     {
-        InternMemoryClass _operand_0_MemoryClass;
+        PlcMemoryBase _operand_0_MemoryClass;
 
       
         InternMemoryDeviceStoreData _internMemoryDeviceStoreData;
@@ -47,7 +47,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.InternMemory
         /// <summary>
         /// Type of this Device Class
         /// </summary>
-        public override PlcDeviceTypes PlcDeviceType { get; set; }
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.InternMemoryDevice;
 
 
         /// <summary>

@@ -208,7 +208,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.OPCUA
         /// <summary>
         /// symboltable
         /// </summary>
-        public Dictionary<string, OpcUaOperand> SymbolTable { get; set; }
+        public Dictionary<string, OpcUaOperandType> SymbolTable { get; set; }
         /// <summary>
         /// OpcUaConnectionDatas of Device
         /// </summary>
@@ -283,7 +283,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.OPCUA
         /// <summary>
         /// Type of this Device Class
         /// </summary>
-        public override PlcDeviceTypes PlcDeviceType { get; set; }
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.OpcUa;
 
 
         /// <summary>

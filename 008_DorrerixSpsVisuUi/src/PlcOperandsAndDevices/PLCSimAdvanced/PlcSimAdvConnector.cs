@@ -1,5 +1,3 @@
-using Dorrerix.PlcLab.Scripting.PlcCommunication.PlcSim;
-using static Dorrerix.PlcLab.Scripting.PlcClassResourceStrings;
 using Dorrerix.SpsVisu.Ui.Properties;
 using DorrerixPlcSimAdvEasyWrapper;
 

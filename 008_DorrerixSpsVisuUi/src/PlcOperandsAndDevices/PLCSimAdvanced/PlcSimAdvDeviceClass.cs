@@ -4,16 +4,9 @@ using System.Collections.Generic;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Views;
 using System.Windows;
-using Dorrerix.PlcLab.Scripting.PlcCommunication.PlcSim;
-using static Dorrerix.PlcLab.Scripting.PlcClassResourceStrings;
 using Dorrerix.SpsVisu.Ui.Properties;
-using Dorrerix.SpsVisu.Ui.DataExchangeBySockets;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
-using Dorrerix.SpsVisu.Ui.PlcSimAdvancedSymbols;
-using Dorrerix.SpsVisu.Ui.ViewModels;
 using GalaSoft.MvvmLight.Messaging;
-using Dorrerix.Mvvm.MvvmLight.Dialogs;
-using Dorrerix.SpsVisu.Ui.PropertyOperand.Messages;
 
 namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PLCSimAdvanced
 {
@@ -42,7 +35,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PLCSimAdvanced
 
 
         // ############################################################################
-        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7PlcSimAdvanced;
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.PlcSimAdv;
 
         /// <summary>
         /// Created together with the device. The base PlcDeviceStoreDataBase getter hands out this
@@ -109,8 +102,8 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PLCSimAdvanced
         public bool ShowPlcSimAdvReadWriteError
         {
             get { return _showPlcSimAdvReadWriteError; }
-            // Setting false always clears the flag. This setter itself never raises
-            // PlcSimAdvErrorEvent.
+            // Setting false always clears the flag. PlcSimAdvErrorEvent is raised only on the
+            // change from false to true while subscribed, with S7PlcSimAdvErrorStr as its text.
             set
             {
                 if (value == false || PlcSimAdvErrorEvent == null)
@@ -119,8 +112,9 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PLCSimAdvanced
                 }
                 else
                 {
-                    if (_showPlcSimAdvReadWriteError == true) value = true;
+                    if (_showPlcSimAdvReadWriteError == true) return;
                     _showPlcSimAdvReadWriteError = value;
+                    PlcSimAdvErrorEvent?.Invoke(this, new PlcSimAdvErrorEventArgs { ErrorStr = S7PlcSimAdvErrorStr });
                 }
             }
         }

@@ -15,7 +15,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PLCSimAdvanced
         /// <summary>
         /// Null until assigned. The assigned dictionary's comparer decides symbol case-sensitivity.
         /// </summary>
-        private Dictionary<string, PlcSimAdvOperand> _symbolTable;
-        public Dictionary<string, PlcSimAdvOperand> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
+        private Dictionary<string, PlcSimAdvOperandType> _symbolTable;
+        public Dictionary<string, PlcSimAdvOperandType> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
     }
 }

@@ -20,7 +20,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim12001500
         /// <summary>
         /// symboltable
         /// </summary>
-        public Dictionary<string, PlcSim1500Operand> SymbolTable { get; set; }
+        public Dictionary<string, PlcSim1500OperandType> SymbolTable { get; set; }
         /// <summary>
         /// is the setting plcSim1500 ?
         /// </summary>
@@ -79,7 +79,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim12001500
         /// <summary>
         /// Type of this Device Class
         /// </summary>
-        public  override  PlcDeviceTypes  PlcDeviceType { get; set; }
+        public  override  PlcDeviceTypes  PlcDeviceType { get; set; } = PlcDeviceTypes.PlcSim1500Mem;
         
         /// <summary>
         /// list of all Properties with added operand , will be read

@@ -5,13 +5,8 @@ using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Views;
 using S7PROSIMLib;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.DataExchangeBySockets;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
-using Dorrerix.SpsVisu.Ui.PlcSimAdvancedSymbols;
-using Dorrerix.SpsVisu.Ui.ViewModels;
 using GalaSoft.MvvmLight.Messaging;
-using Dorrerix.Mvvm.MvvmLight.Dialogs;
-using Dorrerix.SpsVisu.Ui.PropertyOperand.Messages;
 
 
 namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim300
@@ -37,7 +32,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim300
         public string S7ProSimErrorStr { get { return _s7ProSimErrorStr; } set { _s7ProSimErrorStr = value; } }
 
         // ############################################################################
-        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7Plcsim300;
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.PlcSim300;
 
         /// <summary>
         /// Created together with the device. PlcDeviceStoreDataBase returns this same object, so
@@ -105,16 +100,17 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim300
             get { return _showPlcSim300ReadWriteError; }
             set
             {
-                // Setting false always clears the flag. This setter never raises
-                // PlcSim300ErrorEvent itself.
+                // Setting false always clears the flag. PlcSim300ErrorEvent is raised only on the
+                // change from false to true while subscribed, with S7ProSimErrorStr as its text.
                 if (value == false || PlcSim300ErrorEvent == null)
                 {
                     _showPlcSim300ReadWriteError = value;
                 }
                 else
                 {
-                    if (_showPlcSim300ReadWriteError == true) value = true;
+                    if (_showPlcSim300ReadWriteError == true) return;
                     _showPlcSim300ReadWriteError = value;
+                    PlcSim300ErrorEvent?.Invoke(this, new PlcSim300ErrorEventArgs { ErrorStr = S7ProSimErrorStr });
                 }
             }
         }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Views;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.DataExchangeBySockets;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
 
 
@@ -28,7 +27,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.S7AG
         private S7AgConnector _s7AgConnector;
 
         // ############################################################################
-        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7AgEmulator;
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7Ag;
 
         /// <summary>
         /// Created together with the device. PlcDeviceStoreDataBase returns this same object, so

@@ -11,7 +11,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.S7AG
         /// Null until assigned. The comparer of the assigned dictionary decides whether symbol case
         /// matters.
         /// </summary>
-        private Dictionary<string, S7AgOperand> _symbolTable;
-        public Dictionary<string, S7AgOperand> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
+        private Dictionary<string, S7AgOperandType> _symbolTable;
+        public Dictionary<string, S7AgOperandType> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Views;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.DataExchangeBySockets;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
 
 
@@ -28,7 +27,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.S7AGDebug
         private S7AgDebugConnector _s7AgDebugConnector;
 
         // ############################################################################
-        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7AgEmulator;
+        public override PlcDeviceTypes PlcDeviceType { get; set; } = PlcDeviceTypes.S7AgDebug;
 
         /// <summary>
         /// Created together with the device. The base PlcDeviceStoreDataBase getter returns this

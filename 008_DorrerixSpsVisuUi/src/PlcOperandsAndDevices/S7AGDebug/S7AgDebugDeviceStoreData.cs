@@ -11,7 +11,7 @@ namespace Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.S7AGDebug
         /// Null until assigned. The comparer of the assigned dictionary decides whether symbols
         /// differing only in case are separate entries.
         /// </summary>
-        private Dictionary<string, S7AgDebugOperand> _symbolTable;
-        public Dictionary<string, S7AgDebugOperand> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
+        private Dictionary<string, S7AgDebugOperandType> _symbolTable;
+        public Dictionary<string, S7AgDebugOperandType> SymbolTable { get { return _symbolTable; } set { _symbolTable = value; } }
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class FixedNotVisibleAttribute : Attribute
     {
         public bool IsFixedNotVisible;
+
+        public FixedNotVisibleAttribute(string propertyName)
+        {
+            IsFixedNotVisible = true;
+        }
     }
 }

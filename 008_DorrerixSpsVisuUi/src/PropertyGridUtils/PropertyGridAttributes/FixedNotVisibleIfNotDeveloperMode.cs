@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class FixedNotVisibleIfNotDeveloperMode : Attribute
     {
         public bool IsFixedNotVisible;
+
+        public FixedNotVisibleIfNotDeveloperMode(string propertyName)
+        {
+            IsFixedNotVisible = true;
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class FixedReadOnlyAttribute : Attribute
     {
         public bool IsFixedReadOnly;
+
+        public FixedReadOnlyAttribute(string propertyName)
+        {
+            IsFixedReadOnly = true;
+        }
     }
 }

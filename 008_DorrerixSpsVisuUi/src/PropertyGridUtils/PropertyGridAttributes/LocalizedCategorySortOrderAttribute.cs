@@ -14,5 +14,17 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
 
         private int _priority;
         public int Priority { get { return _priority; } private set { _priority = value; } }
+
+        public LocalizedCategorySortOrderAttribute(string categoryName, int priority) : base(categoryName)
+        {
+            CategoryName = categoryName;
+            Priority = priority;
+        }
+
+        /// <summary>
+        /// One identity per instance, so the several orders of one class are not merged into one when
+        /// they are read through the TypeDescriptor.
+        /// </summary>
+        public override object TypeId => this;
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfButtonAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsButton;
+
+        public NotVisibleIfButtonAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsButton = true;
+        }
     }
 }

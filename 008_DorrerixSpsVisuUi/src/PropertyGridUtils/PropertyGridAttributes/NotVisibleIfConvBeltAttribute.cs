@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfConvBeltAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsConvBelt;
+
+        public NotVisibleIfConvBeltAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsConvBelt = true;
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfFrameObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsFrameObj;
+
+        public NotVisibleIfFrameObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsFrameObj = true;
+        }
     }
 }

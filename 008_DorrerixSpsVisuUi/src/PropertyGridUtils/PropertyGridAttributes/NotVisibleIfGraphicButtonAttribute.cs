@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfGraphicButtonAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsGraphicButton;
+
+        public NotVisibleIfGraphicButtonAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsGraphicButton = true;
+        }
     }
 }

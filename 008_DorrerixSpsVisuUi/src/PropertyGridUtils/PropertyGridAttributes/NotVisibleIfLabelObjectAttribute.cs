@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfLabelObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsLabelObj;
+
+        public NotVisibleIfLabelObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsLabelObj = true;
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfLampObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsLampObj;
+
+        public NotVisibleIfLampObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsLampObj = true;
+        }
     }
 }

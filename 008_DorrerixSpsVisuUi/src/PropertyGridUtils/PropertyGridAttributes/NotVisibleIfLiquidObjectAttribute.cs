@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfLiquidObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsLiquidObj;
+
+        public NotVisibleIfLiquidObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsLiquidObj = true;
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfSliderObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsSliderObj;
+
+        public NotVisibleIfSliderObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsSliderObj = true;
+        }
     }
 }

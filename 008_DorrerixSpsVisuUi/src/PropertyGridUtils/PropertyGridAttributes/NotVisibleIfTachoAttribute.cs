@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfTachoAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsTacho;
+
+        public NotVisibleIfTachoAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsTacho = true;
+        }
     }
 }

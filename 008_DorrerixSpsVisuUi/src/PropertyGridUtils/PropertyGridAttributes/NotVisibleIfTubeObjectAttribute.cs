@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class NotVisibleIfTubeObjectAttribute : Attribute
     {
         public bool NotVisibleBecausObjectIsTubeObj;
+
+        public NotVisibleIfTubeObjectAttribute(string propertyName)
+        {
+            NotVisibleBecausObjectIsTubeObj = true;
+        }
     }
 }

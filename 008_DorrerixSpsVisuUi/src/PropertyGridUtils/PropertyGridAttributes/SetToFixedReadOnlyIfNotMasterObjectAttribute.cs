@@ -9,5 +9,10 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     public class SetToFixedReadOnlyIfNotMasterObjectAttribute : Attribute
     {
         public bool IsFixedReadOnly;
+
+        public SetToFixedReadOnlyIfNotMasterObjectAttribute(string propertyName)
+        {
+            IsFixedReadOnly = true;
+        }
     }
 }

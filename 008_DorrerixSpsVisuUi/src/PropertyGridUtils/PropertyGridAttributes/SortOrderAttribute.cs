@@ -10,6 +10,11 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
         /// </summary>
         public static readonly SortOrderAttribute Default = new SortOrderAttribute(999);
         public int Priority { get; private set; }
+
+        public SortOrderAttribute(int priority)
+        {
+            Priority = priority;
+        }
     }
 
 }

@@ -30,7 +30,7 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridTypeConverter
 			{
 				// Reverse lookup: a displayed translation is turned back into its dictionary key.
 				// If two keys share one translation, the first match wins.
-				if (LanguageTextsClass.LanguageDictionary.ContainsValue(valueString))
+				if (LanguageTextsClass.LanguageDictionary != null && LanguageTextsClass.LanguageDictionary.ContainsValue(valueString))
 				{
 					valueString = LanguageTextsClass.LanguageDictionary.FirstOrDefault(x => x.Value == valueString).Key;
 				}
@@ -55,7 +55,7 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridTypeConverter
 				// ToString gives the member name. It becomes the Description text, which is then
 				// translated when the dictionary has it as a key.
 				var stringToConvert = GetDescription(type, value.ToString());
-				if (LanguageTextsClass.LanguageDictionary.ContainsKey(stringToConvert))
+				if (LanguageTextsClass.LanguageDictionary != null && LanguageTextsClass.LanguageDictionary.ContainsKey(stringToConvert))
 				{
 					stringToConvert = LanguageTextsClass.LanguageDictionary[stringToConvert];
 				}

@@ -29,7 +29,7 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridTypeConverter
 			{
 				// Reverse lookup: a displayed translation is turned back into its dictionary key.
 				// If two keys share one translation, the first match wins.
-				if (LanguageTextsClass.LanguageDictionary.ContainsValue(valueString))
+				if (LanguageTextsClass.LanguageDictionary != null && LanguageTextsClass.LanguageDictionary.ContainsValue(valueString))
 				{
 					valueString = LanguageTextsClass.LanguageDictionary.FirstOrDefault(x => x.Value == valueString).Key;
 				}
@@ -53,7 +53,7 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridTypeConverter
 				// ToString gives the member name. It becomes the Description text, then translated
 				// when it is a dictionary key.
 				var stringToConvert = GetDescription(type, value.ToString());
-				if (LanguageTextsClass.LanguageDictionary.ContainsKey(stringToConvert))
+				if (LanguageTextsClass.LanguageDictionary != null && LanguageTextsClass.LanguageDictionary.ContainsKey(stringToConvert))
 				{
 					stringToConvert = LanguageTextsClass.LanguageDictionary[stringToConvert];
 				}

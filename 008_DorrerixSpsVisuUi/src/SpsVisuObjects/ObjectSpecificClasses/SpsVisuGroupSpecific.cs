@@ -79,6 +79,34 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectSpecificClasses
             get { return _themeGroupRelPositionData; }
             set { _themeGroupRelPositionData = value; }
         }
+
+        public GroupSpecificData()
+        {
+        }
+
+        protected GroupSpecificData(SerializationInfo info, StreamingContext context)
+        {
+            _groupMembersGuids = (List<Guid>)info.GetValue(nameof(GroupMembersGuids), typeof(List<Guid>));
+            _groupLevel = info.GetInt32(nameof(GroupLevel));
+            _rotateAngleDegreesOfGroupWhenBecomeSubGroup = info.GetDouble(nameof(RotateAngleDegreesOfGroupWhenBecomeSubGroup));
+            _groupWasPhysicsGroupWhenBecomeSubGroup = info.GetBoolean(nameof(GroupWasPhysicsGroupWhenBecomeSubGroup));
+            _masterObjektGuidWhenGroupBecomesSubGroup = (Guid)info.GetValue(nameof(MasterObjektGuidWhenGroupBecomesSubGroup), typeof(Guid));
+            _themeGroupType = (ThemeGroupTypes)info.GetValue(nameof(ThemeGroupType), typeof(ThemeGroupTypes));
+            _themeGroupActiveObject = (Guid)info.GetValue(nameof(ThemeGroupActiveObject), typeof(Guid));
+            _themeGroupRelPositionData = (Dictionary<Guid, Rect>)info.GetValue(nameof(ThemeGroupRelPositionData), typeof(Dictionary<Guid, Rect>));
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(GroupMembersGuids), _groupMembersGuids);
+            info.AddValue(nameof(GroupLevel), _groupLevel);
+            info.AddValue(nameof(RotateAngleDegreesOfGroupWhenBecomeSubGroup), _rotateAngleDegreesOfGroupWhenBecomeSubGroup);
+            info.AddValue(nameof(GroupWasPhysicsGroupWhenBecomeSubGroup), _groupWasPhysicsGroupWhenBecomeSubGroup);
+            info.AddValue(nameof(MasterObjektGuidWhenGroupBecomesSubGroup), _masterObjektGuidWhenGroupBecomesSubGroup);
+            info.AddValue(nameof(ThemeGroupType), _themeGroupType);
+            info.AddValue(nameof(ThemeGroupActiveObject), _themeGroupActiveObject);
+            info.AddValue(nameof(ThemeGroupRelPositionData), _themeGroupRelPositionData);
+        }
     }
 
     /// <summary>

@@ -137,14 +137,16 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectSpecificClasses
 
         /// <summary>
         /// Called on a size change; each object type recalculates its own layout here.
+        /// No type holds layout code, so the default does nothing.
         /// </summary>
-        public abstract void ObjSizeChanged(SizeChangedEventArgs e);
+        public virtual void ObjSizeChanged(SizeChangedEventArgs e) { }
 
         /// <summary>
         /// Each type implements its own drawing; FirstDrawObjectCall can be used to tell the first
         /// call apart.
+        /// No type holds drawing code, so the default does nothing.
         /// </summary>
-        public abstract void DrawObject();
+        public virtual void DrawObject() { }
 
         #endregion Public Methods
     }

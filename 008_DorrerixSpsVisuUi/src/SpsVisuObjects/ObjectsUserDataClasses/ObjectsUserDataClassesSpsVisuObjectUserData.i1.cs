@@ -1,3 +1,4 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -8,11 +9,8 @@ using Dorrerix.SpsVisu.Ui.PropertyGridUtils;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Physics;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
-using Dorrerix.SpsVisu.Ui.Helpers;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
-using Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses.SubCatClasses.CatCogWheel;
-using Dorrerix.SpsVisu.Ui.PlcComm;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.Blueprint;
-using Dorrerix.SpsVisu.Ui.Commands;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
+using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridTypeConverter;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses;
 using Dorrerix.SpsVisu.Ui.Undo;
-using Dorrerix.Utils.DorrerixErrorHandling;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {
@@ -52,6 +50,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         S5tFormat = 1,
     };
 
+    [TypeConverter(typeof(LabelDesignEnumDescriptionTypeConverter))]
     public enum SpsVisuGraphicLabelDesign
     {
         [Description("LabelSimple")]
@@ -64,6 +63,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
     /// Values start at 5000 and are explicit, so adding a design needs a new number rather than a
     /// renumbering of existing ones.
     /// </summary>
+    [TypeConverter(typeof(TubeDesignEnumDescriptionTypeConverter))]
     public enum SpsVisuTubeDesign
     {
         [Description("TubeHorizontal")]
@@ -87,6 +87,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         ValveElectromagnetic = 2,
     };
 
+    [TypeConverter(typeof(LampDesignEnumDescriptionTypeConverter))]
     public enum SpsVisuLampDesign
     {
         [Description("LEDRound")]
@@ -109,6 +110,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
     /// The hex values are 5000 to 5003, the same numbers as the first tube designs, so only the
     /// enum type tells the two apart.
     /// </summary>
+    [TypeConverter(typeof(ImageStretchTypeEnumDescriptionTypeConverter))]
     public enum SpsVisuImageStretchType
     {
         [Description("ImageStretchNone")]
@@ -124,6 +126,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
     /// <summary>
     /// Values are not contiguous (5001, 5010, 5011), so no code may treat them as a range.
     /// </summary>
+    [TypeConverter(typeof(CylinderKindsEnumDescriptionTypeConverter))]
     public enum SpsVisuCylinderKind
     {
         [Description("SingleActingWithSpring")]
@@ -134,6 +137,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         WithoutPistonRodBrake = 5011,
     }
 
+    [TypeConverter(typeof(FrameDesignEnumDescriptionTypeConverter))]
     public enum SpsVisuFrameDesign
     {
         [Description("FrameRound")]

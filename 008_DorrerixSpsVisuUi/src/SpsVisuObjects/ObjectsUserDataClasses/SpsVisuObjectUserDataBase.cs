@@ -4,7 +4,10 @@ using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using Dorrerix.SpsVisu.Ui.Views;
 using Dorrerix.SpsVisu.Ui.Views.ObjectsTree;
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -247,6 +250,87 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 
 
         #endregion IDataErrorInfo
+
+        #region IPropertyReadOnly, IPropertyVisibility
+
+        /// <summary>
+        /// Read-only when any read-only flag of the property's settings is set; a property without
+        /// settings can be edited.
+        /// </summary>
+        public bool GetPropertyReadOnly([CallerMemberName] string propertyName = null)
+        {
+            UserDataPropertySettings settings = GetPropertySettings(propertyName);
+            return settings != null && (settings.IsReadOnly || settings.IsFixedReadOnly
+                || settings.IsSetToFixedReadOnlyIfNotMasterObject || settings.IsSetToFixedReadOnlyFromAttribute);
+        }
+
+        /// <summary>
+        /// Shown unless its settings hide it; a property without settings is shown.
+        /// </summary>
+        public bool GetPropertyVisibility([CallerMemberName] string propertyName = null)
+        {
+            UserDataPropertySettings settings = GetPropertySettings(propertyName);
+            return settings == null || (settings.IsVisibleInPropertyGrid && !settings.IsFixedNotVisible);
+        }
+
+        /// <summary>
+        /// Settings of a property from PropertyChangedDictionary; a property of this object that has
+        /// none yet gets them from its grid attributes.
+        /// </summary>
+        private UserDataPropertySettings GetPropertySettings(string propertyName)
+        {
+            if (propertyName == null) return null;
+            if (PropertyChangedDictionary == null) PropertyChangedDictionary = new Dictionary<string, UserDataPropertySettings>();
+            UserDataPropertySettings settings;
+            return PropertyChangedDictionary.TryGetValue(propertyName, out settings) ? settings : AddPropertySettings(propertyName);
+        }
+
+        private UserDataPropertySettings AddPropertySettings(string propertyName)
+        {
+            PropertyInfo property = GetType().GetProperties().FirstOrDefault(p => p.Name == propertyName);
+            if (property == null) return null;
+            SpsVisuObjectTypes objectType = (Parent != null && Parent.SpsVisuObjData != null) ? Parent.SpsVisuObjData.SpsVisuObjType : SpsVisuObjectTypes.None;
+            UserDataPropertySettings settings = CreatePropertySettings(property, objectType);
+            PropertyChangedDictionary[propertyName] = settings;
+            return settings;
+        }
+
+        /// <summary>
+        /// The NotVisibleIf... attributes of a property and the object kinds they hide it for.
+        /// </summary>
+        private static readonly Dictionary<Type, SpsVisuObjectTypes[]> NotVisibleIfAttributeObjectTypes = new Dictionary<Type, SpsVisuObjectTypes[]>
+        {
+            { typeof(NotVisibleIfButtonAttribute), new[] { SpsVisuObjectTypes.ButtonObj } },
+            { typeof(NotVisibleIfConvBeltAttribute), new[] { SpsVisuObjectTypes.ConvBeltObj } },
+            { typeof(NotVisibleIfFrameObjectAttribute), new[] { SpsVisuObjectTypes.FrameObj } },
+            { typeof(NotVisibleIfGraphicButtonAttribute), new[] { SpsVisuObjectTypes.GraphicButtonObj } },
+            { typeof(NotVisibleIfLabelObjectAttribute), new[] { SpsVisuObjectTypes.GraphicLabelObj } },
+            { typeof(NotVisibleIfLampObjectAttribute), new[] { SpsVisuObjectTypes.LampObj } },
+            { typeof(NotVisibleIfLiquidObjectAttribute), new[] { SpsVisuObjectTypes.LiquidObj } },
+            { typeof(NotVisibleIfSliderObjectAttribute), new[] { SpsVisuObjectTypes.SliderObj } },
+            { typeof(NotVisibleIfTachoAttribute), new[] { SpsVisuObjectTypes.TachoObj } },
+            { typeof(NotVisibleIfTubeObjectAttribute), new[] { SpsVisuObjectTypes.TubeObj } },
+            { typeof(NotVisibleIfSolidDistanceWeldJointAttribute), new[] { SpsVisuObjectTypes.SolidJoint, SpsVisuObjectTypes.DistanceJoint, SpsVisuObjectTypes.WeldJoint } },
+        };
+
+        /// <summary>
+        /// Settings from the grid attributes of a property: FixedReadOnly, FixedNotVisible,
+        /// FixedNotVisibleIfNotDeveloperMode, and the NotVisibleIf... attribute of the object kind.
+        /// </summary>
+        internal static UserDataPropertySettings CreatePropertySettings(PropertyInfo property, SpsVisuObjectTypes objectType)
+        {
+            return new UserDataPropertySettings
+            {
+                PropertyName = property.Name,
+                IsFixedReadOnly = Attribute.IsDefined(property, typeof(FixedReadOnlyAttribute)),
+                IsFixedNotVisible = Attribute.IsDefined(property, typeof(FixedNotVisibleAttribute))
+                    || (!SpsVisuAppGlobalData.DeveloperModeIsOn && Attribute.IsDefined(property, typeof(FixedNotVisibleIfNotDeveloperMode))),
+                IsVisibleInPropertyGrid = !NotVisibleIfAttributeObjectTypes.Any(entry =>
+                    Array.IndexOf(entry.Value, objectType) >= 0 && Attribute.IsDefined(property, entry.Key))
+            };
+        }
+
+        #endregion IPropertyReadOnly, IPropertyVisibility
 
     }
 

@@ -1,3 +1,4 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;

@@ -526,7 +526,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes(nameof(CollisionCategorie)), LocalizedDescriptionAttributes(nameof(CollisionCategorie))]
         [SortOrder(1)]
         [NotVisibleIfConvBelt(nameof(CollisionCategorie))]
-        [Editor(typeof(CollisionCategoryEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixCollisionCategoryPropertyEditor), typeof(PropertyEditor))]
         public int CollisionCategorie { get; set; }
 
         /// <summary>Hinzufügen der CollideWithValues -------------------------------------</summary>

@@ -1,3 +1,4 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using FarseerPhysics.Dynamics;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
@@ -102,7 +103,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
     [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Pos")]
     [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
     [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-    [Editor(typeof(AngleDegreesPropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+    [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
     [SortOrder(6)]
     public double RotateAngleDegrees { get; set; }
 
@@ -300,7 +301,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
     [LocalizedDescriptionAttributes("CollisionCategorie")]
     [SortOrder(1)]
     [NotVisibleIfConvBelt("CollisionCategorie")]
-    [Editor(typeof(CollisionCategoryEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+    [Editor(typeof(DorrerixCollisionCategoryPropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
     public int CollisionCategorie { get; set; }
 
     [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_CylinderPistonRodPhysics")]

@@ -1,8 +1,7 @@
 using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
-using Dorrerix.SpsVisu.Core.Classes;
-using Dorrerix.SpsVisu.Ui.Extensions;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils;
+using PropertyGridAttributes = Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using System;

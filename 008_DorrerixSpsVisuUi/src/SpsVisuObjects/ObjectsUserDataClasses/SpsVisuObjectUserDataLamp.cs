@@ -1,9 +1,9 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System.Windows.Media;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {
     using Localize;
-    using Plc.Tia;
     using PropertyGridUtils.PropertyGridAttributes;
     using PropertyGridUtils.PropertyGridEditors;
     using PropertyOperand;

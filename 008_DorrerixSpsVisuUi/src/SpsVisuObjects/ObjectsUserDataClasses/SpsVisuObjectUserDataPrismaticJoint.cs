@@ -144,7 +144,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes(@"RotateAngleDegrees")]
         [LocalizedDescriptionAttributes(@"RotateAngleDegrees")]
         [SortOrder(1)]
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double RotateAngleDegrees
         {
             get; set;

@@ -1,6 +1,5 @@
 using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System.ComponentModel;
-using Dorrerix.SpsVisu.Core.HelperClasses;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
@@ -37,7 +36,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance")]
         [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
         [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(PropertyEditor))]
         [FixedReadOnly("RotateAngleDegrees")]
         [FixedNotVisible("RotateAngleDegrees")]
         public double RotateAngleDegrees { get; set; }
@@ -238,7 +237,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral\\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("MinLimitAngleDegrees")]
         [LocalizedDescriptionAttributes("MinLimitAngleDegrees")]
-        [Editor(typeof(MinLimitAngleEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixRevoluteJointMinLimitDoublePropertyEditor), typeof(PropertyEditor))]
         [SortOrder(2)]
         public double MinLimitAngleDegrees { get; set; }
 
@@ -249,7 +248,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral\\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("MaxLimitAngleDegrees")]
         [LocalizedDescriptionAttributes("MaxLimitAngleDegrees")]
-        [Editor(typeof(MaxLimitAngleEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixRevoluteJointMaxLimitDoublePropertyEditor), typeof(PropertyEditor))]
         [SortOrder(3)]
         public double MaxLimitAngleDegrees { get; set; }
 

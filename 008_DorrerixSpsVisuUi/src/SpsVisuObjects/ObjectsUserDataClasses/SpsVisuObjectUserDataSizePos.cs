@@ -4,7 +4,7 @@ using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 using System;
 using System.ComponentModel;
-using Windows = ActiproSoftware.Windows;
+using ActiproWindows = ActiproSoftware.Windows;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {
@@ -39,7 +39,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Size")]
         [LocalizedDisplayNameAttributes("SvoWidth")]
         [LocalizedDescriptionAttributes("SvoWidth")]
-        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double SvoWidth { get; set; }
 
 
@@ -49,7 +49,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Size")]
         [LocalizedDisplayNameAttributes("SvoHeight")]
         [LocalizedDescriptionAttributes("SvoHeight")]
-        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double SvoHeight { get; set; }
 
 
@@ -65,7 +65,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Pos")]
         [LocalizedDisplayNameAttributes("LeftPos")]
         [LocalizedDescriptionAttributes("LeftPos")]
-        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double LeftPos { get; set; }
 
 
@@ -77,7 +77,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Pos")]
         [LocalizedDisplayNameAttributes("TopPos")]
         [LocalizedDescriptionAttributes("TopPos")]
-        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPositiveDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double TopPos { get; set; }
 
 
@@ -93,7 +93,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Pos")]
         [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
         [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double RotateAngleDegrees { get; set; }
 
     }

@@ -1,3 +1,4 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;

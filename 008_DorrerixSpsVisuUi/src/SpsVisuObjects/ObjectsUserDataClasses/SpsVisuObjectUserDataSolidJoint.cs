@@ -1,6 +1,8 @@
 using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils;
+using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
+using PropertyGridAttributes = Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using System.ComponentModel;
 using System.Security;
 using System.Windows;
@@ -19,11 +21,11 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// This property is filed under Appearance, unlike the Physics category the class sorts
         /// first. The default of 0 means the joint is not rotated.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance")]
-        [LocalizedDisplayName("RotateAngleDegrees")]
-        [LocalizedDescription("RotateAngleDegrees")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance")]
+        [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
+        [LocalizedDescriptionAttributes("RotateAngleDegrees")]
 
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(PropertyEditor))]
         [PropertyGridAttributes.FixedReadOnly(nameof(RotateAngleDegrees))]
         [PropertyGridAttributes.FixedNotVisible(nameof(RotateAngleDegrees))]
         public double RotateAngleDegrees { get; set; } = 0;
@@ -32,9 +34,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// Both anchor points default to the origin (0, 0), so a new joint starts with A and B at
         /// the same spot. Sort orders 1 and 2 keep A listed before B.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral")]
-        [LocalizedDisplayName("AnchorPointA")]
-        [LocalizedDescription("AnchorPointA")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral")]
+        [LocalizedDisplayNameAttributes("AnchorPointA")]
+        [LocalizedDescriptionAttributes("AnchorPointA")]
         [PropertyGridAttributes.SortOrder(1)]
 
         [Editor(typeof(PropertyGridUtils.PropertyGridEditors.DorrerixPointPropertyEditor), typeof(PropertyEditor))]
@@ -45,9 +47,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// This must keep the same category string as AnchorPointA, or B will be grouped apart from
         /// it.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral")]
-        [LocalizedDisplayName("AnchorPointB")]
-        [LocalizedDescription("AnchorPointB")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Physics\\SubCat_PhysicsGeneral")]
+        [LocalizedDisplayNameAttributes("AnchorPointB")]
+        [LocalizedDescriptionAttributes("AnchorPointB")]
         [PropertyGridAttributes.SortOrder(2)]
 
         [Editor(typeof(PropertyGridUtils.PropertyGridEditors.DorrerixPointPropertyEditor), typeof(PropertyEditor))]

@@ -1,4 +1,3 @@
-using Dorrerix.SpsVisu.Core.ObjectClasses;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
@@ -9,9 +8,7 @@ using System.Windows.Media.Imaging;
 using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System.Windows.Media.Animation;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.Models;
 using System.Windows.Media;
-using Dorrerix.SpsVisu.Ui.PropertyGridUtils.TypeConverter;
 using PropertyGridEditors = Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses

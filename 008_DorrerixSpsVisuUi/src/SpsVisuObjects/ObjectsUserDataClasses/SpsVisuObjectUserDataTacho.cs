@@ -2,6 +2,8 @@ using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.MiscUserControlsDialogs;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils;
+using PropertyGridAttributes = Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
+using PropertyGridEditors = Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using System.ComponentModel;
 using System.Security;
@@ -28,9 +30,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// The brush comes from THelper.ParseBrush. The constructor only repairs this one brush if
         /// that call yields null.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\Cat_ColorSettings")]
-        [LocalizedDisplayName("TachoFontColorBrush")]
-        [LocalizedDescription("TachoFontColorBrush")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\Cat_ColorSettings")]
+        [LocalizedDisplayNameAttributes("TachoFontColorBrush")]
+        [LocalizedDescriptionAttributes("TachoFontColorBrush")]
         [PropertyGridAttributes.SortOrder(10)]
 
         [Editor(typeof(BrushPropertyEditor), typeof(PropertyEditor))]
@@ -40,9 +42,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// Sort order 100 places this property after the string field at order 1 and the range
         /// settings at 2 to 6.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("CurrentValueTachoPropertyOperand")]
-        [LocalizedDescription("CurrentValueTachoPropertyOperand")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("CurrentValueTachoPropertyOperand")]
+        [LocalizedDescriptionAttributes("CurrentValueTachoPropertyOperand")]
         [PropertyGridAttributes.SortOrder(100)]
 
         [PropertyGridAttributes.FixedNotVisible(nameof(CurrentValueTachoPropertyOperand))]
@@ -52,9 +54,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// The default is an empty string, not null, while the operand object above defaults to
         /// null. Code reading either must allow for the unset state.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("CurrentValueTachoPropertyOperandStr")]
-        [LocalizedDescription("CurrentValueTachoPropertyOperandStr")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("CurrentValueTachoPropertyOperandStr")]
+        [LocalizedDescriptionAttributes("CurrentValueTachoPropertyOperandStr")]
 
         [Editor(typeof(PropertyGridEditors.DorrerixOperandEditorForPropertyEditor), typeof(PropertyEditor))]
         [PropertyGridAttributes.SortOrder(1)]
@@ -64,18 +66,18 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// Maximum and minimum both default to 0, so a fresh gauge starts with an empty scale
         /// range. Maximum is listed before minimum, at order 2 versus 3.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("PhysicalMaximumValue")]
-        [LocalizedDescription("PhysicalMaximumValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("PhysicalMaximumValue")]
+        [LocalizedDescriptionAttributes("PhysicalMaximumValue")]
 
         [PropertyGridAttributes.SortOrder(2)]
 
         [Editor(typeof(PropertyGridEditors.DorrerixTachoScalaDoublePropertyEditor), typeof(PropertyEditor))]
         public double PhysicalMaximumValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("PhysicalMinimumValue")]
-        [LocalizedDescription("PhysicalMinimumValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("PhysicalMinimumValue")]
+        [LocalizedDescriptionAttributes("PhysicalMinimumValue")]
 
         [PropertyGridAttributes.SortOrder(3)]
 
@@ -86,18 +88,18 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// Defaults to 0, the same as the labeled frequency below. Any code that divides the range
         /// by this value sees zero until the user sets it.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("PhysicalScalePointsFrequency")]
-        [LocalizedDescription("PhysicalScalePointsFrequency")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("PhysicalScalePointsFrequency")]
+        [LocalizedDescriptionAttributes("PhysicalScalePointsFrequency")]
 
         [PropertyGridAttributes.SortOrder(4)]
 
         [Editor(typeof(PropertyGridEditors.DorrerixTachoScalaPointsFrequencyDoublePropertyEditor), typeof(PropertyEditor))]
         public double PhysicalScalePointsFrequency { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("PhysicalLabledScalePointsFrequency")]
-        [LocalizedDescription("PhysicalLabledScalePointsFrequency")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("PhysicalLabledScalePointsFrequency")]
+        [LocalizedDescriptionAttributes("PhysicalLabledScalePointsFrequency")]
 
         [PropertyGridAttributes.SortOrder(5)]
 
@@ -107,9 +109,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// <summary>
         /// The default of 0 fractional digits shows labels as whole numbers.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
-        [LocalizedDisplayName("FractionalDigitsTachoLabels")]
-        [LocalizedDescription("FractionalDigitsTachoLabels")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay")]
+        [LocalizedDisplayNameAttributes("FractionalDigitsTachoLabels")]
+        [LocalizedDescriptionAttributes("FractionalDigitsTachoLabels")]
 
         [PropertyGridAttributes.SortOrder(6)]
 
@@ -121,17 +123,17 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// fifth zone would continue at 13. Every min and max defaults to 0, so every zone starts
         /// with zero width.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea01MinValue")]
-        [LocalizedDescription("ColorArea01MinValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea01MinValue")]
+        [LocalizedDescriptionAttributes("ColorArea01MinValue")]
 
         [PropertyGridAttributes.SortOrder(1)]
 
         public double ColorArea01MinValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea01MaxValue")]
-        [LocalizedDescription("ColorArea01MaxValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea01MaxValue")]
+        [LocalizedDescriptionAttributes("ColorArea01MaxValue")]
 
         [PropertyGridAttributes.SortOrder(2)]
 
@@ -141,84 +143,84 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// All four zone brushes default to Red. Zones stay indistinguishable until each color is
         /// set.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea01Color")]
-        [LocalizedDescription("ColorArea01Color")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea01Color")]
+        [LocalizedDescriptionAttributes("ColorArea01Color")]
 
         [PropertyGridAttributes.SortOrder(3)]
 
         [Editor(typeof(BrushPropertyEditor), typeof(PropertyEditor))]
         public Brush ColorArea01Color { get; set; } = THelper.ParseBrush("Red");
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea02MinValue")]
-        [LocalizedDescription("ColorArea02MinValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea02MinValue")]
+        [LocalizedDescriptionAttributes("ColorArea02MinValue")]
 
         [PropertyGridAttributes.SortOrder(4)]
 
         public double ColorArea02MinValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea02MaxValue")]
-        [LocalizedDescription("ColorArea02MaxValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea02MaxValue")]
+        [LocalizedDescriptionAttributes("ColorArea02MaxValue")]
 
         [PropertyGridAttributes.SortOrder(5)]
 
         public double ColorArea02MaxValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea02Color")]
-        [LocalizedDescription("ColorArea02Color")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea02Color")]
+        [LocalizedDescriptionAttributes("ColorArea02Color")]
 
         [PropertyGridAttributes.SortOrder(6)]
 
         [Editor(typeof(BrushPropertyEditor), typeof(PropertyEditor))]
         public Brush ColorArea02Color { get; set; } = THelper.ParseBrush("Red");
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea03MinValue")]
-        [LocalizedDescription("ColorArea03MinValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea03MinValue")]
+        [LocalizedDescriptionAttributes("ColorArea03MinValue")]
 
         [PropertyGridAttributes.SortOrder(7)]
 
         public double ColorArea03MinValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea03MaxValue")]
-        [LocalizedDescription("ColorArea03MaxValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea03MaxValue")]
+        [LocalizedDescriptionAttributes("ColorArea03MaxValue")]
 
         [PropertyGridAttributes.SortOrder(8)]
 
         public double ColorArea03MaxValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea03Color")]
-        [LocalizedDescription("ColorArea03Color")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea03Color")]
+        [LocalizedDescriptionAttributes("ColorArea03Color")]
 
         [PropertyGridAttributes.SortOrder(9)]
 
         [Editor(typeof(BrushPropertyEditor), typeof(PropertyEditor))]
         public Brush ColorArea03Color { get; set; } = THelper.ParseBrush("Red");
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea04MinValue")]
-        [LocalizedDescription("ColorArea04MinValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea04MinValue")]
+        [LocalizedDescriptionAttributes("ColorArea04MinValue")]
 
         [PropertyGridAttributes.SortOrder(10)]
 
         public double ColorArea04MinValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea04MaxValue")]
-        [LocalizedDescription("ColorArea04MaxValue")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea04MaxValue")]
+        [LocalizedDescriptionAttributes("ColorArea04MaxValue")]
 
         [PropertyGridAttributes.SortOrder(11)]
 
         public double ColorArea04MaxValue { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
-        [LocalizedDisplayName("ColorArea04Color")]
-        [LocalizedDescription("ColorArea04Color")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoDisplay\\SubCat_ScalaColorArea")]
+        [LocalizedDisplayNameAttributes("ColorArea04Color")]
+        [LocalizedDescriptionAttributes("ColorArea04Color")]
 
         [PropertyGridAttributes.SortOrder(12)]
 
@@ -230,27 +232,27 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// This is the only appearance value with a nonzero default besides font size, which is 1
         /// against 10.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
-        [LocalizedDisplayName("DistanceFrameTacho")]
-        [LocalizedDescription("DistanceFrameTacho")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
+        [LocalizedDisplayNameAttributes("DistanceFrameTacho")]
+        [LocalizedDescriptionAttributes("DistanceFrameTacho")]
 
         [PropertyGridAttributes.SortOrder(1)]
 
         [Editor(typeof(PropertyGridEditors.DorrerixPositiveDoublePropertyEditor), typeof(PropertyEditor))]
         public double DistanceFrameTacho { get; set; } = 1;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
-        [LocalizedDisplayName("FontSizeTacho")]
-        [LocalizedDescription("FontSizeTacho")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
+        [LocalizedDisplayNameAttributes("FontSizeTacho")]
+        [LocalizedDescriptionAttributes("FontSizeTacho")]
 
         [PropertyGridAttributes.SortOrder(2)]
 
         [Editor(typeof(PropertyGridEditors.DorrerixPositiveDoublePropertyEditor), typeof(PropertyEditor))]
         public double FontSizeTacho { get; set; } = 10;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
-        [LocalizedDisplayName("TachoBorderThickness")]
-        [LocalizedDescription("TachoBorderThickness")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
+        [LocalizedDisplayNameAttributes("TachoBorderThickness")]
+        [LocalizedDescriptionAttributes("TachoBorderThickness")]
 
         [PropertyGridAttributes.SortOrder(3)]
 
@@ -261,9 +263,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// Both ring sizes default to 0 and share one editor type. Order 4 and 5 keep ring 1 before
         /// ring 2.
         /// </summary>
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
-        [LocalizedDisplayName("LayoutRing1Size")]
-        [LocalizedDescription("LayoutRing1Size")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
+        [LocalizedDisplayNameAttributes("LayoutRing1Size")]
+        [LocalizedDescriptionAttributes("LayoutRing1Size")]
 
         [PropertyGridAttributes.SortOrder(4)]
 
@@ -271,9 +273,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [PropertyGridAttributes.FixedNotVisible(nameof(LayoutRing1Size))]
         public double LayoutRing1Size { get; set; } = 0;
 
-        [LocalizedCategory("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
-        [LocalizedDisplayName("LayoutRing2Size")]
-        [LocalizedDescription("LayoutRing2Size")]
+        [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance\\SubCat_TachoAppearance")]
+        [LocalizedDisplayNameAttributes("LayoutRing2Size")]
+        [LocalizedDescriptionAttributes("LayoutRing2Size")]
 
         [PropertyGridAttributes.SortOrder(5)]
 
@@ -287,16 +289,14 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         /// </summary>
         [PropertyGridAttributes.FixedNotVisible(nameof(HorizontalAlignment))]
         [PropertyGridAttributes.SortOrder(-100)]
-        public HorizontalAlignment HorizontalAlignment { get => base.HorizontalAlignment; set => base.HorizontalAlignment = value; }
+        public HorizontalAlignment HorizontalAlignment { get; set; }
 
         /// <summary>
-        /// This declaration has no override or new modifier, so it hides the base member. The grid
-        /// attributes are therefore only seen when the object is reflected as this type. Reads and
-        /// writes go straight to the base property, so both views share one value.
+        /// No base class of the user data holds this property, so it keeps its own value.
         /// </summary>
         [PropertyGridAttributes.FixedNotVisible(nameof(VerticalAlignment))]
         [PropertyGridAttributes.SortOrder(-100)]
-        public VerticalAlignment VerticalAlignment { get => base.VerticalAlignment; set => base.VerticalAlignment = value; }
+        public VerticalAlignment VerticalAlignment { get; set; }
 
 
         #endregion

@@ -1,3 +1,4 @@
+using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
@@ -5,7 +6,6 @@ using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
-using Dorrerix.SpsVisu.Ui.Visu;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
-using Dorrerix.SpsVisu.Ui.Visu;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {
@@ -22,7 +21,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance")]
         [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
         [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-        [Editor(typeof(AngleDegreesPropertyEditor),
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor),
             typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [FixedReadOnly("RotateAngleDegrees")]
         [FixedNotVisible("RotateAngleDegrees")]

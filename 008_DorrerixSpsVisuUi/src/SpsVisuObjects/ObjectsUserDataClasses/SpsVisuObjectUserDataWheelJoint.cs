@@ -5,7 +5,7 @@ using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridEditors;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using System.ComponentModel;
 using System.Windows;
-using Windows = ActiproSoftware.Windows;
+using ActiproWindows = ActiproSoftware.Windows;
 
 namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 {
@@ -24,7 +24,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Appearance")]
         [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
         [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [FixedReadOnly("RotateAngleDegrees")]
         [FixedNotVisible("RotateAngleDegrees")]
         public double RotateAngleDegrees { get; set; }
@@ -39,7 +39,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("FrequencyHz")]
         [LocalizedDescriptionAttributes("FrequencyHz")]
         [SortOrder(1)]
-        [Editor(typeof(DorrerixDistanceJointFrequencyPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixDistanceJointFrequencyPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double FrequencyHz { get; set; }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("Damping")]
         [LocalizedDescriptionAttributes("Damping")]
         [SortOrder(2)]
-        [Editor(typeof(DorrerixDistanceJointDampingPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixDistanceJointDampingPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double Damping { get; set; }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("RelativePlaceAxisOfRotationBasedOnAnchorA")]
         [LocalizedDescriptionAttributes("RelativePlaceAxisOfRotationBasedOnAnchorA")]
         [SortOrder(4)]
-        [Editor(typeof(DorrerixRelativePlaceAxisOfRotationPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixRelativePlaceAxisOfRotationPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double RelativePlaceAxisOfRotationBasedOnAnchorA { get; set; }
 
         #region JointMotor
@@ -85,7 +85,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("AnchorPointA")]
         [LocalizedDescriptionAttributes("AnchorPointA")]
         [SortOrder(5)]
-        [Editor(typeof(DorrerixPointPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPointPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public Point AnchorPointA { get; set; }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("AnchorPointB")]
         [LocalizedDescriptionAttributes("AnchorPointB")]
         [SortOrder(6)]
-        [Editor(typeof(DorrerixPointPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixPointPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public Point AnchorPointB { get; set; }
 
 
@@ -139,7 +139,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointMotor")]
         [LocalizedDisplayNameAttributes("MotorSpeedRotationOperandStr")]
         [LocalizedDescriptionAttributes("MotorSpeedRotationOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(2)]
         public string MotorSpeedRotationOperandStr { get; set; }
 
@@ -160,7 +160,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("MotorSpeedReductionFactor")]
         [LocalizedDescriptionAttributes("MotorSpeedReductionFactor")]
         [SortOrder(3)]
-        [Editor(typeof(DorrerixTorquePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixTorquePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double MotorSpeedReductionFactor { get; set; }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedDisplayNameAttributes("MaxMotorTorque")]
         [LocalizedDescriptionAttributes("MaxMotorTorque")]
         [SortOrder(4)]
-        [Editor(typeof(DorrerixTorquePropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixTorquePropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         public double MaxMotorTorque { get; set; }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointMotor")]
         [LocalizedDisplayNameAttributes("MoveClockwiseOperandStr")]
         [LocalizedDescriptionAttributes("MoveClockwiseOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(5)]
         public string MoveClockwiseOperandStr { get; set; }
 
@@ -210,7 +210,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointMotor")]
         [LocalizedDisplayNameAttributes("MoveCounterClockwiseOperandStr")]
         [LocalizedDescriptionAttributes("MoveCounterClockwiseOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(6)]
         public string MoveCounterClockwiseOperandStr { get; set; }
 
@@ -256,7 +256,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("AmplitudeShockAbsorberPropertyOperandStr")]
         [LocalizedDescriptionAttributes("AmplitudeShockAbsorberPropertyOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(8)]
         public string AmplitudeShockAbsorberPropertyOperandStr { get; set; }
 
@@ -278,7 +278,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("MotorSpeedValuePropertyOperandStr")]
         [LocalizedDescriptionAttributes("MotorSpeedValuePropertyOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(9)]
         public string MotorSpeedValuePropertyOperandStr { get; set; }
 
@@ -313,7 +313,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("RotationClockwiseSensorPropertyOperandStr")]
         [LocalizedDescriptionAttributes("RotationClockwiseSensorPropertyOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(11)]
         public string RotationClockwiseSensorPropertyOperandStr { get; set; }
 
@@ -334,7 +334,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("RotationCounterClockwiseSensorPropertyOperandStr")]
         [LocalizedDescriptionAttributes("RotationCounterClockwiseSensorPropertyOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(12)]
         public string RotationCounterClockwiseSensorPropertyOperandStr { get; set; }
 
@@ -359,7 +359,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes(@"MasterCat_MainSettings\Cat_Physics\SubCat_PhysicsGeneral\SubCat_JointSensors")]
         [LocalizedDisplayNameAttributes("RotationSensorPropertyOperandStr")]
         [LocalizedDescriptionAttributes("RotationSensorPropertyOperandStr")]
-        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
+        [Editor(typeof(DorrerixOperandEditorForPropertyEditor), typeof(ActiproWindows.Controls.Grids.PropertyEditors.PropertyEditor))]
         [SortOrder(13)]
         public string RotationSensorPropertyOperandStr { get; set; }
 

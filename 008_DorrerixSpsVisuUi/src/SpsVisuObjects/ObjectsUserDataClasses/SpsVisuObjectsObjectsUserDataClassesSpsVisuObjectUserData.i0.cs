@@ -6,7 +6,6 @@ using NpJointHandle = System.Int32;
 using Dorrerix.SpsVisu.Ui.Localize;
 using Dorrerix.SpsVisu.Ui.PropertyOperand;
 using CSScriptLibrary;
-using Dorrerix.SpsVisu.Ui.Helpers;
 using Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes;
 using System.Windows.Controls;
 using Dorrerix.SpsVisu.Ui.Physics;
@@ -37,7 +36,7 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
         [LocalizedCategoryAttributes("MasterCat_MainSettings\\Cat_Appearance")]
         [LocalizedDisplayNameAttributes("RotateAngleDegrees")]
         [LocalizedDescriptionAttributes("RotateAngleDegrees")]
-        [Editor(typeof(AngleDegreesPropertyEditor), typeof(PropertyEditor))]
+        [Editor(typeof(DorrerixRotateDoublePropertyEditor), typeof(PropertyEditor))]
         [FixedReadOnly(nameof(RotateAngleDegrees))]
         [FixedNotVisible(nameof(RotateAngleDegrees))]
         public double RotateAngleDegrees

@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.ActionsTree
     /// </summary>
     public partial class ActionTreeView : UserControl
     {
+        public ActionTreeView()
+        {
+            InitializeComponent();
+        }
+
         private bool _ActionTreeMouseHasBeenEntered = false;
     }
 }

@@ -103,9 +103,9 @@ namespace Dorrerix.SpsVisu.Ui.Views.ActionsTree
         public ActionTreeNodeCollection SelectedItem { get; set; }
 
         public bool TreeViewIsEnabled { get; set; }
-        public double IconHeight { get; set; }
+        public double IconHeight { get => _iconHeight; set => _iconHeight = value; }
 
-        public double IconWidth { get; set; }
+        public double IconWidth { get => _iconWidth; set => _iconWidth = value; }
 
         #endregion
     }

@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.CSharpScript
     /// </summary>
     public partial class CSharpScriptEditorView : UserControl
     {
+        public CSharpScriptEditorView()
+        {
+            InitializeComponent();
+        }
+
         private bool _EditorMouseHasBeenEntered = false;
     }
 }

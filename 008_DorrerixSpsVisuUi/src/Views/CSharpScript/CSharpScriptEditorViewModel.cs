@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Dorrerix.Mvvm;
-using ActiproSoftware.Text;
 using ActiproSoftware.Windows;
 
 namespace Dorrerix.SpsVisu.Ui.Views.CSharpScript

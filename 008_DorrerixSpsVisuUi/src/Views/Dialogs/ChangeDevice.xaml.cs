@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class ChangeDevice : UserControlForDialogFrame
     {
+        public ChangeDevice()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
     }
 }

@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class CheckPasswordView : UserControlForDialogFrame
     {
+        public CheckPasswordView()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
     }
 }

@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class ConnectToDevicesView : UserControlForDialogFrame
     {
+        public ConnectToDevicesView()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
 
         private CanvasViewModel _canvasViewModel;

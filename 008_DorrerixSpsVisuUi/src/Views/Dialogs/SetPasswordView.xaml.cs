@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class SetPasswordView : UserControlForDialogFrame
     {
+        public SetPasswordView()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
     }
 }

@@ -6,7 +6,6 @@ using Dorrerix.SpsVisu.Core.Model;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices.PlcSim12001500;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
-using Dorrerix.SpsVisu.Ui.Utils;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
 using Microsoft.Win32;
 

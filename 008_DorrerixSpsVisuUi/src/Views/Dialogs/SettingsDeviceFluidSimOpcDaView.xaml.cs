@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class SettingsDeviceFluidSimOpcDaView : UserControlForDialogFrame
     {
+        public SettingsDeviceFluidSimOpcDaView()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
     }
 }

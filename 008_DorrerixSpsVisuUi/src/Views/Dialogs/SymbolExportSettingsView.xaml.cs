@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class SymbolExportSettingsView : UserControlForDialogFrame
     {
+        public SymbolExportSettingsView()
+        {
+            InitializeComponent();
+        }
+
         private bool _SpsVisuDialogFrameMouseHasBeenEntered = false;
     }
 }

@@ -7,5 +7,10 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
     /// </summary>
     public partial class UpdateAppView : UserControlForDialogFrame
     {
+        public UpdateAppView()
+        {
+            InitializeComponent();
+        }
+
     }
 }

@@ -7,5 +7,10 @@ namespace Dorrerix.SpsVisu.Ui.Views.ObjectsSelectionBoard
     /// </summary>
     public partial class ObjSelectionBoardView : UserControl
     {
+        public ObjSelectionBoardView()
+        {
+            InitializeComponent();
+        }
+
     }
 }

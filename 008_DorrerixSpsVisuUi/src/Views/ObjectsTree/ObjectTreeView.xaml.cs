@@ -7,6 +7,11 @@ namespace Dorrerix.SpsVisu.Ui.Views.ObjectsTree
     /// </summary>
     public partial class ObjectTreeView : UserControl
     {
+        public ObjectTreeView()
+        {
+            InitializeComponent();
+        }
+
         private bool _ObjectsTreeViewMouseHasBeenEntered = false;
     }
 }

@@ -1,9 +1,7 @@
 using ActiproSoftware.Windows.Controls.DataGrid;
 using System.Windows.Controls;
 using System.Windows;
-using Dorrerix.SpsVisu.Ui.Commands;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
-using Dorrerix.ExtensionMethods;
 
 namespace Dorrerix.SpsVisu.Ui.Views.SymbolTable
 {

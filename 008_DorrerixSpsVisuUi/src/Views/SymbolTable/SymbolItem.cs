@@ -11,7 +11,6 @@ using System.Windows;
 using System.Timers;   
 using ActiproSoftware.Windows.Controls.Docking;
 using ActiproSoftware.Windows.Controls.Grids;
-using ActiproSoftware.Windows.Controls.Grids.Primitives;
 
 using sys = System;
 using ucoll = GalaSoft.MvvmLight.Command;
@@ -141,5 +140,35 @@ namespace Dorrerix.SpsVisu.Ui.Views.SymbolTable
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        public SymbolItem()
+        {
+        }
+
+        /// <summary>
+        /// Deserialization: the texts of the symbol row, under the keys GetObjectData writes.
+        /// </summary>
+        protected SymbolItem(SerializationInfo info, StreamingContext context)
+        {
+            _symbolStr = info.GetString(nameof(SymbolStr));
+            _deviceStr = info.GetString(nameof(DeviceStr));
+            _operandStr = info.GetString(nameof(OperandStr));
+            _dataTypeStr = info.GetString(nameof(DataTypeStr));
+            _commentStr = info.GetString(nameof(CommentStr));
+            _cSharpAccessStr = info.GetString(nameof(CSharpAccessStr));
+        }
+
+        /// <summary>
+        /// Serializes the texts of the symbol row; the operand, device and data-type objects are built again from them.
+        /// </summary>
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue(nameof(SymbolStr), _symbolStr);
+            info.AddValue(nameof(DeviceStr), _deviceStr);
+            info.AddValue(nameof(OperandStr), _operandStr);
+            info.AddValue(nameof(DataTypeStr), _dataTypeStr);
+            info.AddValue(nameof(CommentStr), _commentStr);
+            info.AddValue(nameof(CSharpAccessStr), _cSharpAccessStr);
+        }
     }
 }

@@ -1,6 +1,3 @@
-using Dorrerix.SpsVisu.Ui.Appearance;
-using Dorrerix.SpsVisu.Ui.Blueprint;
-using Dorrerix.SpsVisu.Ui.Property;
 
 namespace Dorrerix.SpsVisu.Ui.Views.SymbolTable
 {

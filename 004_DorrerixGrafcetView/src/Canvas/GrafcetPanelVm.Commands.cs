@@ -1,0 +1,17 @@
+using Dorrerix.Grafcet.View.Dialogs;
+
+namespace Dorrerix.Grafcet.View.Canvas;
+
+public sealed partial class GrafcetPanelVm
+{
+    /// <summary>
+    /// Sets up the commands whose dialogs this library holds (print, cloud folder, help); the
+    /// other commands have nothing behind them in this build.
+    /// </summary>
+    public GrafcetPanelVm()
+    {
+        _printCommand = new GrafcetCommand(_ => ShowDialog.Print());
+        _cloudCommand = new GrafcetCommand(_ => ShowDialog.CloudFolder());
+        _helpCommand = new GrafcetCommand(_ => ShowDialog.Help());
+    }
+}
