@@ -79,10 +79,10 @@ namespace Dorrerix.Grafcet.View.Controls
         Guid _guid;
 
         /// <summary>
-        /// The default is null although EditLabelMode may be a value type; if it is an enum,
-        /// registration rejects null as the default.
+        /// The default is the enum's first value, since registration rejects null as the default of
+        /// an enum property.
         /// </summary>
-        public static readonly DependencyProperty EditFieldModeProperty = DependencyProperty.Register("EditFieldMode", typeof(EditLabelMode), typeof(EditableLabel), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsMeasure, null, null, false, System.Windows.Data.UpdateSourceTrigger.PropertyChanged));
+        public static readonly DependencyProperty EditFieldModeProperty = DependencyProperty.Register("EditFieldMode", typeof(EditLabelMode), typeof(EditableLabel), new FrameworkPropertyMetadata(default(EditLabelMode), FrameworkPropertyMetadataOptions.AffectsMeasure, null, null, false, System.Windows.Data.UpdateSourceTrigger.PropertyChanged));
         public EditLabelMode EditFieldMode
         {
             get { return (EditLabelMode)GetValue(EditFieldModeProperty); }

@@ -11,9 +11,9 @@ namespace Dorrerix.Grafcet.View.Controls
     public class GrafcetIcon : UserControl
     {
         /// <summary>
-        /// Null default: no icon type until it is set.
+        /// Defaults to the enum's first value until it is set (an enum property takes no null default).
         /// </summary>
-        public static readonly DependencyProperty IconTypeProperty = DependencyProperty.Register("IconType", typeof(GrafcetVisual), typeof(GrafcetIcon), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsMeasure, null, null, false, System.Windows.Data.UpdateSourceTrigger.PropertyChanged));
+        public static readonly DependencyProperty IconTypeProperty = DependencyProperty.Register("IconType", typeof(GrafcetVisual), typeof(GrafcetIcon), new FrameworkPropertyMetadata(default(GrafcetVisual), FrameworkPropertyMetadataOptions.AffectsMeasure, null, null, false, System.Windows.Data.UpdateSourceTrigger.PropertyChanged));
         public GrafcetVisual IconType
         {
             get { return (GrafcetVisual)GetValue(IconTypeProperty); }

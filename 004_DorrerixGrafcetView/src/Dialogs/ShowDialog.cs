@@ -61,6 +61,17 @@ namespace Dorrerix.Grafcet.View.Dialogs
         }
 
         /// <summary>
+        /// Opens a dialog content with its view model in a modal dialog frame; true when closed with OK.
+        /// </summary>
+        public static bool Modal(UserControlForDialogFrame content, Dorrerix.Mvvm.DorrerixViewModelBase vm)
+        {
+            content.Resources["vm"] = vm;
+            content.DataContext = vm;
+            _dialogWindow = new DialogFrame(content) { Owner = Application.Current?.MainWindow };
+            return _dialogWindow.ShowDialog() == true;
+        }
+
+        /// <summary>
         /// Shows the help window; one is kept and shown again.
         /// </summary>
         public static void Help()

@@ -2,6 +2,7 @@ using System;
 using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Grafcet.View.Dialogs;
 using Dorrerix.Grafcet.View.Model;
+using Dorrerix.Utils;
 
 namespace Dorrerix.Grafcet.View.Message
 {

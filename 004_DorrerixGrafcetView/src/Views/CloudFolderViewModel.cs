@@ -278,11 +278,5 @@ namespace Dorrerix.Grafcet.View.Views
         public int MaxCloudFiles { get => maxCloudFiles; set => maxCloudFiles = value; }
         public Window ParentWindow { get => parentWindow; set => parentWindow = value; }
         public bool SearchOnlyInTags { get; set; }
-
-        /// <summary>
-        /// This event hides the one in the base class. Raising through OnPropertyChanged goes to
-        /// the base event, so subscribers of this event may receive nothing.
-        /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 }

@@ -10,6 +10,11 @@ namespace Dorrerix.Grafcet.View.Views
     /// </summary>
     public partial class ViewForPrinter : UserControl
     {
+        public ViewForPrinter()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Header and footer switches default to false, so nothing prints in these bands until they
         /// are set.

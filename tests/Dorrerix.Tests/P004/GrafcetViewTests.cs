@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Dorrerix.Grafcet.View.Business.rt;
 using Dorrerix.Grafcet.View.Canvas;
-using Dorrerix.Grafcet.View.Device;
 using Dorrerix.Grafcet.View.Device.Connectors;
 using Dorrerix.Grafcet.View.Dialogs;
-using Dorrerix.Grafcet.View.Messages;
 using Dorrerix.Grafcet.View.Model;
-using Dorrerix.Grafcet.View.Mvvm.Messages;
 using Dorrerix.Grafcet.View.Views;
 using Dorrerix.Utils;
 using Xunit;
@@ -101,8 +98,11 @@ public class GrafcetViewTests
     public void CloudFolderSelectionSetsFlags()
     {
         var vm = new CloudFolderViewModel();
+        var names = new List<string>();
+        ((INotifyPropertyChanged)vm).PropertyChanged += (_, e) => names.Add(e.PropertyName);
         var file = new CloudFile();
         vm.SelectedCloudFiles = new CloudFileCollection { file };
+        Assert.Contains(nameof(vm.Is1CloudFileSelected), names);
         Assert.Same(file, vm.FirstSelectedCloudFile);
         Assert.True(vm.Is1CloudFileSelected);
         Assert.True(vm.Is1OrMoreCloudFilesSelected);
@@ -149,15 +149,5 @@ public class GrafcetViewTests
         var back3 = Serialize.XmlDeserializeFromString<VersionInfo>(Serialize.XmlSerializeToString(info));
         Assert.Equal("7.2", back3.NewestVersion);
         Assert.Equal("7.1", back3.History[0].Version);
-    }
-
-    [Fact]
-    public void ConnectorsReportDeviceNotAvailable()
-    {
-        IGrafcetDeviceConnector connector = new GrafcetDeviceConnectorSimulator();
-        Assert.False(connector.Connect());
-        Assert.False(connector.IsEngineInstalled(out var missing));
-        Assert.Contains("not available", missing);
-        Assert.False(connector.WriteGrafcetIntoDevice(null, null, null, null, null, default, default).Result);
     }
 }

@@ -1,5 +1,6 @@
 namespace Dorrerix.Grafcet.View.Business.rt {
   using Model;
+  using Dorrerix.Utils;
 
   /// <summary>
   ///   Describes tasks of the interpreter.
