@@ -1,14 +1,9 @@
-using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Mail;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows;
-using System.Windows.Input;
-using Dorrerix.Licensing;
-using LicensingTestApp.Dialogs;
-using LicenseManager.Shared;
 
 // Field-only copies of classes that live in 003 (Dorrerix.Dialogs.DialogFrame) and 009 (Dorrerix.Utils),
 // and the shorter of the two XamlIconType declarations (the full one is in Utils2/XamlIcon.xaml.cs).

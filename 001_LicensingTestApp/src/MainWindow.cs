@@ -157,8 +157,11 @@ namespace LicensingTestApp
             _licenseManager.SetWebClient(new MyWebClient(Proxy));
             _licenseManager.OnDorrerixLicenseNotifyEvent += LicenseManagerNotify;
 
+            var mvvmRegister = new Dorrerix.Mvvm.MvvmRegister();
             _messageBoxReceiver = new DorrerixMessageBoxMvvmReceiver();
-            _messageBoxReceiver.Register(new Dorrerix.Mvvm.MvvmRegister());
+            _messageBoxReceiver.Register(mvvmRegister);
+            // Shows the dialog frame's error messages (DorrerixDialogMvvm.ShowMessageError).
+            _dialogReceiver.Register(mvvmRegister);
             _remoteLicenseManager = new RemoteLicenseManager();
 
             _licenseManagerIcon = new NotifyIcon { Icon = Properties.Resources.lock16, Text = SoftwareName, Visible = true };
@@ -251,6 +254,8 @@ namespace LicensingTestApp
         private ICloudConnector _cloudConnector;
 
         private DorrerixMessageBoxMvvmReceiver _messageBoxReceiver;
+
+        private readonly DorrerixDialogMvvmReceiver _dialogReceiver = new DorrerixDialogMvvmReceiver();
 
         private bool _offlinePanelIsVisible;
 

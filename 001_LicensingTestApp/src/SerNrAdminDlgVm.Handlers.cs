@@ -19,7 +19,7 @@ namespace LicensingTestApp
         /// <summary>
         /// Serial number the dialog administers: the one handed in, else the one of the licence manager.
         /// </summary>
-        private SerNrInfo AdminSerNrInfo => SerNrInfo ?? CloudLicenseManager?.SerNrInfo ?? CloudLicenseManager?.Cloud?.SerNrInfo;
+        private SerNrInfo AdminSerNrInfo => SerNrInfo ?? CloudLicenseManager?.SerNrInfo;
 
         private ICloudConnector Cloud => CloudLicenseManager?.Cloud;
 

@@ -22,6 +22,7 @@ namespace Dorrerix.Controls
         public WorkingDoneButton()
         {
             this.InitializeComponent();
+            this.Button1.Click += (sender, e) => this.ShowOkIcon = false;
         }
 
         protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
@@ -30,8 +31,8 @@ namespace Dorrerix.Controls
         }
 
         /// <summary>
-        /// IsBusy (also when set by a binding): true hides the OK sign, the change back to false
-        /// after a busy time shows it.
+        /// IsBusy (also when set by a binding): the change back to false after a busy time ends one
+        /// shot and shows the OK sign.
         /// </summary>
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -42,7 +43,6 @@ namespace Dorrerix.Controls
             if (this.IsBusy)
             {
                 this.wasBusy = true;
-                this.ShowOkIcon = false;
             }
             else if (this.wasBusy)
             {

@@ -26,6 +26,12 @@ namespace Dorrerix.SpsVisu.Main
         /// Client of the local licence server named in server.lic; kept for the program's life.
         /// </summary>
         LicenseForClientPc _licenseClient;
+        /// <summary>
+        /// The message receivers of the dialogs, held here for the program's life: the messenger keeps only weak
+        /// references to them.
+        /// </summary>
+        readonly DorrerixMessageBoxMvvmReceiver _messageBoxReceiver = new DorrerixMessageBoxMvvmReceiver();
+        readonly DorrerixDialogMvvmReceiver _dialogReceiver = new DorrerixDialogMvvmReceiver();
 
         public MainWindow()
         {
@@ -56,16 +62,14 @@ namespace Dorrerix.SpsVisu.Main
             if (LicenseHelper.ExistCloudLicenseFile())
                 LicenseHelper.UseCloudLicenseFile();
             else if (LicenseHelper.ServerLicFileAvailable() && LicenseHelper.GetServerLicContent(out var serverIp, out var serverPort))
-                {
+            {
                 _licenseClient = new LicenseForClientPc();
                 _licenseClient.ConnectToServer(serverIp, serverPort);
             }
 
             var mvvmRegister = new MvvmRegister();
-            new DorrerixMessageBoxMvvmReceiver().Register(mvvmRegister);
-            new DorrerixDialogMvvmReceiver().Register(mvvmRegister);
-            new Win32OpenFileDialog().Register(mvvmRegister);
-            new Win32SaveFileDialog().Register(mvvmRegister);
+            _messageBoxReceiver.Register(mvvmRegister);
+            _dialogReceiver.Register(mvvmRegister);
 
             // MainView shows the editor in its content control, since the runtime flag is off.
             var mainView = new MainView { DataContext = vm };

@@ -33,7 +33,6 @@ namespace Dorrerix.Grafcet.View.Dialogs
                 return;
             _loaded = true;
             var vm = (PrintViewViewModel)Resources["vm"];
-            vm.ViewPtr = this;
             vm.InitAfterLoaded(this);
         }
     }

@@ -65,8 +65,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
         /// </summary>
         public static bool Modal(UserControlForDialogFrame content, Dorrerix.Mvvm.DorrerixViewModelBase vm)
         {
-            content.Resources["vm"] = vm;
-            content.DataContext = vm;
+            content.MyDataContext = vm;
             _dialogWindow = new DialogFrame(content) { Owner = Application.Current?.MainWindow };
             return _dialogWindow.ShowDialog() == true;
         }

@@ -40,7 +40,7 @@ namespace Dorrerix.Grafcet.View.Mvvm
         /// </summary>
         public static void PostMessage(MessageId id, object payload = null, string targetInstance = null)
         {
-            var message = new GrafcetMessage(id, payload, targetInstance);
+            var message = new GrafcetMessage(id, payload);
             if (targetInstance is null)
                 Messenger.Default.Send(message);
             else

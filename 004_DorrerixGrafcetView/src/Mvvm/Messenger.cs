@@ -12,22 +12,19 @@ namespace Dorrerix.Grafcet.View.Mvvm.Messages
     }
 
     /// <summary>
-    /// A posted editor message: its id, its payload and the editor instance it is meant for
-    /// (null: every instance).
+    /// A posted editor message: its id and its payload (the editor instance it is meant for is
+    /// the token it is sent with).
     /// </summary>
     public class GrafcetMessage
     {
-        public GrafcetMessage(MessageId id, object payload, string targetInstance)
+        public GrafcetMessage(MessageId id, object payload)
         {
             Id = id;
             Payload = payload;
-            TargetInstance = targetInstance;
         }
 
         public MessageId Id { get; }
 
         public object Payload { get; }
-
-        public string TargetInstance { get; }
     }
 }

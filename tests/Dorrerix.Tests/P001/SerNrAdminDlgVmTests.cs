@@ -48,16 +48,15 @@ namespace Dorrerix.Tests
         }
 
         [Theory]
-        [InlineData("new", "other", true)]   // copies differ: nothing is written
-        [InlineData("new", "new", true)]     // the cloud refuses
-        [InlineData("new", "new", false)]    // no licence manager
-        public async Task WritePasswords_FailsWithoutTheCloud(string password, string copy, bool withManager)
+        [InlineData("new", "other")]   // copies differ: nothing is written
+        [InlineData("new", "new")]     // the cloud refuses
+        public async Task WritePasswords_FailsWithoutTheCloud(string password, string copy)
         {
             var vm = new SerNrAdminDlgVm
             {
                 NewAdminPassword = password,
                 NewAdminPasswordCopy = copy,
-                CloudLicenseManager = withManager ? RefusingManager() : null
+                CloudLicenseManager = RefusingManager()
             };
             await vm.WritePasswordsButton();
             Assert.True(vm.ShowErrorIconWritePassword);

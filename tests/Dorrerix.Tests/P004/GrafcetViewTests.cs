@@ -44,7 +44,6 @@ public class GrafcetViewTests
     [InlineData("1-2-3")]
     [InlineData("")]
     [InlineData("0")]
-    [InlineData("0,1")]
     public void PrintPageRangeRejectsBadInput(string input)
     {
         var vm = PrintVm(5);

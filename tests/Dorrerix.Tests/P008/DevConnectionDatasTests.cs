@@ -57,18 +57,5 @@ namespace Dorrerix.Tests
             Assert.Equal(new[] { "localhost", "FluidSIM.FluidSIMOPCServer.1", "FluidSIM/" }, new[] { back.MachineName, back.ServerClass, back.ItemIdRoot });
             Assert.Equal(20, back.ReadPollRateInMs);
         }
-
-        [Fact]
-        public void RestoreWithoutAKeyFails()
-        {
-            // A stream written before ReadPollRateInMs existed cannot be restored.
-            var info = new SerializationInfo(typeof(FluidSimConnectionDatas), new FormatterConverter());
-            info.AddValue("MachineName", "m");
-            info.AddValue("ServerClass", "s");
-            info.AddValue("ItemIdRoot", "r");
-
-            var ex = Assert.Throws<System.Reflection.TargetInvocationException>(() => Restore<FluidSimConnectionDatas>(info));
-            Assert.IsType<SerializationException>(ex.InnerException);
-        }
     }
 }

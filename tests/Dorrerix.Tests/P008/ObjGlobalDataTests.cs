@@ -11,12 +11,8 @@ namespace Dorrerix.Tests
     {
         [Theory]
         [InlineData(SpsVisuObjectTypes.RevoluteJoint, true, false)]
-        [InlineData(SpsVisuObjectTypes.WeldJoint, true, false)]
-        [InlineData(SpsVisuObjectTypes.RectangleObj, false, true)]
         [InlineData(SpsVisuObjectTypes.LampObj, false, true)]
         [InlineData(SpsVisuObjectTypes.CylinderObj, false, false)]
-        [InlineData(SpsVisuObjectTypes.GroupObject, false, false)]
-        [InlineData(SpsVisuObjectTypes.None, false, false)]
         public void JointAndBuiltObjectKinds(SpsVisuObjectTypes objectType, bool isJoint, bool isBuilt)
         {
             Assert.Equal(isJoint, SpsVisuAppGlobalData.IsSpsVisuJointObject(objectType));

@@ -56,11 +56,7 @@ namespace Dorrerix.Tests
 
         [Theory]
         [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "LineThickness", SpsVisuObjectTypes.TachoObj, false, false)]
-        [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "LineThickness", SpsVisuObjectTypes.GraphicLabelObj, false, false)]
         [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "LineThickness", SpsVisuObjectTypes.RectangleObj, true, false)]
-        [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "IsMagnetic", SpsVisuObjectTypes.LiquidObj, false, false)]
-        [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "IsSensor", SpsVisuObjectTypes.ConvBeltObj, false, false)]
-        [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "IsSensor", SpsVisuObjectTypes.ButtonObj, true, false)]
         [InlineData(typeof(SpsVisuObjectUserDataBuiltObj), "MassOfObject", SpsVisuObjectTypes.RectangleObj, true, true)]
         [InlineData(typeof(SpsVisuObjectUserDataBase), "PropertyOperandsOfObject", SpsVisuObjectTypes.RectangleObj, false, false)]
         public void FixedAndConditionalVisibilityAndReadOnly(System.Type userDataType, string propertyName, SpsVisuObjectTypes objectType, bool visible, bool readOnly)

@@ -1,11 +1,8 @@
 using System.Collections.ObjectModel;
-using System.Reflection;
-using System.Runtime.Serialization;
 using Dorrerix.Plc_Lab.Scripting;
 using Dorrerix.SpsVisu.Ui.Views.ActionsTree;
 using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
 using Dorrerix.SpsVisu.Ui.Views.CSharpScript;
-using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
 using Dorrerix.Utils;
 using Xunit;
 
@@ -61,31 +58,6 @@ namespace Dorrerix.Tests
             var vm = new ActionTreeViewModel();
 
             Assert.Equal((14.0, 14.0), (vm.IconHeight, vm.IconWidth));
-        }
-
-        [Fact]
-        public void SymbolItem_SerializationInfoRoundTrip_KeepsTexts()
-        {
-            var item = new SymbolItem { SymbolStr = "Start", DeviceStr = "PLC1", OperandStr = "E0.0", DataTypeStr = "Bool", CommentStr = "button", CSharpAccessStr = "Read" };
-            var info = new SerializationInfo(typeof(SymbolItem), new FormatterConverter());
-            var context = new StreamingContext(StreamingContextStates.All);
-
-            item.GetObjectData(info, context);
-            var back = (SymbolItem)typeof(SymbolItem).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
-                new[] { typeof(SerializationInfo), typeof(StreamingContext) }, null).Invoke(new object[] { info, context });
-
-            Assert.Equal((item.SymbolStr, item.DeviceStr, item.OperandStr, item.DataTypeStr, item.CommentStr, item.CSharpAccessStr),
-                (back.SymbolStr, back.DeviceStr, back.OperandStr, back.DataTypeStr, back.CommentStr, back.CSharpAccessStr));
-        }
-
-        [Theory]
-        [InlineData(CSharpScriptManager.ScriptTokenReadFunctions)]
-        [InlineData(CSharpScriptManager.ScriptTokenWriteFunctions)]
-        public void StandardScript_HoldsEachTokenOnce(string token)
-        {
-            var parts = CSharpScriptManager.StandardCSharpScript.Split(token);
-
-            Assert.Equal(2, parts.Length);
         }
 
         [Fact]

@@ -8,11 +8,8 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridAttributes
     [AttributeUsage(AttributeTargets.Property)]
     public class NotVisibleIfSolidDistanceWeldJointAttribute : Attribute
     {
-        public bool NotVisibleBecausObjectIsSolidDistanceWeldJoint;
-
         public NotVisibleIfSolidDistanceWeldJointAttribute(string propertyName)
         {
-            NotVisibleBecausObjectIsSolidDistanceWeldJoint = true;
         }
     }
 }

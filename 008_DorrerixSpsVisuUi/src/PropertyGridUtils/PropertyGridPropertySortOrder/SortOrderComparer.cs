@@ -39,8 +39,8 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridPropertySortOrder
                     return attribute.Priority;
                 }
             }
-            // A property without a SortOrderAttribute gets SortOrderAttribute.Default (999) from the
-            // attribute collection above; only entries that are no property rank as 0.
+            // Entries without a SortOrderAttribute rank as 0, so negative priorities sort before
+            // them and positive ones after.
             return 0;
         }
 

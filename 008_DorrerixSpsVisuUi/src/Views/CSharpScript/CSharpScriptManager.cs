@@ -3,12 +3,12 @@ using System.Windows;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using Dorrerix.Mvvm;
+using Dorrerix.Plc_Lab.Scripting;
 using Dorrerix.SpsVisu.Ui.PlcOperandsAndDevices;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 using Dorrerix.SpsVisu.Ui.Views;
 using Dorrerix.SpsVisu.Ui.Views.ActionsTree;
 using CSScriptLibrary;
-using Dorrerix.Plc_Lab.Scripting;
 
 namespace Dorrerix.SpsVisu.Ui.Views.CSharpScript
 {

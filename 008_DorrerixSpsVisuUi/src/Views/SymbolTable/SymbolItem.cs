@@ -141,25 +141,8 @@ namespace Dorrerix.SpsVisu.Ui.Views.SymbolTable
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public SymbolItem()
-        {
-        }
-
         /// <summary>
-        /// Deserialization: the texts of the symbol row, under the keys GetObjectData writes.
-        /// </summary>
-        protected SymbolItem(SerializationInfo info, StreamingContext context)
-        {
-            _symbolStr = info.GetString(nameof(SymbolStr));
-            _deviceStr = info.GetString(nameof(DeviceStr));
-            _operandStr = info.GetString(nameof(OperandStr));
-            _dataTypeStr = info.GetString(nameof(DataTypeStr));
-            _commentStr = info.GetString(nameof(CommentStr));
-            _cSharpAccessStr = info.GetString(nameof(CSharpAccessStr));
-        }
-
-        /// <summary>
-        /// Serializes the texts of the symbol row; the operand, device and data-type objects are built again from them.
+        /// Serializes the texts of the symbol row (not the operand, device and data-type objects).
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
