@@ -154,11 +154,12 @@ namespace Dorrerix.SpsVisu.Ui
                 bool licenseExpired;
                 if (_licenseManager.GetCloudAccessData(out cloudInstanceCount, out denyMultipleInstance, out licenseExpired))
                 {
-                    IsCloudLicense = true;
                     // The notify handler is attached before the timer starts so that no event from
-                    // the timer is missed.
+                    // the timer is missed. A serial number of another program gives no licence.
                     _licenseManager.OnDorrerixLicenseNotifyEvent += _mainVm.LicenseManager_OnDorrerixLicenseNotifyEvent;
-                    _licenseManager.CreateTimerForCloudLicense(_prgSerNr);
+                    if (!_licenseManager.CreateTimerForCloudLicense(_prgSerNr))
+                        return;
+                    IsCloudLicense = true;
                     _mainVm.UseSerial(_licenseManager.SerNrInfo.SerNr);
                     _cloudLicenseFileAlreadyUsed = true;
                 }

@@ -735,7 +735,7 @@ namespace Dorrerix.SpsVisu.Ui.Views
 
         /// <summary>
         /// Handler of the licence manager's notifications (cloud licence): logs them, shows them in the status bar and
-        /// keeps IsProblemInternetCloudLicense up to date.
+        /// keeps IsProblemInternetCloudLicense up to date; a lost connection that calls for closing closes the program.
         /// </summary>
         public void LicenseManager_OnDorrerixLicenseNotifyEvent(object source, DorrerixLicenseNotifyEventArgs e)
         {
@@ -754,6 +754,8 @@ namespace Dorrerix.SpsVisu.Ui.Views
             }
             OnPropertyChanged(nameof(IsProblemInternetCloudLicense));
             SetStatusbarText(e.Type + " " + e.AdditionalInformations);
+            if (e.Type == DorrerixLicenseNotifyType.CloudLicenseInternetConnectionLostErrorCloseApp)
+                myActionCloseAppCommand.Execute(null);
         }
 
         /// <summary>

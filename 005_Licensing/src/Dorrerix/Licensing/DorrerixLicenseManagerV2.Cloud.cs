@@ -57,7 +57,7 @@ namespace Dorrerix.Licensing
                 return;
             }
             centralLicensePassword = SerNrInfo.SerNrAdditionalPasswortEnable;
-            modCodeValid = !centralLicensePassword || modCode == SerNrInfo.SerNrAdditionalPasswort;
+            modCodeValid = IsAdditionalPasswordValid(modCode);
             if (!modCodeValid)
             {
                 Notify(DorrerixLicenseNotifyType.CloudLicenseAdditionalPasswordWrong, serNr);
@@ -75,8 +75,16 @@ namespace Dorrerix.Licensing
         }
 
         /// <summary>
+        /// True when the serial demands no additional password or password is that password.
+        /// </summary>
+        private bool IsAdditionalPasswordValid(string password)
+        {
+            return !SerNrInfo.SerNrAdditionalPasswortEnable || password == SerNrInfo.SerNrAdditionalPasswort;
+        }
+
+        /// <summary>
         /// True only when the cloud licence file exists and the cloud confirms its serial number:
-        /// known, same id, not locked, not expired, a free licence left, and this instance
+        /// known, same id, the file's password where the serial demands one, not locked, not expired, a free licence left, and this instance
         /// registered. Any refusal of the cloud gives false.
         /// </summary>
         public bool GetCloudAccessData(out ulong cloudInstanceCount, out bool denyMultipleInstance, out bool licenseExpired)
@@ -110,6 +118,11 @@ namespace Dorrerix.Licensing
                 Notify(DorrerixLicenseNotifyType.CloudLicenseSerialIdWrong, _cloudLicenseData.SerNr4);
                 return false;
             }
+            if (!IsAdditionalPasswordValid(_cloudLicenseData.Password))
+            {
+                Notify(DorrerixLicenseNotifyType.CloudLicenseAdditionalPasswordWrong, _cloudLicenseData.SerNr4);
+                return false;
+            }
             if (SerNrInfo.IsLocked)
             {
                 SerNrInfo.LicenseError = LicenseError.IsLocked;
@@ -141,20 +154,21 @@ namespace Dorrerix.Licensing
 
         /// <summary>
         /// Starts the periodic cloud check for a serial number of this program (one that starts
-        /// with prgSerNr); a serial of another program is reported and gets no timer.
+        /// with prgSerNr); a serial of another program is reported, gets no timer and gives false.
         /// </summary>
-        public void CreateTimerForCloudLicense(string prgSerNr)
+        public bool CreateTimerForCloudLicense(string prgSerNr)
         {
             if (SerNrInfo.SerNr == null || !SerNrInfo.SerNr.StartsWith(prgSerNr, StringComparison.OrdinalIgnoreCase))
             {
                 Notify(DorrerixLicenseNotifyType.CloudLicenseSerNrFromOtherSoftware, SerNrInfo.SerNr);
-                return;
+                return false;
             }
             _cloudLicenseTimer?.Stop();
             int seconds = SerNrInfo.CheckLicensePeriodicallyIntervalInSeconds > 0 ? SerNrInfo.CheckLicensePeriodicallyIntervalInSeconds : 60;
             _cloudLicenseTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(seconds) };
             _cloudLicenseTimer.Tick += (sender, e) => CheckCloudLicense();
             _cloudLicenseTimer.Start();
+            return true;
         }
 
         /// <summary>
