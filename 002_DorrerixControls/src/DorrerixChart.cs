@@ -1,4 +1,7 @@
+using System;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Windows.Media;
 using System.Xml.Serialization;
 using GalaSoft.MvvmLight;
@@ -22,7 +25,7 @@ namespace Dorrerix.Controls
         /// </summary>
         public const double LastBooleanChartHeight = 80;
 
-        private readonly TrendViewModel trendViewModel;
+        private DorrerixChartData data;
         private AutoRange autoRangeYAxis = AutoRange.Never;
         private bool isXAxisVisible;
 
@@ -31,14 +34,33 @@ namespace Dorrerix.Controls
         /// </summary>
         public DorrerixChart()
         {
+            this.Data = new DorrerixChartData();
         }
 
-        public DorrerixChart(TrendViewModel trendViewModel)
+        public DorrerixChart(TrendViewModel trendViewModel) : this()
         {
-            this.trendViewModel = trendViewModel;
+            this.TrendViewModel = trendViewModel;
         }
 
-        public DorrerixChartData Data { get; set; } = new DorrerixChartData();
+        /// <summary>
+        /// XmlSerializer sets a new instance when a saved trend is read; its channels get their
+        /// series in <see cref="TrendViewModel.RestoreData"/>.
+        /// </summary>
+        public DorrerixChartData Data
+        {
+            get => this.data;
+            set
+            {
+                this.data = value;
+                value.ChannelCollection.CollectionChanged += this.ChannelCollection_CollectionChanged;
+            }
+        }
+
+        /// <summary>
+        /// The view model that draws this chart; a chart read back from XML gets it in
+        /// <see cref="TrendViewModel.RestoreData"/>.
+        /// </summary>
+        internal TrendViewModel TrendViewModel { get; set; }
 
         /// <summary>
         /// One series per channel, in the order of <see cref="DorrerixChartData.ChannelCollection"/>.
@@ -64,7 +86,6 @@ namespace Dorrerix.Controls
         public void AddChannel(DorrerixChartChannel channel)
         {
             this.Data.ChannelCollection.Add(channel);
-            this.trendViewModel?.AddRenderableSeries(this, channel);
         }
 
         /// <summary>
@@ -80,8 +101,25 @@ namespace Dorrerix.Controls
                 this.AutoRangeYAxis = AutoRange.Always;
             }
 
+            this.TrendViewModel = trendViewModel;
             this.Data.ChannelCollection.Add(channel);
-            trendViewModel.AddRenderableSeries(this, channel);
+        }
+
+        /// <summary>
+        /// Keeps one series per channel: a removed channel takes its series along, an added one gets
+        /// its series once the chart has its view model.
+        /// </summary>
+        private void ChannelCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            foreach (DorrerixChartChannel channel in e.OldItems ?? Array.Empty<object>())
+            {
+                this.RenderableSeries.Remove(this.RenderableSeries.FirstOrDefault(s => s.DataSeries == channel.ChannelDataSeries));
+            }
+
+            foreach (DorrerixChartChannel channel in e.NewItems ?? Array.Empty<object>())
+            {
+                this.TrendViewModel?.AddRenderableSeries(this, channel);
+            }
         }
     }
 

@@ -242,6 +242,7 @@ namespace Dorrerix.Controls
         {
             // German is the default until a language-switch message arrives.
             AddLanguage(true);
+            MessengerInstance.Register<MessageTrendView>(this, MessageTrendViewHandler);
         }
 
         public void AddLanguage(bool isGerman)
@@ -383,6 +384,8 @@ namespace Dorrerix.Controls
         {
             foreach (var chart in Data.ChartCollection)
             {
+                // From here on, the chart's channel changes add or remove their series too.
+                chart.TrendViewModel = this;
                 foreach (var channel in chart.Data.ChannelCollection)
                 {
                     // Each call appends one series per channel. Calling it on charts that already
@@ -872,6 +875,7 @@ namespace Dorrerix.Controls
                     if (channel.Name == symbol)
                     {
                         channel.AddValue(dt, value);
+                        Data.TotalDataPoints++;
                         break;
                     }
                 }

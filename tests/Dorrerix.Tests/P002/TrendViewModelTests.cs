@@ -1,5 +1,7 @@
 using System.Linq;
 using Dorrerix.Controls;
+using GalaSoft.MvvmLight.Messaging;
+using SciChart.Charting.Model.ChartSeries;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Data.Model;
 using Xunit;
@@ -120,11 +122,20 @@ namespace Dorrerix.Tests
             Assert.Equal("MW10;MW4", vm.GetChannelNames());
         }
 
+        // The series view models of the stand-in hold WPF colours, which do not load here.
+        private class Series : IRenderableSeriesViewModel
+        {
+            public IDataSeries DataSeries { get; set; }
+        }
+
         [Fact]
-        public void DeleteChannelCommandTakesOnlyChannels()
+        public void DeleteChannelCommandTakesOnlyChannelsAndTheirSeries()
         {
             var vm = TrendWith(Chart("A"), Chart("B", "C"));
-            var c = vm.Data.ChartCollection[1].Data.ChannelCollection[1];
+            var chart = vm.Data.ChartCollection[1];
+            var c = chart.Data.ChannelCollection[1];
+            foreach (var channel in chart.Data.ChannelCollection)
+                chart.RenderableSeries.Add(new Series { DataSeries = channel.ChannelDataSeries });
 
             vm.DeleteChannelCommand.Execute("C");
             Assert.Equal("A;B;C", vm.GetChannelNames());
@@ -132,6 +143,18 @@ namespace Dorrerix.Tests
             vm.DeleteChannelCommand.Execute(c);
             Assert.Equal("A;B", vm.GetChannelNames());
             Assert.Equal(2, vm.Data.ChartCollection.Count);
+            Assert.Same(chart.Data.ChannelCollection[0].ChannelDataSeries, Assert.Single(chart.RenderableSeries).DataSeries);
+        }
+
+        [Fact]
+        public void SentDataPointsReachTheRecordingAndAreCounted()
+        {
+            var vm = TrendWith(Chart("A"), Chart("B", "C"));
+            vm.ToolbarButtonCommand.Execute("start");
+
+            Messenger.Default.Send(new MessageTrendView { DataPoints = new[] { "A", "X", "C", "B" }.Select(n => new DataPoint { Symbol = n }).ToArray() });
+
+            Assert.Equal(3, vm.Data.TotalDataPoints);
         }
 
         [Fact]
