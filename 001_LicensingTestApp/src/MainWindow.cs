@@ -3,6 +3,7 @@ using Dorrerix.Dialogs.DialogFrame;
 using LicensingTestApp.Utils2;
 using Dorrerix.Licensing;
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Markup;
@@ -55,7 +56,20 @@ namespace LicensingTestApp
 
         public ActivateDlgData DlgData { get; set; }
 
-        public string SerialNumber { get; set; }
+        /// <summary>
+        /// A typed serial number is sent to the licence server at once; its answer or refusal shows
+        /// in MessageText and decides the two button rules.
+        /// </summary>
+        public string SerialNumber
+        {
+            get => _serialNumber;
+            set
+            {
+                _serialNumber = value;
+                MessageText = _serNrMessage = SerialNumberRules.AskLicenseServer(_licenseManager, value) ?? MessageText;
+                OnPropertyChanged(nameof(SerialNumber), nameof(MessageText), nameof(IsActivateButtonEnabled), nameof(IsDeactivateButtonEnabled));
+            }
+        }
 
         public string SoftwareNameForFile { get; set; }
 
@@ -66,9 +80,17 @@ namespace LicensingTestApp
 
         public string SoftwareName { get; set; }
 
-        public bool IsGermanLanguage { get; set; }
+        public bool IsGermanLanguage
+        {
+            get => _isGermanLanguage;
+            set => SetLanguage(value ? "Deutsch" : "English");
+        }
 
-        public bool IsEnglishLanguage { get; set; }
+        public bool IsEnglishLanguage
+        {
+            get => _isEnglishLanguage;
+            set => SetLanguage(value ? "English" : "Deutsch");
+        }
 
         public bool IsSoftwareActivated { get; set; }
 
@@ -145,8 +167,7 @@ namespace LicensingTestApp
             SoftwareName = _softwareName = nameof(LicensingTestApp);
             SoftwareNameForFile = SoftwareName;
             L = LanguageManager.Instance;
-            IsGermanLanguage = _isGermanLanguage = L.ActiveLanguage == "Deutsch";
-            IsEnglishLanguage = _isEnglishLanguage = !IsGermanLanguage;
+            SetLanguage(L.ActiveLanguage);
             Proxy = _proxy = new ProxyProperties();
             DlgData = _dlgData = new ActivateDlgData();
 
@@ -204,7 +225,9 @@ namespace LicensingTestApp
                 IsSerialLocalLicenseServer = info.IsLocalServerSerNr,
                 SubLicenses = new ObservableCollection<SubLicense>(info.SubLicenses ?? new System.Collections.Generic.List<SubLicense>())
             };
-            var frame = new DialogFrame(new ActivateDlg { Vm = vm }) { Caption = "Activate", Owner = this };
+            var dlg = new ActivateDlg { Vm = vm };
+            vm.ListBoxSubLicenses = dlg.ListBoxSubLicenses;
+            var frame = new DialogFrame(dlg) { Caption = "Activate", Owner = this };
             if (frame.ShowDialog() != true)
                 return;
             DlgData.SerNr = vm.SerialNumber;
@@ -213,12 +236,46 @@ namespace LicensingTestApp
             DlgData.CustomerCompany = vm.CustomerCompany;
             DlgData.CustomerMachineDescription = vm.CustomerMachineDescription;
             _onlineActivationAction = true;
-            var result = _cloudConnector.CloudInsertActivation(info.Id, vm.CustomerEmail, info.SystemFingerPrint, vm.CustomerName, vm.CustomerMachineDescription, IsEnglishLanguage);
+            // The additional password is checked as CreateCloudLicenseFile checks its modCode.
+            bool passwordValid = !info.SerNrAdditionalPasswortEnable || vm.AdditionalSerialNumberPassword == info.SerNrAdditionalPasswort;
+            var subLicenses = vm.AllSelected ? vm.SubLicenses.ToList() : vm.ListBoxSubLicenses.SelectedItems.Cast<SubLicense>().ToList();
+            var result = !passwordValid ? new CloudResult { AdditionalInformation = nameof(DorrerixLicenseNotifyType.CloudLicenseAdditionalPasswordWrong) }
+                : subLicenses.Count > 0 ? _cloudConnector.CloudInsertSubActivation(info.Id, subLicenses, vm.CustomerEmail, info.SystemFingerPrint, vm.CustomerName, vm.CustomerMachineDescription, IsEnglishLanguage)
+                : _cloudConnector.CloudInsertActivation(info.Id, vm.CustomerEmail, info.SystemFingerPrint, vm.CustomerName, vm.CustomerMachineDescription, IsEnglishLanguage);
             _onlineActivationSuccesful = result.Success;
             IsSoftwareActivated = _isSoftwareActivated = IsSoftwareActivated || result.Success;
             MessageText = _serNrMessage = result.Success ? "Software activated" : "Activation refused: " + result.AdditionalInformation;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsSoftwareActivated)));
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MessageText)));
+            OnPropertyChanged(nameof(IsSoftwareActivated), nameof(MessageText), nameof(IsActivateButtonEnabled), nameof(IsDeactivateButtonEnabled));
+        }
+
+        /// <summary>
+        /// Removes this machine's activation from the cloud licence server.
+        /// </summary>
+        private void DeactivateButtonClick(object sender, RoutedEventArgs e)
+        {
+            bool deactivated = SerialNumberRules.DeactivateThisMachine(_licenseManager, out string message);
+            IsSoftwareActivated = _isSoftwareActivated = IsSoftwareActivated && !deactivated;
+            MessageText = _serNrMessage = message;
+            OnPropertyChanged(nameof(IsSoftwareActivated), nameof(MessageText), nameof(IsActivateButtonEnabled), nameof(IsDeactivateButtonEnabled));
+        }
+
+        /// <summary>
+        /// Makes language ("Deutsch" or "English") the active language of L; the radio button of
+        /// the other language follows.
+        /// </summary>
+        private void SetLanguage(string language)
+        {
+            L.ActiveLanguage = language;
+            L.UpdateLanguage();
+            _isGermanLanguage = language == "Deutsch";
+            _isEnglishLanguage = !_isGermanLanguage;
+            OnPropertyChanged(nameof(IsGermanLanguage), nameof(IsEnglishLanguage));
+        }
+
+        private void OnPropertyChanged(params string[] names)
+        {
+            foreach (var name in names)
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
         private void LicenseManagerNotify(object source, DorrerixLicenseNotifyEventArgs e)
@@ -230,6 +287,8 @@ namespace LicensingTestApp
         #region Variablen
 
         string _softwareName;
+
+        string _serialNumber;
 
         private string _cloudServerSessionKey;
 

@@ -7,11 +7,25 @@ namespace Dorrerix.Tests
     public class SerialNumberRulesTests
     {
         [Fact]
-        public void NoSerialIsValidWhileTheLicenceServerRefuses()
+        public void TypedSerialIsRefusedByTheAbsentServerAndStaysInvalid()
         {
             var manager = new DorrerixLicenseManagerV2(new MySqlPhpCloudLicense("Test"), "Test");
-            manager.CreateCloudLicenseFile("ABCD-1234", "", out _, out _, out _);
+            Assert.Null(SerialNumberRules.AskLicenseServer(manager, " "));
+            Assert.Equal(LicenseError.NoError, manager.SerNrInfo.LicenseError);
+
+            string message = SerialNumberRules.AskLicenseServer(manager, "ABCD-1234");
+            Assert.StartsWith("Serial number refused: The cloud licence server is not available", message);
+            Assert.Equal(LicenseError.CantConnectLicenseServer, manager.SerNrInfo.LicenseError);
+            // Both button rules require a valid serial.
             Assert.False(SerialNumberRules.IsSerialValid("ABCD-1234", manager.SerNrInfo));
+        }
+
+        [Fact]
+        public void DeactivationIsRefusedWhileTheServerIsAbsent()
+        {
+            var manager = new DorrerixLicenseManagerV2(new MySqlPhpCloudLicense("Test"), "Test");
+            Assert.False(SerialNumberRules.DeactivateThisMachine(manager, out string message));
+            Assert.StartsWith("Deactivation refused: The cloud licence server is not available", message);
         }
 
         [Theory]
