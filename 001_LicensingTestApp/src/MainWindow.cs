@@ -237,7 +237,7 @@ namespace LicensingTestApp
             DlgData.CustomerMachineDescription = vm.CustomerMachineDescription;
             _onlineActivationAction = true;
             // The additional password is checked as CreateCloudLicenseFile checks its modCode.
-            bool passwordValid = !info.SerNrAdditionalPasswortEnable || vm.AdditionalSerialNumberPassword == info.SerNrAdditionalPasswort;
+            bool passwordValid = _licenseManager.IsAdditionalPasswordValid(vm.AdditionalSerialNumberPassword);
             var subLicenses = vm.AllSelected ? vm.SubLicenses.ToList() : vm.ListBoxSubLicenses.SelectedItems.Cast<SubLicense>().ToList();
             var result = !passwordValid ? new CloudResult { AdditionalInformation = nameof(DorrerixLicenseNotifyType.CloudLicenseAdditionalPasswordWrong) }
                 : subLicenses.Count > 0 ? _cloudConnector.CloudInsertSubActivation(info.Id, subLicenses, vm.CustomerEmail, info.SystemFingerPrint, vm.CustomerName, vm.CustomerMachineDescription, IsEnglishLanguage)

@@ -77,7 +77,7 @@ namespace Dorrerix.Licensing
         /// <summary>
         /// True when the serial demands no additional password or password is that password.
         /// </summary>
-        private bool IsAdditionalPasswordValid(string password)
+        public bool IsAdditionalPasswordValid(string password)
         {
             return !SerNrInfo.SerNrAdditionalPasswortEnable || password == SerNrInfo.SerNrAdditionalPasswort;
         }
