@@ -196,7 +196,7 @@ namespace Dorrerix.Grafcet.View.Business
         public int SymbolTableScaleFactor { get; set; }
 
         /// <summary>
-        /// Loads the four header/footer logos ("{logo1}" to "{logo4}") from logo1.png to logo4.png
+        /// Loads the four header/footer logos (tokens Logo1 to Logo4) from logo1.png to logo4.png
         /// in GT.AppSettingsFolder; a logo whose file is missing stays empty.
         /// </summary>
         public void LoadLogoImages()

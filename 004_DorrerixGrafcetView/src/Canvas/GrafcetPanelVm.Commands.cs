@@ -13,8 +13,11 @@ public sealed partial class GrafcetPanelVm
         _printCommand = new GrafcetCommand(_ => ShowDialog.Print());
         _cloudCommand = new GrafcetCommand(_ => ShowDialog.CloudFolder());
         _helpCommand = new GrafcetCommand(_ => ShowDialog.Help());
-        _infoAboutCommand = new GrafcetCommand(_ => ShowDialog.Modal(new InfoAboutView(), new InfoAboutViewViewModel()));
+        _infoAboutCommand = new GrafcetCommand(_ => ShowDialog.Modal(new InfoAboutView(), new InfoAboutViewViewModel
+        {
+            ProgrammName = Model.GT.AppName, ProgrammEdition = SoftwareEdition.ToString(), MaxSteps = MaxSteps
+        }));
         _showFeedbackDialogCommand = new GrafcetCommand(_ => ShowDialog.Modal(new FeedbackView(), new FeedbackViewModel()));
-        _searchAndReplaceCommand = new GrafcetCommand(_ => ShowDialog.Modal(new SearchAndReplaceView(), new SearchAndReplaceVm()));
+        _searchAndReplaceCommand = new GrafcetCommand(_ => ShowDialog.Modal(new SearchAndReplaceView(), new SearchAndReplaceVm { Settings = new SearchAndReplaceSettings() }));
     }
 }

@@ -9,7 +9,8 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   using ActiproSoftware.Windows;
   using ActiproSoftware.Windows.Controls;
 
-  public class FeedbackView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+  public partial class FeedbackView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+    public FeedbackView() { InitializeComponent(); }
     /// <summary>
     /// isBusy starts false as a bool field default.
     /// </summary>

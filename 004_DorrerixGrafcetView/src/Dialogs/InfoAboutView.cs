@@ -9,6 +9,7 @@ namespace Dorrerix.Grafcet.View.Dialogs {
   /// <summary>
   /// Derives from UserControlForDialogFrame, the base shared by the dialogs here.
   /// </summary>
-  public class InfoAboutView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+  public partial class InfoAboutView : Dorrerix.Dialogs.DialogFrame.UserControlForDialogFrame {
+    public InfoAboutView() { InitializeComponent(); }
   }
 }

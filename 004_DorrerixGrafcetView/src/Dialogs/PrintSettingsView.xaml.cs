@@ -51,7 +51,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 
 		/// <summary>
 		/// Returns the stored reference, not a copy, so edits made through the dialog change this
-		/// same settings object.
+		/// same settings object. It is set after the view is built, so the bindings are told.
 		/// </summary>
 		public PrintSettings PrintSettings
 		{
@@ -62,6 +62,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 			set
 			{
 				this._printSettings = value;
+				PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(PrintSettings)));
 			}
 		}
 

@@ -368,10 +368,10 @@ namespace Dorrerix.Grafcet.View.Dialogs
             }
             // convert "n-m"
             var r = printPages.IndexOf("-", StringComparison.Ordinal);
-            if (r != -1)
+            if (r > 0)
             {
-                // A range needs exactly one hyphen with something after it. "1-3" gives 1, 2, 3,
-                // while "3-1" or an upper bound above NumberOfPages is rejected.
+                // A range needs exactly one hyphen with something before and after it. "1-3" gives
+                // 1, 2, 3, while "3-1" or an upper bound above NumberOfPages is rejected.
                 if (r == printPages.LastIndexOf("-", StringComparison.Ordinal))
                 {
                     if (r + 1 != printPages.Length)
@@ -497,6 +497,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
                         pages = new[] { PreviewPageNr };
                     }
 
+                    var printed = 0;
                     foreach (var t in pages)
                     {
                         if (Keyboard.IsKeyDown(Key.Escape))
@@ -608,22 +609,24 @@ namespace Dorrerix.Grafcet.View.Dialogs
 
 	                    fixedDocument.Pages.Add(pageContent);
                         // For the symbol table progress jumps straight to 100. Otherwise it is the
-                        // page number as a share of the selected count, so page 2 of 4 gives 50.
+                        // pages done as a share of the selected count, so the second of 4 gives 50.
                         if (PrintSymbolicTable)
                         {
                             PrintProgress = 100; // 100 % on 1 symbol page
                         }
                         else
                         {
-                            PrintProgress = (int) (t / (double)PrintPages.Length * 100);
+                            PrintProgress = (int) (++printed / (double)pages.Length * 100);
                         }
 
                         sw = null;
                     }
 
-                    // The job name is the project name template filled in as for page 1.
+                    // The job name is the project name template filled in as for page 1; after
+                    // Escape nothing is printed.
                     var name = GetTranslated(1, PrintSettings.ProjectName);
-                    prtDlg.PrintDocument(fixedDocument.DocumentPaginator, name);
+                    if (!cancel)
+                        prtDlg.PrintDocument(fixedDocument.DocumentPaginator, name);
                     PreviewPageNr = savePageNr;
                     // reset preview
                     UpdatePreview();
@@ -674,8 +677,8 @@ namespace Dorrerix.Grafcet.View.Dialogs
 	    #endregion
 
         /// <summary>
-        /// A string with a logo tag and a valid number becomes an image. Everything else becomes a
-        /// small text label with its placeholders filled.
+        /// A string with a logo token becomes an image. Everything else becomes a small text label
+        /// with its placeholders filled.
         /// </summary>
         private FrameworkElement GetContent(int pageNr, string contentString)
         {
@@ -683,24 +686,21 @@ namespace Dorrerix.Grafcet.View.Dialogs
             var fsize = 6;
             var pv = new PrintValue();
 
-            if (contentString.ToLower().Contains("{logo"))
+            // The logo tokens Logo1 to Logo4 ("$0" to "$3") select the entries 0 to 3 of the logo
+            // and height arrays.
+            var index = Array.FindIndex(new[] { PrintSettings.Logo1, PrintSettings.Logo2, PrintSettings.Logo3, PrintSettings.Logo4 }, contentString.Contains);
+            if (index >= 0)
             {
-                // The number in the logo tag is one-based; 1 selects the first entry of the logo
-                // and height arrays.
-                if (StringUtils.GetFirstIntegerInString(contentString, out var index) && index >= 0 && index <= 4)
-                {
-                    var image = new Image();
-                    index--;
-                    image.Source = PrintSettings.PrintLogoArray[index];
-                    image.Stretch = Stretch.Uniform;
-                    // The logo height is converted from millimetres through the shared
-                    // PrintValue.PixelEachMm, so it follows the current preview size.
-                    pv.Mm = PrintSettings.PrintLogoHightInMmArray[index];
-                    image.Height = pv.ViewPixel;
-                    image.Margin = new Thickness(0, 2, 0, 2);
-                    image.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
-                    textElement = image;
-                }
+                var image = new Image();
+                image.Source = PrintSettings.PrintLogoArray[index];
+                image.Stretch = Stretch.Uniform;
+                // The logo height is converted from millimetres through the shared
+                // PrintValue.PixelEachMm, so it follows the current preview size.
+                pv.Mm = PrintSettings.PrintLogoHightInMmArray[index];
+                image.Height = pv.ViewPixel;
+                image.Margin = new Thickness(0, 2, 0, 2);
+                image.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
+                textElement = image;
             }
             // no image, then text
             if (textElement == null)
@@ -785,12 +785,7 @@ namespace Dorrerix.Grafcet.View.Dialogs
 				    _cntSymbolicRowsPerPage = (int) rowsPrintVisual - 1;
 			    }
 
-			    if (_cntSymbolicRowsPerPage < GrafcetModelBase.MainVm.Symbols.Count)
-			    {
-				    // Pages are the whole pages plus one; 130 symbols at 61 rows give 2 + 1 = 3.
-				    NumberOfPages = GrafcetModelBase.MainVm.Symbols.Count / _cntSymbolicRowsPerPage;
-				    NumberOfPages++;
-			    }
+			    NumberOfPages = SymbolPages(GrafcetModelBase.MainVm.Symbols.Count, _cntSymbolicRowsPerPage);
 
 			    int[] printPages = new int[NumberOfPages];
 			    for (var i = 0; i < printPages.Length; i++)
@@ -815,6 +810,12 @@ namespace Dorrerix.Grafcet.View.Dialogs
 		    // Setting this text parses it at once, so the selection always starts as all pages.
 		    PrintPagesSettings = $"1-{NumberOfPages}";
 	    }
+
+        /// <summary>
+        /// Pages of the symbol table; 130 symbols at 61 rows give 3, 122 give 2, 61 or fewer give 1.
+        /// </summary>
+        internal static int SymbolPages(int symbols, int rowsPerPage) =>
+            rowsPerPage < symbols ? (symbols + rowsPerPage - 1) / rowsPerPage : 1;
 
         /// <summary>
         /// Builds one page from symbol rows or a cloned chart, plus header and footer. On an error

@@ -12,5 +12,9 @@ namespace Dorrerix.Grafcet.View.Dialogs
     /// </summary>
     public partial class SearchAndReplaceView : UserControlForDialogFrame
     {
+        public SearchAndReplaceView()
+        {
+            InitializeComponent();
+        }
     }
 }

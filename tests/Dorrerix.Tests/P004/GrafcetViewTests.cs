@@ -44,13 +44,25 @@ public class GrafcetViewTests
     [InlineData("1-2-3")]
     [InlineData("")]
     [InlineData("0")]
+    [InlineData("-3")]
+    [InlineData("2-")]
     public void PrintPageRangeRejectsBadInput(string input)
     {
         var vm = PrintVm(5);
+        vm.PrintPagesSettings = "1";
         vm.PrintPagesSettings = input;
         Assert.Null(vm.PrintPages);
         Assert.True(vm.InvalidPrintPagesString);
         Assert.Equal("", vm.CaptionPrintButton);
+    }
+
+    [Theory]
+    [InlineData(122, 61, 2)]
+    [InlineData(123, 61, 3)]
+    [InlineData(10, 61, 1)]
+    public void SymbolTablePagesAreCounted(int symbols, int rowsPerPage, int pages)
+    {
+        Assert.Equal(pages, PrintViewViewModel.SymbolPages(symbols, rowsPerPage));
     }
 
     [Fact]
