@@ -4,8 +4,10 @@ using Dorrerix.Mvvm;
 using Dorrerix.SpsVisu.Core.Model;
 using Dorrerix.SpsVisu.Ui;
 using Dorrerix.SpsVisu.Ui.Views;
+using Dorrerix.Utils;
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -32,6 +34,8 @@ namespace Dorrerix.SpsVisu.Main
         /// </summary>
         readonly DorrerixMessageBoxMvvmReceiver _messageBoxReceiver = new DorrerixMessageBoxMvvmReceiver();
         readonly DorrerixDialogMvvmReceiver _dialogReceiver = new DorrerixDialogMvvmReceiver();
+        readonly Win32OpenFileDialog _openFileDialog = new Win32OpenFileDialog();
+        readonly Win32SaveFileDialog _saveFileDialog = new Win32SaveFileDialog();
 
         public MainWindow()
         {
@@ -42,7 +46,8 @@ namespace Dorrerix.SpsVisu.Main
         }
 
         /// <summary>
-        /// Creates the main view model, runs the licence check as LicenseHelper lays it out, registers the
+        /// Sets the application's data folder and log file, creates the main view model (which loads the
+        /// settings), runs the licence check as LicenseHelper lays it out, registers the
         /// message receivers of the dialogs and shows the main view with the editor.
         /// </summary>
         private void MainWindowLoaded(object sender, RoutedEventArgs e)
@@ -53,6 +58,8 @@ namespace Dorrerix.SpsVisu.Main
 
             SpsVisuAppGlobalData.HostPath = AppDomain.CurrentDomain.BaseDirectory;
             SpsVisuAppGlobalData.NameAndPathOfExe = Environment.ProcessPath;
+            SpsVisuAppGlobalData.SetAppFolders(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DORRERIX-Software", LicenseHelper.ProgramName));
+            LoggerU.SetLoggingFile(SpsVisuAppGlobalData.AppLogFile);
             var vm = new MainViewModelSpsVisu();
             MainViewModelSpsVisu.Instance = vm;
             SpsVisuAppGlobalData.MainViewModel = vm;
@@ -70,6 +77,8 @@ namespace Dorrerix.SpsVisu.Main
             var mvvmRegister = new MvvmRegister();
             _messageBoxReceiver.Register(mvvmRegister);
             _dialogReceiver.Register(mvvmRegister);
+            _openFileDialog.Register(mvvmRegister);
+            _saveFileDialog.Register(mvvmRegister);
 
             // MainView shows the editor in its content control, since the runtime flag is off.
             var mainView = new MainView { DataContext = vm };
@@ -81,8 +90,13 @@ namespace Dorrerix.SpsVisu.Main
             _ready = true;
         }
 
+        /// <summary>
+        /// Writes the application settings back and releases a cloud licence instance.
+        /// </summary>
         private async void MainWindowClosing(object sender, CancelEventArgs e)
         {
+            if (_ready)
+                SpsVisuAppGlobalData.WriteAppSettings(MainViewModelSpsVisu.Instance.PlcLabAppSettings);
             await LicenseHelper.RemoveInstanceIfCloudLicense();
         }
     }

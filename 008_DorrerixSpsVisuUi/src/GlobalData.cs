@@ -8,6 +8,7 @@ using System.Windows.Media;
 using Dorrerix.Dialogs;
 using Dorrerix.SpsVisu.Ui.Properties;
 using Dorrerix.SpsVisu.Ui.Views;
+using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
 using Dorrerix.SpsVisu.Ui.SpsVisuObjects;
 
 namespace Dorrerix.SpsVisu.Ui
@@ -754,6 +755,39 @@ namespace Dorrerix.SpsVisu.Ui
                 new Typeface(textBlock.FontFamily, textBlock.FontStyle, textBlock.FontWeight, textBlock.FontStretch),
                 textBlock.FontSize, Brushes.Black, VisualTreeHelper.GetDpi(textBlock).PixelsPerDip);
             return new Size(formattedText.Width, formattedText.Height);
+        }
+
+        /// <summary>
+        /// Sets the data, settings and log paths of the application under the given folder and creates
+        /// the settings folder.
+        /// </summary>
+        public static void SetAppFolders(string appDataFolder)
+        {
+            AppDataFolder = appDataFolder;
+            AppSettingsFolder = Path.Combine(appDataFolder, "Settings");
+            ApplicationSettingsFile = Path.Combine(AppSettingsFolder, "AppSettings.xml");
+            AppLogFile = Path.Combine(appDataFolder, "Log", "AppLog.txt");
+            Directory.CreateDirectory(AppSettingsFolder);
+        }
+
+        /// <summary>
+        /// The application settings read from ApplicationSettingsFile; defaults when the file is missing
+        /// or damaged.
+        /// </summary>
+        public static PlcLabAppSettings ReadAppSettings()
+        {
+            var settings = File.Exists(ApplicationSettingsFile)
+                ? Dorrerix.Utils.Serialize.ReadXmlFileFromObject(ApplicationSettingsFile, new PlcLabAppSettings(), out _)
+                : null;
+            return settings ?? new PlcLabAppSettings { RecentFilesCollection = new RecentFilesCollection(), RecentFolderCollection = new RecentFilesCollection() };
+        }
+
+        /// <summary>
+        /// Writes the application settings to ApplicationSettingsFile; false when that fails.
+        /// </summary>
+        public static bool WriteAppSettings(PlcLabAppSettings settings)
+        {
+            return Dorrerix.Utils.Serialize.WriteXmlFileFromObject(ApplicationSettingsFile, settings, out _);
         }
 
         #endregion

@@ -18,6 +18,10 @@ namespace Dorrerix.SpsVisu.Ui
         private static MySqlPhpCloudLicense _mySqlConnector;
         private static DorrerixLicenseManagerV2 _licenseManager;
         public static bool IsCloudLicense;
+        /// <summary>
+        /// The licence manager's serial-number info (serial number, its type and trial flags).
+        /// </summary>
+        public static SerNrInfo SerNrInfo => _licenseManager?.SerNrInfo;
         private static bool _cloudLicenseFileAlreadyUsed;
         private static string _prgSerNr = "PLCL";
         private static MainViewModelSpsVisu _mainVm;

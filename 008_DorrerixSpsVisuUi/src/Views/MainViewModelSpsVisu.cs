@@ -13,7 +13,6 @@ using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
 using Dorrerix.SpsVisu.Ui.Views.Dialogs;
 using Dorrerix.SpsVisu.Ui.Views.SymbolTable;
 using System;
-using System.IO;
 using System.Reflection;
 using Dorrerix.Utils;
 using Dorrerix.SpsVisu.Ui.Dialogs;
@@ -513,6 +512,11 @@ namespace Dorrerix.SpsVisu.Ui.Views
 
         internal string licenseKey;
 
+        /// <summary>
+        /// The project password set by the set-password command; the check-password command compares against it.
+        /// </summary>
+        internal string projectPassword;
+
         internal SerNrInfo serialNumberInfo;
 
         internal long tickCounter;
@@ -691,43 +695,61 @@ namespace Dorrerix.SpsVisu.Ui.Views
 
         /// <summary>
         /// Creates the commands that open the dialogs of this program and loads the application settings
-        /// from SpsVisuAppGlobalData.ApplicationSettingsFile when that file exists.
+        /// from SpsVisuAppGlobalData.ApplicationSettingsFile (defaults when it is missing or damaged).
         /// </summary>
         public MainViewModelSpsVisu()
         {
             myActionAboutCommand = new RelayCommand(() => ShowDialogInFrame(new InfoAboutView(), new InfoAboutViewViewModel
             {
-                ProgrammName = Assembly.GetEntryAssembly()?.GetName().Name,
-                ProgrammVersion = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(),
+                ProgrammName = LicenseHelper.ProgramName,
+                ProgrammVersion = ProgramVersion,
                 SerialNumber = SerialNumber,
                 IsTrialLicense = serialNumberInfo != null && serialNumberInfo.IsTrialSerNr,
-                IsCloudLicense = LicenseHelper.IsCloudLicense
-            }));
-            myActionFeedbackCommand = new RelayCommand(() => ShowDialogInFrame(new FeedbackView(), new FeedbackViewModel { MainVm = this }));
-            myActionHelpCommand = new RelayCommand(() => ShowDialogInFrame(new HelpView(), new HelpViewModel()));
-            myActionActivateCommand = new RelayCommand(() => ShowDialogInFrame(new ActivateTrialOrFullVersion(), new ActivateTrialOrFullVersionVm()));
-            myActionUpdateDialogCommand = new RelayCommand(() => ShowDialogInFrame(new UpdateAppView(), new UpdateAppViewModel { VersionInfo = PlcLabVersionInfo }));
-            myActionSetPasswordCommand = new RelayCommand(() => ShowDialogInFrame(new SetPasswordView(), new SetPasswordVm { LanguageDictionary = LanguageDictionary }));
-            myActionCheckPasswordCommand = new RelayCommand(() => ShowDialogInFrame(new CheckPasswordView(), new CheckPasswordVm { LanguageDictionary = LanguageDictionary }));
-            myActionRunWithSettingsCommand = new RelayCommand(() => ShowDialogInFrame(new RunWithSettingsView(), new RunWithSettingsVm { LanguageDictionary = LanguageDictionary, UsedSimDeviceType = UsedSimDeviceType }));
+                IsCloudLicense = LicenseHelper.IsCloudLicense,
+                IsLocalServerLicense = LicenseHelper.IsLocalServerLicense
+            }, "About"));
+            myActionFeedbackCommand = new RelayCommand(() => ShowDialogInFrame(new FeedbackView(), new FeedbackViewModel { MainVm = this }, "Feedback"));
+            myActionHelpCommand = new RelayCommand(() => ShowDialogInFrame(new HelpView(), new HelpViewModel(), "Help"));
+            myActionActivateCommand = new RelayCommand(() => ShowDialogInFrame(new ActivateTrialOrFullVersion(), new ActivateTrialOrFullVersionVm(), "Activate"));
+            myActionUpdateDialogCommand = new RelayCommand(() => ShowDialogInFrame(new UpdateAppView(), new UpdateAppViewModel { VersionInfo = PlcLabVersionInfo, VersionInstalled = ProgramVersion }, "Update"));
+            myActionSetPasswordCommand = new RelayCommand(() =>
+            {
+                var vm = new SetPasswordVm { LanguageDictionary = LanguageDictionary };
+                if (ShowDialogInFrame(new SetPasswordView(), vm, "Set password") != true)
+                    return;
+                if (vm.NewPassword == null)
+                    SetStatusbarText("The two passwords differ: the password was not set.");
+                else
+                    projectPassword = vm.NewPassword;
+            });
+            myActionCheckPasswordCommand = new RelayCommand(() =>
+            {
+                var vm = new CheckPasswordVm { LanguageDictionary = LanguageDictionary, CurrentPassword = projectPassword };
+                if (ShowDialogInFrame(new CheckPasswordView(), vm, "Check password") != true)
+                    return;
+                if (vm.IsPasswordRight)
+                    IsPrjLocked = false;
+                else
+                    SetStatusbarText("Wrong password: the project stays locked.");
+            });
+            myActionRunWithSettingsCommand = new RelayCommand(() => ShowDialogInFrame(new RunWithSettingsView(), new RunWithSettingsVm { LanguageDictionary = LanguageDictionary, UsedSimDeviceType = UsedSimDeviceType }, "Run with settings"));
             myActionCloseAppCommand = new RelayCommand(() => Application.Current?.MainWindow?.Close());
 
-            string errorMsg;
-            var settingsFile = SpsVisuAppGlobalData.ApplicationSettingsFile;
-            myPlcLabAppSettings = !string.IsNullOrEmpty(settingsFile) && File.Exists(settingsFile)
-                ? Serialize.ReadXmlFileFromObject(settingsFile, new PlcLabAppSettings(), out errorMsg)
-                : null;
-            if (myPlcLabAppSettings == null)
-                myPlcLabAppSettings = new PlcLabAppSettings { RecentFilesCollection = new RecentFilesCollection(), RecentFolderCollection = new RecentFilesCollection() };
+            myPlcLabAppSettings = SpsVisuAppGlobalData.ReadAppSettings();
         }
+
+        /// <summary>
+        /// Version of the started program, shown by the about and update dialogs.
+        /// </summary>
+        private static string ProgramVersion => Assembly.GetEntryAssembly()?.GetName().Version?.ToString();
 
         /// <summary>
         /// Shows a dialog view with its view model in 003's dialog frame (the frame finds the view model as resource "vm").
         /// </summary>
-        private static bool? ShowDialogInFrame(UserControlForDialogFrame view, object viewModel)
+        private static bool? ShowDialogInFrame(UserControlForDialogFrame view, object viewModel, string caption)
         {
             view.MyDataContext = viewModel;
-            var frame = new Dorrerix.Dialogs.DialogFrame.DialogFrame(view);
+            var frame = new Dorrerix.Dialogs.DialogFrame.DialogFrame(view) { Caption = caption };
             if (Application.Current?.MainWindow != null && Application.Current.MainWindow.IsVisible)
                 frame.Owner = Application.Current.MainWindow;
             return frame.ShowDialog();
@@ -757,12 +779,12 @@ namespace Dorrerix.SpsVisu.Ui.Views
         }
 
         /// <summary>
-        /// Takes the serial number the licence manager works with (cloud licence).
+        /// Takes the serial number the licence manager works with and its serial-number info (cloud licence).
         /// </summary>
         public void UseSerial(string serNr)
         {
             licenseKey = serNr;
-            serialNumberInfo = new SerNrInfo { SerNr = serNr };
+            serialNumberInfo = LicenseHelper.SerNrInfo;
             OnPropertyChanged(nameof(SerialNumber));
         }
 

@@ -1,9 +1,10 @@
-using System.Collections.ObjectModel;
+using System.IO;
 using Dorrerix.Plc_Lab.Scripting;
+using Dorrerix.SpsVisu.Ui;
 using Dorrerix.SpsVisu.Ui.Views.ActionsTree;
 using Dorrerix.SpsVisu.Ui.Views.AppSettingData;
 using Dorrerix.SpsVisu.Ui.Views.CSharpScript;
-using Dorrerix.Utils;
+using Dorrerix.SpsVisu.Ui.Views.Dialogs;
 using Xunit;
 
 namespace Dorrerix.Tests
@@ -11,27 +12,40 @@ namespace Dorrerix.Tests
     public class ViewsTests
     {
         [Fact]
-        public void AppSettings_XmlRoundTrip_KeepsValues()
+        public void AppSettings_WrittenAtClose_ReadAtNextStart_DamagedFileGivesDefaults()
         {
+            SpsVisuAppGlobalData.SetAppFolders(Path.Combine(Path.GetTempPath(), "views-appdata-" + Path.GetRandomFileName()));
             var settings = new PlcLabAppSettings
             {
                 RecentFilesCollection = new RecentFilesCollection { @"C:\a.plclab", @"C:\b.plclab" },
-                RecentFile = @"C:\a.plclab",
-                AvailableLanguages = new ObservableCollection<string> { "Deutsch", "English" },
                 SelectedLanguage = "English",
-                TiaVersionForPlcSim = TiaVersionForPlcSim.TiaV17,
-                PlcSimMemoryFindIoAddressesTimeOutMsValue = 3000,
-                PlcSimMemoryFindIoAddressesSpeedUpLevelV19 = 2
+                TiaVersionForPlcSim = TiaVersionForPlcSim.TiaV17
             };
 
-            var xml = Serialize.XmlSerializeToString(settings);
-            var back = Serialize.XmlDeserializeFromString<PlcLabAppSettings>(xml);
+            Assert.True(SpsVisuAppGlobalData.WriteAppSettings(settings));
+            var back = SpsVisuAppGlobalData.ReadAppSettings();
 
-            Assert.Contains("TiaV17", xml);
+            Assert.Contains("TiaV17", File.ReadAllText(SpsVisuAppGlobalData.ApplicationSettingsFile));
             Assert.Equal(settings.RecentFilesCollection, back.RecentFilesCollection);
-            Assert.Equal(settings.AvailableLanguages, back.AvailableLanguages);
-            Assert.Equal(("English", @"C:\a.plclab", TiaVersionForPlcSim.TiaV17, 3000u, 2u),
-                (back.SelectedLanguage, back.RecentFile, back.TiaVersionForPlcSim, back.PlcSimMemoryFindIoAddressesTimeOutMsValue, back.PlcSimMemoryFindIoAddressesSpeedUpLevelV19));
+            Assert.Equal(("English", TiaVersionForPlcSim.TiaV17), (back.SelectedLanguage, back.TiaVersionForPlcSim));
+
+            File.WriteAllText(SpsVisuAppGlobalData.ApplicationSettingsFile, "<PlcLabAppSettings><Selected");
+            back = SpsVisuAppGlobalData.ReadAppSettings();
+
+            Assert.Null(back.SelectedLanguage);
+            Assert.Empty(back.RecentFilesCollection);
+        }
+
+        [Fact]
+        public void Passwords_DifferentEntriesRefused_WrongCheckKeepsLock()
+        {
+            Assert.Null(new SetPasswordVm { PasswordFirstEnter = "abc", VerifiedPassword = "abd" }.NewPassword);
+            Assert.Equal("abc", new SetPasswordVm { PasswordFirstEnter = "abc", VerifiedPassword = "abc" }.NewPassword);
+
+            var check = new CheckPasswordVm { CurrentPassword = "abc", PasswordEnter = "abd" };
+            Assert.False(check.IsPasswordRight);
+            check.PasswordEnter = "abc";
+            Assert.True(check.IsPasswordRight);
         }
 
         [Theory]

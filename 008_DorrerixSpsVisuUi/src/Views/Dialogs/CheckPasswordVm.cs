@@ -32,5 +32,10 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
         }
 
         public string CurrentPassword;
+
+        /// <summary>
+        /// True when the entry equals CurrentPassword, the project password the caller hands over.
+        /// </summary>
+        public bool IsPasswordRight => _passwordEnter == CurrentPassword;
     }
 }

@@ -12,8 +12,8 @@ using Microsoft.Win32;
 namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
 {
     /// <summary>
-    /// The first entry and the verified entry are stored separately so a caller can compare them;
-    /// no check is done here.
+    /// The first entry and the verified entry are stored separately; NewPassword compares them for
+    /// the caller.
     /// </summary>
     public class SetPasswordVm : DorrerixViewModelBase
     {
@@ -37,5 +37,10 @@ namespace Dorrerix.SpsVisu.Ui.Views.Dialogs
             get { return _verifiedPassword; }
             set { _verifiedPassword = value; }
         }
+
+        /// <summary>
+        /// The password to set: the entry when both entries are equal, null when they differ (refused).
+        /// </summary>
+        public string NewPassword => _passwordFirstEnter == _verifiedPassword ? _passwordFirstEnter : null;
     }
 }
