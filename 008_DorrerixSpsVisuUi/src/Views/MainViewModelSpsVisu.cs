@@ -706,7 +706,9 @@ namespace Dorrerix.SpsVisu.Ui.Views
                 SerialNumber = SerialNumber,
                 IsTrialLicense = serialNumberInfo != null && serialNumberInfo.IsTrialSerNr,
                 IsCloudLicense = LicenseHelper.IsCloudLicense,
-                IsLocalServerLicense = LicenseHelper.IsLocalServerLicense
+                IsLocalServerLicense = LicenseHelper.IsLocalServerLicense,
+                NumberOfLicenses = serialNumberInfo?.NumberOfLicenses ?? 0,
+                FluidSimIsPossible = IsFluidSimPossible
             }, "About"));
             myActionFeedbackCommand = new RelayCommand(() => ShowDialogInFrame(new FeedbackView(), new FeedbackViewModel { MainVm = this }, "Feedback"));
             myActionHelpCommand = new RelayCommand(() => ShowDialogInFrame(new HelpView(), new HelpViewModel(), "Help"));
