@@ -11,8 +11,9 @@ namespace Dorrerix.Controls
     {
         public LogView()
         {
-            this.InitializeComponent();
+            // The view model is there before the XAML binds to it (ViewModel raises no change).
             this.ViewModel = new LogViewModel();
+            this.InitializeComponent();
         }
 
         #region Connectors to outside world
