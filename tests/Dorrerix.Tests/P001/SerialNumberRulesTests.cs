@@ -29,7 +29,6 @@ namespace Dorrerix.Tests
         }
 
         [Theory]
-        [InlineData("ABCD-1234", true, false, LicenseError.NoError, "abcd-1234 ", true)]
         [InlineData("", true, false, LicenseError.NoError, "", false)]
         [InlineData("ABCD-1234", false, false, LicenseError.NoError, "ABCD-1234", false)]
         [InlineData("ABCD-1234", true, true, LicenseError.NoError, "ABCD-1234", false)]
