@@ -143,7 +143,7 @@ namespace Dorrerix.Dialogs.DialogFrame
 
         private void DialogFrameLoaded(object sender, RoutedEventArgs e)
         {
-            // Only the constructor that takes just the content hooks this handler. The window
+            // Both constructors hook this handler. The window
             // stays at opacity 0 until it runs.
             _vm = GetViewModelOfDialogContent();
             Opacity = 1;
@@ -181,6 +181,7 @@ namespace Dorrerix.Dialogs.DialogFrame
         {
             DefaultDestructor();
             DialogContent = dialogContent;
+            Loaded += this.DialogFrameLoaded;
         }
         /// <summary>
         /// Only public instance methods declared on the exact type are searched, so inherited
