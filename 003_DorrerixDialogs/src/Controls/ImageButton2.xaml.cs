@@ -15,19 +15,19 @@ namespace Dorrerix.Dialogs.Controls
                typeof(ImageButton2));
 
         /// <summary>
-        /// Registered without metadata, so this dependency property's default is 0, independent of
-        /// the 50 assigned to ImageWidth below.
+        /// Registered with a default of 50, which ImageWidth below returns until a caller assigns
+        /// another width.
         /// </summary>
         public static readonly DependencyProperty ImageWidthProperty =
            DependencyProperty.Register(nameof(ImageWidth), typeof(double),
-               typeof(ImageButton2));
+               typeof(ImageButton2), new PropertyMetadata(50d));
 
         /// <summary>
-        /// Same as ImageWidthProperty: the registered default is 0, not the 50 on ImageHeight.
+        /// Same as ImageWidthProperty: the registered default is 50.
         /// </summary>
         public static readonly DependencyProperty ImageHeightProperty =
             DependencyProperty.Register(nameof(ImageHeight), typeof(double),
-                typeof(ImageButton2));
+                typeof(ImageButton2), new PropertyMetadata(50d));
 
         public static readonly DependencyProperty TextProperty =
           DependencyProperty.Register(nameof(Text), typeof(string),
@@ -43,19 +43,19 @@ namespace Dorrerix.Dialogs.Controls
         private object commandParameter;
         private IInputElement commandTarget;
 
-        public ImageSource Image { get; set; }
+        public ImageSource Image { get { return (ImageSource)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
 
         /// <summary>
         /// 50 is used until a caller assigns another width.
         /// </summary>
-        public double ImageWidth { get; set; } = 50d;
+        public double ImageWidth { get { return (double)GetValue(ImageWidthProperty); } set { SetValue(ImageWidthProperty, value); } }
 
-        public double ImageHeight { get; set; } = 50d;
+        public double ImageHeight { get { return (double)GetValue(ImageHeightProperty); } set { SetValue(ImageHeightProperty, value); } }
 
-        public string Text { get; set; }
+        public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
 
         //命令源
-        public ICommand Command { get; set; }
+        public ICommand Command { get { return (ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
 
         //传递给命令的参数
         public object CommandParameter { get; private set; }       
