@@ -17,11 +17,14 @@ public partial class Transition : GrafcetItem
     public static readonly DependencyProperty TextBoxEnabledProperty = DependencyProperty.Register(
         "TextBoxEnabled", typeof(bool), typeof(Transition), new FrameworkPropertyMetadata(TextBoxEnabledChanged));
     /// <summary>
-    /// TextBoxEnabled is an auto-property, so setting it from code does not go through
-    /// TextBoxEnabledProperty and never triggers TextBoxEnabledChanged; only binding or SetValue on
-    /// the dependency property does.
+    /// TextBoxEnabled wraps TextBoxEnabledProperty, so setting it from code goes through the
+    /// dependency property and triggers TextBoxEnabledChanged, as binding or SetValue does.
     /// </summary>
-    public bool TextBoxEnabled { get; set; }
+    public bool TextBoxEnabled
+    {
+        get { return (bool)GetValue(TextBoxEnabledProperty); }
+        set { SetValue(TextBoxEnabledProperty, value); }
+    }
 
     // Carries a bound or SetValue change of the dependency property into TextBoxEnabled.
     static void TextBoxEnabledChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
