@@ -19,12 +19,12 @@ namespace Dorrerix.Grafcet.View.Device.Connectors {
     /// Each ByValArray must hold exactly SizeConst elements when marshaled; any other length makes
     /// marshaling fail.
     /// </summary>
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
     public byte[] SetSteps;
 
     public short CntSetSteps;
 
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
     public byte[] ResetSteps;
 
     public short CntResetSteps;
@@ -57,12 +57,12 @@ namespace Dorrerix.Grafcet.View.Device.Connectors {
 
     public short CntActions;
 
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
     public byte[] SetSteps;
 
     public short CntSetSteps;
 
-    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
     public byte[] ResetSteps;
 
     public short CntResetSteps;
