@@ -14,7 +14,11 @@ namespace Dorrerix.Grafcet.View.Dialogs
     public static readonly DependencyProperty PinConfigProperty =
       DependencyProperty.Register("PinConfig", typeof(PinConfiguration), typeof(PinSettingsView));
 
-    public PinConfiguration PinConfig { get; set; }
+    public PinConfiguration PinConfig
+    {
+      get { return (PinConfiguration)GetValue(PinConfigProperty); }
+      set { SetValue(PinConfigProperty, value); }
+    }
     public LanguageManager L { get; }
   }
 }
