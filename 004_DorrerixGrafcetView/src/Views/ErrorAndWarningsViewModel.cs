@@ -27,6 +27,7 @@ namespace Dorrerix.Grafcet.View.Views
         public void Init(string instanceName)
         {
             Instance = this;
+            InstanceName = instanceName;
 
             View = new ErrorAndWarningsView() { Vm = this };
         }
