@@ -16,8 +16,9 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectSpecificClasses
 
         /// <summary>
         /// Unlike the other specific classes, this class is Serializable, so every field here must
-        /// be serializable for deep cloning to work.
+        /// be serializable or marked NonSerialized for deep cloning to work.
         /// </summary>
+        [NonSerialized]
         private DrawingVisual _drawingVisual;
 
         /// <summary>
@@ -33,11 +34,13 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectSpecificClasses
         /// DigitalGauge that stored the WPF-Control.\n
         /// DigitalGauge, welcher das generisch verwendbare WPF-Controle speichert.
         /// </summary>
+        [NonSerialized]
         public DigitalGauge DigitalGauge;
 
         /// <summary>
         /// Public field with no initialiser; it is null until the drawing code sets it.
         /// </summary>
+        [NonSerialized]
         public Rectangle Rectangle;
 
         #endregion Public instance Fields
