@@ -134,7 +134,6 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects.ObjectsUserDataClasses
 		[global::System.ComponentModel.Editor(typeof(PropertyGridUtils.PropertyGridEditors.DorrerixOperandEditorForPropertyEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
 		[NotVisibleIfLiquidObject("CreateOffsetRotateOperandStr")]
 		[SortOrder(13)]
-		[FixedNotVisible("CreateOffsetRotateOperandStr")]
 		public string CreateOffsetRotateOperandStr { get; set; }
 	}
 }
