@@ -40,7 +40,7 @@ namespace Dorrerix.Utils
                                          string htmlContent)
         {
             var mailmessage = new MailMessage(new MailAddress(antwortAdresse, "DORRERIX-Software GmbH & Co. KG"),
-                                              new MailAddress("recipient@mail.example", "Recipient")) {Subject = betreff};
+                                              new MailAddress(zielEmailAdresse)) {Subject = betreff};
             mailmessage.ReplyToList.Add(new MailAddress(antwortAdresse, "DORRERIX-Software"));
 
             var htmlView = AlternateView.CreateAlternateViewFromString(htmlContent, Encoding.UTF8, "text/html");
