@@ -186,19 +186,28 @@ namespace Dorrerix.Utils
             // The timer is stopped while draining so ticks do not overlap; at most 1000 entries
             // are written per tick to keep the dispatcher responsive.
             _t1.Stop();
-            for ( int i = 0;i <1000; i++ )
+            try
             {
-                var a = GetNewLogStringsForFile();
-                if (!string.IsNullOrEmpty(a))
+                for ( int i = 0;i <1000; i++ )
                 {
-                    File.AppendAllText(_loggingFile, a);
-                }
-                else
-                {
-                    break;
+                    var a = GetNewLogStringsForFile();
+                    if (!string.IsNullOrEmpty(a))
+                    {
+                        File.AppendAllText(_loggingFile, a);
+                    }
+                    else
+                    {
+                        break;
+                    }
                 }
             }
-            _t1.Start();
+            catch (Exception )
+            {
+            }
+            finally
+            {
+                _t1.Start();
+            }
         }
     }
 }
