@@ -42,7 +42,7 @@ namespace Dorrerix.Utils
             {
                 if (sparam.IndexOf('.') != -1)
                 {
-                    sparam = sparam.Replace('.', ',');
+                    sparam = sparam.Replace(".", "").Replace(',', '.');
                 }
                 else
                 {

@@ -60,6 +60,7 @@ public class StringUtilsTests
     [Theory]
     [InlineData("1.5", 1.5)]
     [InlineData("1,5", 1.5)]
+    [InlineData("1.234,5", 1234.5)]
     [InlineData("abc", 0)]
     public void GetDoubleAcceptsDotOrComma(string text, double value)
     {
