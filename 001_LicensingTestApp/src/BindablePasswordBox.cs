@@ -28,8 +28,8 @@ namespace LicensingTestApp
 
         public string Password
         {
-            get;
-            set;
+            get { return (string)GetValue(PasswordProperty); }
+            set { SetValue(PasswordProperty, value); }
         }
     }
 }
