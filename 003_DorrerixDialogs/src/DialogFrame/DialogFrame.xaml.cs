@@ -154,7 +154,7 @@ namespace Dorrerix.Dialogs.DialogFrame
         /// Shared setup for both constructors. InitializeComponent must run first, because the
         /// named XAML elements do not exist before it.
         /// </summary>
-        private void DefaultDestructor()
+        private void InitializeDialogFrame()
         {
             InitializeComponent();
             // Starts invisible so the window is not shown half laid out. DialogFrameLoaded makes
@@ -173,13 +173,13 @@ namespace Dorrerix.Dialogs.DialogFrame
         }
         public DialogFrame(UserControlForDialogFrame dialogContent)
         {
-            DefaultDestructor();
+            InitializeDialogFrame();
             DialogContent = dialogContent;
             Loaded += this.DialogFrameLoaded;
         }
         public DialogFrame(UserControlForDialogFrame dialogContent, bool showCancel, bool showHelp)
         {
-            DefaultDestructor();
+            InitializeDialogFrame();
             DialogContent = dialogContent;
             Loaded += this.DialogFrameLoaded;
         }
