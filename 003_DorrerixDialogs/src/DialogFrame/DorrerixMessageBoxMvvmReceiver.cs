@@ -12,7 +12,7 @@ namespace Dorrerix.Dialogs.DialogFrame;
 public class DorrerixMessageBoxMvvmReceiver
 {
     /// <summary>Список окон, открытых в данный момент и выведенных как DorrerixMessageBox</summary>
-    private static readonly List<Window> ma = new List<Window>();
+    private static readonly List<Window> _openMessageBoxes = new List<Window>();
 
     /// <summary>Регистрация DorrerixMessageBoxMessage.</summary>
     /// <param name="mvvm">Объект регистрации MVVM.</param>
@@ -25,7 +25,7 @@ public class DorrerixMessageBoxMvvmReceiver
         {
             // A box is shown only when no owner is given or the owner is not in the list of open
             // message boxes, so a box is never stacked on another box.
-            if (v.Owner is null || !ma.Contains(v.Owner))
+            if (v.Owner is null || !_openMessageBoxes.Contains(v.Owner))
             {
                 v.Temp = new DorrerixMessageBox(v.Owner);
                 v.Temp.OpenDorrerixMessageBox(v.Temp.MsgBoxViewModel, v.Caption, v.Text, v.Buttons, v.Icon);
