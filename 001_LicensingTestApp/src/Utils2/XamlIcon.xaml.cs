@@ -282,7 +282,7 @@ namespace LicensingTestApp.Utils2
         #region CommandParameterProperty
         public object CommandParameter
         {
-            get { return (object)GetValue(CommandParameterProperty); }
+            get { return GetValue(CommandParameterProperty); }
             set
             {
                 SetValue(CommandParameterProperty, value);
@@ -379,7 +379,7 @@ namespace LicensingTestApp.Utils2
         /// </summary>
         public object Object1
         {
-            get { return (object)GetValue(Object1Property); }
+            get { return GetValue(Object1Property); }
             set
             {
                 SetValue(Object1Property, value);

@@ -12,11 +12,11 @@ public class Win32SaveFileDialog
     public SaveFileDialog dlg;
 
     /// <summary>
-    /// The message is cast to FileDialogMessage, so the save dialog shares its handling with the
+    /// The message is passed on as a FileDialogMessage, so the save dialog shares its handling with the
     /// open dialog.
     /// </summary>
     public void Register(MvvmRegister mvvm) =>
-        mvvm.Register<SaveFileDialogMessage>(this, (m) => Receive((FileDialogMessage)m));
+        mvvm.Register<SaveFileDialogMessage>(this, (m) => Receive(m));
 
     private void Receive(FileDialogMessage msg)
     {
