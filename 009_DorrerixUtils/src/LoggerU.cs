@@ -35,7 +35,7 @@ namespace Dorrerix.Utils
                               /// This timer runs on the dispatcher of the thread that first touches
                               /// LoggerU, so file writes happen there.
                               /// </summary>
-                              private static readonly DispatcherTimer _t1 = new DispatcherTimer();
+                              private static readonly DispatcherTimer _fileLogTimer = new DispatcherTimer();
         private static string _loggingFile;
         private static bool _logIntoFile = false;
 
@@ -44,9 +44,9 @@ namespace Dorrerix.Utils
             // Binding errors are captured as soon as the logger is first used.
             BindingErrorTraceListener.SetTrace();
             
-            _t1.Interval = new TimeSpan(0, 0, 0, 0, 500);
-            _t1.Tick += _t1_Tick;
-         _t1.Start();
+            _fileLogTimer.Interval = new TimeSpan(0, 0, 0, 0, 500);
+            _fileLogTimer.Tick += FileLogTimerTick;
+         _fileLogTimer.Start();
         }
 
         /// <summary>
@@ -180,20 +180,20 @@ namespace Dorrerix.Utils
             return "";
         }
 
-        private static void _t1_Tick(object sender, EventArgs e)
+        private static void FileLogTimerTick(object sender, EventArgs e)
         {
             if (!_logIntoFile) return;
             // The timer is stopped while draining so ticks do not overlap; at most 1000 entries
             // are written per tick to keep the dispatcher responsive.
-            _t1.Stop();
+            _fileLogTimer.Stop();
             try
             {
                 for ( int i = 0;i <1000; i++ )
                 {
-                    var a = GetNewLogStringsForFile();
-                    if (!string.IsNullOrEmpty(a))
+                    var logText = GetNewLogStringsForFile();
+                    if (!string.IsNullOrEmpty(logText))
                     {
-                        File.AppendAllText(_loggingFile, a);
+                        File.AppendAllText(_loggingFile, logText);
                     }
                     else
                     {
@@ -206,7 +206,7 @@ namespace Dorrerix.Utils
             }
             finally
             {
-                _t1.Start();
+                _fileLogTimer.Start();
             }
         }
     }
