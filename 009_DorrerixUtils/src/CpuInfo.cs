@@ -11,19 +11,19 @@ namespace Dorrerix.Utils
     public static class CpuInfo
     {
         private static readonly PerformanceCounter TheCpuCounter;
-        private static DispatcherTimer t;
+        private static DispatcherTimer sampleTimer;
         private static float nextValue;
         private static float sum;
         private static int cnt;
         static CpuInfo()
         {
             TheCpuCounter = new PerformanceCounter {CategoryName = "Processor", CounterName = "% Processor Time", InstanceName = "_Total"};
-            t = new DispatcherTimer(DispatcherPriority.Normal) { Interval = new TimeSpan(0, 0, 0, 0, 100)};
-            t.Tick += t_Tick;
-            t.Start();
+            sampleTimer = new DispatcherTimer(DispatcherPriority.Normal) { Interval = new TimeSpan(0, 0, 0, 0, 100)};
+            sampleTimer.Tick += SampleTimerTick;
+            sampleTimer.Start();
         }
 
-        private static void t_Tick(object sender, EventArgs e)
+        private static void SampleTimerTick(object sender, EventArgs e)
         {
             sum += TheCpuCounter.NextValue();
             cnt++;
