@@ -83,7 +83,7 @@ namespace Dorrerix.Controls
         public static readonly DependencyProperty MyCommandParameterProperty = DependencyProperty.Register(nameof(MyCommandParameter), typeof(object), typeof(WorkingDoneButton));
         public object MyCommandParameter
         {
-            get { return (object) this.GetValue(MyCommandParameterProperty); }
+            get { return this.GetValue(MyCommandParameterProperty); }
             set
             {
                 this.SetValue(MyCommandParameterProperty, value);
@@ -94,7 +94,7 @@ namespace Dorrerix.Controls
         public static readonly DependencyProperty ButtonContentProperty = DependencyProperty.Register(nameof(ButtonContent), typeof(object), typeof(WorkingDoneButton));
         public object ButtonContent
         {
-            get { return (object) this.GetValue(ButtonContentProperty); }
+            get { return this.GetValue(ButtonContentProperty); }
             set
             {
                 this.SetValue(ButtonContentProperty, value);
