@@ -103,14 +103,12 @@ namespace Dorrerix.Utils
         /// </summary>
         public static byte HiByte(int number)
         {
-            byte b = (byte)(number >> 8);
-            return b;
+            return (byte)(number >> 8);
         }
 
         public static byte LoByte(int number)
         {
-            byte b = (byte)(number & 0xFF);
-            return b;
+            return (byte)(number & 0xFF);
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace Dorrerix.Utils
         {
             // Throws ArgumentNullException for a null address, because Regex.IsMatch rejects null
             // input.
-            var test = ValidEmailRegex.IsMatch(emailAddress);
-            return test;
+            return ValidEmailRegex.IsMatch(emailAddress);
         }
         /// <summary>
         /// Sends the same message twice, once through a default-configured SmtpClient and once

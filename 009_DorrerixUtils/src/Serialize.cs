@@ -107,8 +107,7 @@ namespace Dorrerix.Utils
             // T must read the root element written for the runtime type of instanceData.
             var str = XmlSerializeToString(instanceData);
 
-            var returnInstance = XmlDeserializeFromString<T>(str);
-            return returnInstance;
+            return XmlDeserializeFromString<T>(str);
         }
 
         //-------------------------------------------------------------
@@ -270,8 +269,7 @@ namespace Dorrerix.Utils
                 }
                 else
                 {
-                    string strReturn = "'" + dt.ToString("yyyy-MM-dd HH:mm:ss") + "'";
-                    return strReturn;
+                    return "'" + dt.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
             }
 

@@ -26,9 +26,7 @@ namespace Dorrerix.Utils
             // both sides when matchWord is set.
             Regex regex = new Regex(string.Format("{0}{1}{2}{1}", matchCase ? "" : "(?i)", matchWord ? @"\b" : "", searchString));
 
-            string tmp = regex.Replace(workingString, replaceString);
-
-            return tmp;
+            return regex.Replace(workingString, replaceString);
         }
 
         //konvertiert strings, die . oder , enthalten ohne den current culture info abhängig machen zu müssen
@@ -264,8 +262,7 @@ namespace Dorrerix.Utils
                 if (indexEnd > indexStart)
                 {
                     var indexToken = indexStart + start.Length;
-                    var content = xmlContent.Substring(indexToken, indexEnd - indexToken);
-                    return content;
+                    return xmlContent.Substring(indexToken, indexEnd - indexToken);
                 }
             }
             // Sentinel text is returned instead of null when the tag is missing.

@@ -27,9 +27,7 @@ namespace Dorrerix.Utils
             // Each part must be 0 to 255. byte.TryParse also accepts leading zeros, a plus sign
             // and surrounding spaces, so "010" and " 1" pass, while an empty part such as "1..2.3"
             // fails.
-            var retValue =
-                splitValues.All(r => byte.TryParse(r, out tempForParsing));
-            return retValue;
+            return splitValues.All(r => byte.TryParse(r, out tempForParsing));
         }
     }
 }
