@@ -10,7 +10,7 @@ namespace Dorrerix.Utils
         //Gibt die gefundenen IPs zu einem Network Adapter Namen zurück
         public static string GetIpAddressOfNetworkAdapter(string networkadapter)
         {
-            string x = "";
+            string addresses = "";
 
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface adapter in nics)
@@ -23,20 +23,20 @@ namespace Dorrerix.Utils
                     // With exactly two unicast addresses only the second is taken, otherwise all
                     // are appended separated by spaces.
                     if (ip.UnicastAddresses.Count == 2)
-                    { x += ip.UnicastAddresses[1].Address?.ToString(); }
+                    { addresses += ip.UnicastAddresses[1].Address?.ToString(); }
                     else
-                    { foreach (UnicastIPAddressInformation ipadr in ip.UnicastAddresses) { x += ipadr.Address?.ToString(); x += " "; } }
+                    { foreach (UnicastIPAddressInformation ipadr in ip.UnicastAddresses) { addresses += ipadr.Address?.ToString(); addresses += " "; } }
                 }
             }
 
             //********* IP über Regex suchen ***********
             Regex r = new Regex("\\b\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\.\\d{1,3}\\b");
-            MatchCollection coll = r.Matches(x);
-            x = "";
+            MatchCollection coll = r.Matches(addresses);
+            addresses = "";
             foreach (var match in coll)
-            { if (x != "") { x += ", "; } x += match.ToString(); }
+            { if (addresses != "") { addresses += ", "; } addresses += match.ToString(); }
 
-            return x;
+            return addresses;
         }
 
         // gibt eine liste mit den beschreibungen aller gefundenen aktiven network adapter zurück
