@@ -79,9 +79,7 @@ namespace Dorrerix.SpsVisu.Ui.Views
         {
             get
             {
-                int visualChildrenCount = base.VisualChildrenCount;
-                
-                return visualChildrenCount;
+                return base.VisualChildrenCount;
             }
         }
     }
