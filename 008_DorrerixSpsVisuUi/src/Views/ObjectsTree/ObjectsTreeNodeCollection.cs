@@ -22,12 +22,12 @@ namespace Dorrerix.SpsVisu.Ui.Views.ObjectsTree
         private bool _isExpanded;
 
         // To predefine a set node to be selected / selected node(s)
-        private bool _isMainNodeSelected;
+        private bool _isMainNode;
         /// <summary>
-        /// IsSelected reads this field, while IsMainNode reads _isMainNodeSelected; the two flags
+        /// IsSelected reads this field, while IsMainNode reads _isMainNode; the two flags
         /// are independent.
         /// </summary>
-        private bool _isOtherNodeSelected;
+        private bool _isSelected;
 
         // To color a node. Normally the node is part of a canvas and is colored the color of
         // the canvas, because the user must recognize belongings at once and connect an object
@@ -79,8 +79,8 @@ namespace Dorrerix.SpsVisu.Ui.Views.ObjectsTree
 
         public bool IsSelected
         {
-            get { return _isOtherNodeSelected; }
-            set { _isOtherNodeSelected = value; }
+            get { return _isSelected; }
+            set { _isSelected = value; }
         }
 
         public bool IsExpanded
@@ -90,12 +90,12 @@ namespace Dorrerix.SpsVisu.Ui.Views.ObjectsTree
         }
 
         /// <summary>
-        /// IsMainNode is backed by the field named "MainNodeSelected", not by the selection flag.
+        /// IsMainNode is backed by _isMainNode, not by the selection flag.
         /// </summary>
         public bool IsMainNode
         {
-            get { return _isMainNodeSelected; }
-            set { _isMainNodeSelected = value; }
+            get { return _isMainNode; }
+            set { _isMainNode = value; }
         }
 
         public SolidColorBrush IconBrush
