@@ -75,14 +75,14 @@ namespace Dorrerix.SpsVisu.Ui.PropertyGridUtils.PropertyGridPropertySortOrder
                 }
 
                 // Return an alphabetical comparison if the sort priority and sort importance are equal
-                var compareTo = dAccessor1.DisplayName;
+                var s1 = dAccessor1.DisplayName;
                 var s2 = dAccessor2.DisplayName;
 
-                if (compareTo != null && s2 != null)
+                if (s1 != null && s2 != null)
                 {
                     // String.CompareTo uses the current culture, so the alphabetical order can
                     // differ between locales.
-                    return compareTo.CompareTo(s2);
+                    return s1.CompareTo(s2);
                 }
             }
             // If either entry is not a data accessor or has a null name, the two count as equal.
