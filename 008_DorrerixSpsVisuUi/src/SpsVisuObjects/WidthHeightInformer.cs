@@ -120,11 +120,11 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
                                                                 0, 
                                                                 -mover.Height);           
      
-            Loaded += new RoutedEventHandler(WeightHeightInformerLoaded);
+            Loaded += new RoutedEventHandler(WidthHeightInformerLoaded);
             # endregion
         }
 
-        void WeightHeightInformerLoaded(object sender, RoutedEventArgs e)
+        void WidthHeightInformerLoaded(object sender, RoutedEventArgs e)
         {
             // The layer is stored only on the first load, so Remove still has it after later
             // unloads and reloads.
