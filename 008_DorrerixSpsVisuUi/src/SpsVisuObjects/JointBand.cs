@@ -159,14 +159,14 @@ namespace Dorrerix.SpsVisu.Ui.SpsVisuObjects
                 List<SpsVisuObject> foundObjectsAllOnOneZIndexLevel = new List<SpsVisuObject>();
                 foreach (var foundObject in foundObjects)
                 {
-                    var testO = foundObject.SpsVisuObjData.SpsVisuObjUserDataBase as SpsVisuObjectUserDataBuiltObj;
-                    if (testO != null && testO.ZIndex >= actualZIndex)
-                        actualZIndex = testO.ZIndex;
+                    var builtObjUserData = foundObject.SpsVisuObjData.SpsVisuObjUserDataBase as SpsVisuObjectUserDataBuiltObj;
+                    if (builtObjUserData != null && builtObjUserData.ZIndex >= actualZIndex)
+                        actualZIndex = builtObjUserData.ZIndex;
                 }
                 foreach (var foundObject in foundObjects)
                 {
-                    var testO = foundObject.SpsVisuObjData.SpsVisuObjUserDataBase as SpsVisuObjectUserDataBuiltObj;
-                    if (testO != null && testO.ZIndex == actualZIndex)
+                    var builtObjUserData = foundObject.SpsVisuObjData.SpsVisuObjUserDataBase as SpsVisuObjectUserDataBuiltObj;
+                    if (builtObjUserData != null && builtObjUserData.ZIndex == actualZIndex)
                         foundObjectsAllOnOneZIndexLevel.Add(foundObject);
                 }
                 if (foundObjectsAllOnOneZIndexLevel.Count > 0)
