@@ -1044,8 +1044,8 @@ namespace Dorrerix.Grafcet.View.Dialogs
                 CurrentGrafcetCanvas.GrafcetItems.GetMinMaxPositions(out minx, out miny, out grafcetMaxPixelWidth, out grafcetMaxPixelHeight);
             }
 
-            var headerheight = Math.Max(arrangedElements.Header1Element.ActualHeight, arrangedElements.Header2Element.ActualHeight);
-            var footerheight = Math.Max(arrangedElements.Footer1Element.ActualHeight, arrangedElements.Footer2Element.ActualHeight);
+            var headerheight = Math.Max(Math.Max(arrangedElements.Header1Element.ActualHeight, arrangedElements.Header2Element.ActualHeight), arrangedElements.Header3Element.ActualHeight);
+            var footerheight = Math.Max(Math.Max(arrangedElements.Footer1Element.ActualHeight, arrangedElements.Footer2Element.ActualHeight), arrangedElements.Footer3Element.ActualHeight);
 
             // The available height is the page height minus header, footer and the top and bottom
             // margins in pixels; the width loses only the side margins.
